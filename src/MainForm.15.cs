@@ -1,0 +1,428 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.WindowsCE.Forms;
+using System.Threading;
+using System.Media;
+using System.IO;
+using System.Reflection;
+using Microsoft.WindowsMobile.Status;
+using WMPLib;
+
+namespace solbeNo
+{
+    #region ***** Setup MainForm *****
+    public partial class Mainform : Form
+    {
+        //################################
+        //##############  Info #######################################################################################
+        //################################
+        /// <summary>
+         ///  Shows delete dialogue (country or city)
+         /// </summary>
+        private void showLibraryDelete(int countrycityselection, string countryname)
+        {
+            // test1 and test2 remember the previous country and city, so runs of consecutive
+            // tdfall entries for the same place add only one row. Only adjacent repeats are
+            // filtered; a country that reappears after another one is listed again.
+            string test1 = "";
+            string test2 = "";
+            // j0 and j1 count the rows added, starting at -1, so -1 afterwards means nothing was
+            // found, and otherwise the value is the index of the last row (rows minus one).
+            int j0 = -1;
+            int j1 = -1;
+            // The wait cursor stays up for the whole scan; both branches fall through to the reset
+            // at the end, including when the notice is shown.
+            System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
+
+            // CountryList
+            if (countrycityselection == 0)
+            {
+                this.listViewLibraryDownloadDelete.Items.Clear();
+
+                // The upper bound is inclusive, so tdfallmax must be the last valid index into
+                // tdfall, not its count.
+                for (int i = 0; i <= tdfallmax; i++)
+                {
+                    // Only entries carrying a country tag are parsed; other lines in tdfall are
+                    // skipped.
+                    if (tdfall[i].IndexOf("<c>") != -1 && tdfall[i].IndexOf("</c>") != -1)
+                    {
+                        string stringcity = getStringInBetween("<ci>", "</ci>", tdfall[i], false, false);
+                        // test2 is updated for every new city, even one whose folder is missing,
+                        // so a city is never checked twice in a row.
+                        if (!stringcity.Equals(test2))
+                        {
+                            string stringcountry = getStringInBetween("<c>", "</c>", tdfall[i], false, false);
+                            string stringregion = getStringInBetween("<r>", "</r>", tdfall[i], false, false);
+
+                            // A country is listed only when at least one of its cities has a guide
+                            // folder on the storage card under the current language. The path is
+                            // built as storagecard\solbeNo\Data\tdt\language\country\region\city\.
+                            if (Directory.Exists(storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + stringcountry + "\\" + stringregion + "\\" + stringcity + "\\") && !stringcountry.Equals(test1))
+                            {
+                                j0++;
+                                // Insert data to list
+                                ListViewItem ItemX = new ListViewItem();
+                                ItemX.Text = stringcountry;
+                                // Row colours alternate on the row index, not on the tdfall index,
+                                // so skipped entries do not break the stripe pattern: rows 0, 2, 4
+                                // get the first colour, rows 1, 3, 5 the second.
+                                if (j0 % 2 == 0)
+                                {
+                                    ItemX.BackColor = Color.FromArgb(cityr1, cityg1, cityb1);
+                                }
+                                else
+                                {
+                                    ItemX.BackColor = Color.FromArgb(cityr2, cityg2, cityb2);
+                                }
+                                this.listViewLibraryDownloadDelete.Items.Add(ItemX);
+
+                                // test1 is set only after a row is added, so later cities of an
+                                // already listed country are not shown again while they stay
+                                // adjacent.
+                                test1 = stringcountry;
+                            }
+                            test2 = stringcity;
+                        }
+                    }
+                }
+
+                // No TDT to delete?
+                if (j0 == -1)
+                {
+                    // With nothing to delete, the title is reset to the library title and the
+                    // current screen stays as it was.
+                    MessageBox.Show(lgnocountrydeletesinlist, lghint);
+                    this.labelTitle.Text = Mainform.shortText(lglibrary, titlelength);
+                }
+                else
+                {
+                    // The row count is passed as the last index, for example 3 rows gives 2.
+                    setColumnHeaderDownloadDelete(j0);
+
+                    // Show listview 
+                    this.listViewLibraryContentList.Visible = false;
+                    this.pictureBoxLibraryDownload.Visible = false;
+                    this.pictureBoxLibraryDelete.Visible = false;
+                    this.pictureBoxBackLibrary.Visible = false;
+
+                    this.labelTitle.Text = Mainform.shortText(lglibrarydelete, titlelength);
+                    this.listViewLibraryDownloadDelete.Visible = true;
+                    this.pictureBoxLibraryDeleteItem.Visible = true;
+
+                    // Only the country-delete back button is shown here, so the matching back
+                    // handler restores the country library screen.
+                    this.pictureBoxBackLibraryCountryDelete.Visible = true;
+                }
+            }
+
+            // Deletebox by city
+            if (countrycityselection == 1)
+            {
+                this.listViewLibraryDownloadDelete.Items.Clear();
+
+                for (int i = 0; i <= tdfallmax; i++)
+                {
+                    if (tdfall[i].IndexOf("<c>") != -1 && tdfall[i].IndexOf("</c>") != -1)
+                    {
+                        // Get data from file list
+                        string stringcountry = getStringInBetween("<c>", "</c>", tdfall[i], false, false);
+                        string stringregion = getStringInBetween("<r>", "</r>", tdfall[i], false, false);
+                        string stringcity = getStringInBetween("<ci>", "</ci>", tdfall[i], false, false);
+
+                        // Only cities of the given country are considered, and each is compared
+                        // with the last city added to skip adjacent repeats.
+                        if (stringcountry.Equals(countryname) && !(stringcity.Equals(test2)))
+                        {
+                            // The path uses countryname rather than the parsed country; the two
+                            // are equal here because of the check above.
+                            if (Directory.Exists(storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countryname + "\\" + stringregion + "\\" + stringcity + "\\"))
+                            {
+                                j1++;
+                                // Insert data to list
+                                ListViewItem ItemX = new ListViewItem();
+                                ItemX.Text = stringcity;
+                                ItemX.SubItems.Add(stringregion);
+                                if (j1 % 2 == 0)
+                                {
+                                    ItemX.BackColor = Color.FromArgb(cityr1, cityg1, cityb1);
+                                }
+                                else
+                                {
+                                    ItemX.BackColor = Color.FromArgb(cityr2, cityg2, cityb2);
+                                }
+
+
+                                this.listViewLibraryDownloadDelete.Items.Add(ItemX);
+
+                                // Unlike the country branch, test2 only changes when a row is
+                                // added, so a city without a folder does not suppress the next
+                                // entry with the same name.
+                                test2 = stringcity;
+                            }
+                        }
+                    }
+                }
+
+                // No TDT to delete?
+                if (j1 == -1)
+                {
+                    MessageBox.Show(lgnocitydeletesinlist, lghint);
+                    this.labelTitle.Text = Mainform.shortText(lglibrary, titlelength);
+                }
+                else
+                {
+                    setColumnHeaderDownloadDelete(j1);
+
+                    // Show listview 
+                    this.listViewLibraryContentList.Visible = false;
+                    this.pictureBoxLibraryDownload.Visible = false;
+                    this.pictureBoxLibraryDelete.Visible = false;
+                    // In city view the back button is pictureBoxBackLibraryCity, and it is swapped
+                    // for the city-delete back button.
+                    this.pictureBoxBackLibraryCity.Visible = false;
+
+                    this.labelTitle.Text = Mainform.shortText(lglibrarydelete, titlelength);
+                    this.listViewLibraryDownloadDelete.Visible = true;
+                    this.pictureBoxLibraryDeleteItem.Visible = true;
+
+                    this.pictureBoxBackLibraryCityDelete.Visible = true;
+
+                }
+            }
+
+            System.Windows.Forms.Cursor.Current = Cursors.Default;
+        }
+
+
+        //######################################
+        //#################  Panel Library
+        //#######################################
+
+        private void pictureBoxLibraryDownload_Click(object sender, EventArgs e)
+        {
+            // While the backlight is off, a tap only wakes the screen and has no other effect.
+            if (backlighton)
+            {
+                // While buttonblocked is set, the tap is ignored but the backlight timer is not
+                // reset.
+                if (!buttonblocked)
+                {
+                    // The current image is kept so it can be put back after the pressed image has
+                    // been shown for buttonduration milliseconds.
+                    Image ib1 = this.pictureBoxLibraryDownload.Image;
+                    Assembly a1 = Assembly.GetExecutingAssembly();
+                    Stream s1 = a1.GetManifestResourceStream(idownloadb);
+                    Bitmap bmp1 = new Bitmap(s1);
+                    this.pictureBoxLibraryDownload.Image = bmp1;
+                    // Update forces an immediate repaint, because Sleep blocks the UI thread and
+                    // the pressed image would otherwise never appear.
+                    this.pictureBoxLibraryDownload.Update();
+                    System.Threading.Thread.Sleep(buttonduration);
+                    this.pictureBoxLibraryDownload.Image = ib1;
+                    this.pictureBoxLibraryDownload.Update();
+                    // librarydataview picks the list: 0 shows countries, 1 shows cities of
+                    // downloaddeletecountry. Other values do nothing except reset the timer.
+                    if (librarydataview == 0)
+                    {
+                        this.showLibraryDownload(0, "");
+                    }
+                    if (librarydataview == 1)
+                    {
+                        this.showLibraryDownload(1, downloaddeletecountry);
+                    }
+                    this.ResetBacklighttimer();
+                }
+            }
+            else
+            {
+                BacklightOnEverywhere();
+            }
+
+        }
+
+        /// <summary>
+        /// Unlike the download button, this handler does not check buttonblocked.
+        /// </summary>
+        private void pictureBoxLibraryDelete_Click(object sender, EventArgs e)
+        {
+            if (backlighton)
+            {
+                Image ib1 = this.pictureBoxLibraryDelete.Image;
+                Assembly a1 = Assembly.GetExecutingAssembly();
+                Stream s1 = a1.GetManifestResourceStream(ideleteb);
+                Bitmap bmp1 = new Bitmap(s1);
+                this.pictureBoxLibraryDelete.Image = bmp1;
+                this.pictureBoxLibraryDelete.Update();
+                System.Threading.Thread.Sleep(buttonduration);
+                this.pictureBoxLibraryDelete.Image = ib1;
+                this.pictureBoxLibraryDelete.Update();
+                if (librarydataview == 0)
+                {
+                    this.showLibraryDelete(0, "");
+                }
+                if (librarydataview == 1)
+                {
+                    this.showLibraryDelete(1, downloaddeletecountry);
+                }
+                this.ResetBacklighttimer();
+
+            }
+            else
+            {
+                BacklightOnEverywhere();
+            }
+            
+        }
+
+
+        private void pictureBoxBackLibraryCountryDownload_Click(object sender, EventArgs e)
+        {
+            if (backlighton)
+            {
+                if (!buttonblocked)
+                {
+                    Image ib1 = this.pictureBoxBackLibraryCountryDownload.Image;
+                    Assembly a1 = Assembly.GetExecutingAssembly();
+                    Stream s1 = a1.GetManifestResourceStream(ibackb);
+                    Bitmap bmp1 = new Bitmap(s1);
+                    this.pictureBoxBackLibraryCountryDownload.Image = bmp1;
+                    this.pictureBoxBackLibraryCountryDownload.Update();
+                    System.Threading.Thread.Sleep(buttonduration);
+                    this.pictureBoxBackLibraryCountryDownload.Image = ib1;
+                    this.pictureBoxBackLibraryCountryDownload.Update();
+
+                    // This returns from the download list to the country library screen, hiding
+                    // the download controls and showing the library controls.
+                    this.listViewLibraryDownloadDelete.Visible = false;
+                    this.pictureBoxLibraryDownloadItem.Visible = false;
+                    this.pictureBoxBackLibraryCountryDownload.Visible = false;
+                    this.labelTitle.Text = Mainform.shortText(lglibrary, titlelength);
+                    this.listViewLibraryContentList.Visible = true;
+                    this.pictureBoxLibraryDownload.Visible = true;
+                    this.pictureBoxLibraryDelete.Visible = true;
+                    this.pictureBoxBackLibrary.Visible = true;
+
+                    this.ResetBacklighttimer();
+                }
+            }
+            else
+            {
+                BacklightOnEverywhere();
+            }
+        }
+
+        /// <summary>
+        /// This handler does not check buttonblocked, matching the delete button.
+        /// </summary>
+        private void pictureBoxBackLibraryCountryDelete_Click(object sender, EventArgs e)
+        {
+            if (backlighton)
+            {
+                Image ib1 = this.pictureBoxBackLibraryCountryDelete.Image;
+                Assembly a1 = Assembly.GetExecutingAssembly();
+                Stream s1 = a1.GetManifestResourceStream(ibackb);
+                Bitmap bmp1 = new Bitmap(s1);
+                this.pictureBoxBackLibraryCountryDelete.Image = bmp1;
+                this.pictureBoxBackLibraryCountryDelete.Update();
+                System.Threading.Thread.Sleep(buttonduration);
+                this.pictureBoxBackLibraryCountryDelete.Image = ib1;
+                this.pictureBoxBackLibraryCountryDelete.Update();
+
+                this.listViewLibraryDownloadDelete.Visible = false;
+                this.pictureBoxLibraryDeleteItem.Visible = false;
+                this.pictureBoxBackLibraryCountryDelete.Visible = false;
+
+                this.labelTitle.Text = Mainform.shortText(lglibrary, titlelength);
+                this.listViewLibraryContentList.Visible = true;
+                this.pictureBoxLibraryDownload.Visible = true;
+                this.pictureBoxLibraryDelete.Visible = true;
+                this.pictureBoxBackLibrary.Visible = true;
+
+                this.ResetBacklighttimer();
+            }
+            else
+            {
+                BacklightOnEverywhere();
+            }
+        }
+
+        private void pictureBoxBackLibraryCityDownload_Click(object sender, EventArgs e)
+        {
+            if (backlighton)
+            {
+                if (!buttonblocked)
+                {
+                    Image ib1 = this.pictureBoxBackLibraryCityDownload.Image;
+                    Assembly a1 = Assembly.GetExecutingAssembly();
+                    Stream s1 = a1.GetManifestResourceStream(ibackb);
+                    Bitmap bmp1 = new Bitmap(s1);
+                    this.pictureBoxBackLibraryCityDownload.Image = bmp1;
+                    this.pictureBoxBackLibraryCityDownload.Update();
+                    System.Threading.Thread.Sleep(buttonduration);
+                    this.pictureBoxBackLibraryCityDownload.Image = ib1;
+                    this.pictureBoxBackLibraryCityDownload.Update();
+
+                    this.listViewLibraryDownloadDelete.Visible = false;
+                    this.pictureBoxLibraryDownloadItem.Visible = false;
+                    this.pictureBoxBackLibraryCityDownload.Visible = false;
+                    this.labelTitle.Text = Mainform.shortText(lglibrary, titlelength);
+                    this.listViewLibraryContentList.Visible = true;
+                    // Download and delete buttons come back only when networkconnection is set;
+                    // otherwise they stay hidden.
+                    if (networkconnection)
+                    {
+                        this.pictureBoxLibraryDownload.Visible = true;
+                        this.pictureBoxLibraryDelete.Visible = true;
+                    }
+                    this.pictureBoxBackLibraryCity.Visible = true;
+
+                    this.ResetBacklighttimer();
+                }
+            }
+            else
+            {
+                BacklightOnEverywhere();
+            }
+        }
+
+        /// <summary>
+        /// This returns from the city delete list to the city library screen; the delete and
+        /// download buttons are shown without a network check.
+        /// </summary>
+        private void pictureBoxBackLibraryCityDelete_Click(object sender, EventArgs e)
+        {
+            if (backlighton)
+            {
+                Image ib1 = this.pictureBoxBackLibraryCityDelete.Image;
+                Assembly a1 = Assembly.GetExecutingAssembly();
+                Stream s1 = a1.GetManifestResourceStream(ibackb);
+                Bitmap bmp1 = new Bitmap(s1);
+                this.pictureBoxBackLibraryCityDelete.Image = bmp1;
+                this.pictureBoxBackLibraryCityDelete.Update();
+                System.Threading.Thread.Sleep(buttonduration);
+                this.pictureBoxBackLibraryCityDelete.Image = ib1;
+                this.pictureBoxBackLibraryCityDelete.Update();
+
+                this.listViewLibraryDownloadDelete.Visible = false;
+                this.pictureBoxLibraryDeleteItem.Visible = false;
+                this.pictureBoxBackLibraryCityDelete.Visible = false;
+
+                this.labelTitle.Text = Mainform.shortText(lglibrary, titlelength);
+                this.listViewLibraryContentList.Visible = true;
+                this.pictureBoxLibraryDownload.Visible = true;
+                this.pictureBoxLibraryDelete.Visible = true;
+                this.pictureBoxBackLibraryCity.Visible = true;
+
+                this.ResetBacklighttimer();
+            }
+            else
+            {
+                BacklightOnEverywhere();
+            }
+        }
+    }
+    #endregion
+}

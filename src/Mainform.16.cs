@@ -1,0 +1,373 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.IO;
+using System.Reflection;
+using Microsoft.WindowsMobile.Status;
+using Microsoft.WindowsCE.Forms;
+
+namespace solbeNo
+{
+    public partial class Mainform : System.Windows.Forms.Form
+    {
+        private void pictureBoxLibraryDownloadItem_Click(object sender, EventArgs e)
+        {
+            bool citywarning = false;
+            // With the backlight off, the tap only turns the light back on and the download is not
+            // started.
+            if (backlighton){if (!buttonblocked)
+            {
+                // The pressed image is shown for buttonduration milliseconds as tap feedback, then
+                // the original image is put back; the Sleep blocks the UI thread for that time.
+                Image imagenormal = pictureBoxLibraryDownloadItem.Image;
+                Assembly _assembly = Assembly.GetExecutingAssembly();
+                Stream _imageStream1 = _assembly.GetManifestResourceStream(idownloaditemb);
+                Bitmap _image1 = new Bitmap(_imageStream1);
+                pictureBoxLibraryDownloadItem.Image = _image1;
+                pictureBoxLibraryDownloadItem.Update();
+                System.Threading.Thread.Sleep(buttonduration);
+                pictureBoxLibraryDownloadItem.Image = imagenormal;
+                pictureBoxLibraryDownloadItem.Update();
+
+                // Everything below runs on the UI thread, so the wait cursor and the explicit
+                // Update calls are what keep the screen current while getTDT runs.
+                System.Windows.Forms.Cursor.Current = Cursors.WaitCursor; 
+                
+                if (librarydataview == 0)//daten von country
+                {
+                    bool findstartcountry = false;
+                    bool done = false;
+                    string markedcountry = "";//was wir ziehen wollen
+                    for (int i = 0; i < listViewLibraryDownloadDelete.Items.Count; i++)
+                    {
+                        if (listViewLibraryDownloadDelete.Items[i].Checked)
+                        {
+                            // Only the last checked item survives this loop; it marks where the
+                            // scan of tdfall may stop.
+                            markedcountry = listViewLibraryDownloadDelete.Items[i].Text;
+                        }
+                    }
+                    // The index is advanced at the top of the body, so the last row read is
+                    // tdfall[tdfallmax]; tdfallmax is used as the highest valid index, not as a
+                    // count.
+                    for (int i = -1; i < tdfallmax && !done; )
+                    {
+                        i++;
+                        if (tdfall[i].IndexOf("<c>") != -1)
+                        {
+                            bool breakout = false;
+                            string countrya = getStringInBetween("<c>", "</c>", tdfall[i], false, false);
+                            string countryurla = toUrl(countrya);
+                            // The inner index is also advanced at the top, so j runs from 0 to
+                            // Count-1. breakout is only set when the user declines, so after a
+                            // match the loop keeps comparing the remaining list items against the
+                            // same row.
+                            for (int j = -1; j < listViewLibraryDownloadDelete.Items.Count - 1 && !breakout; )
+                            {
+                                j++;
+                                if (listViewLibraryDownloadDelete.Items[j].Checked && listViewLibraryDownloadDelete.Items[j].Text.Equals(countrya))
+                                {
+                                    // The confirmation is asked once per click, on the first
+                                    // matching row; after Yes, citywarning lets every later match
+                                    // download without asking again.
+                                    if (!citywarning)
+                                    {
+                                        DialogResult ddr = MessageBox.Show(lgdownloadcountryitem, lgquestion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                                        if (ddr == DialogResult.Yes)
+                                        {
+                                            citywarning = true;
+                                            labelDownloadBoxLoadSights.Text = lgloadsights;
+                                            labelDownloadBoxLoadSights.Update();
+                                            showDownloadBox();
+                                            
+                                            System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
+                                            
+                                            string x1a = getStringInBetween("<r>", "</r>", tdfall[i], false, false);
+                                            string x1urla = toUrl(x1a);
+                                            string x2a = getStringInBetween("<ci>", "</ci>", tdfall[i], false, false);
+                                            string x2urla = toUrl(x2a);
+                                            string x3a = getStringInBetween("<s>", "</s>", tdfall[i], false, false);
+
+                                            string tdt_dir, tdt_url;
+                                            
+                                            // Disk paths use the raw names while server URLs use
+                                            // the toUrl form of the same names; both must stay in
+                                            // step so a given level maps to the same place locally
+                                            // and remotely.
+                                            tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countrya + "\\";
+                                            tdt_url = rdservertdt + language + "/" + countryurla + "/";
+                                            // The four getTDT calls go from country to region to
+                                            // city to sight, each folder nested in the previous
+                                            // one, so a parent level is fetched before its
+                                            // children. The city name x2a is passed to every call.
+                                            getTDT(tdt_dir, tdt_url, countrya, x2a);
+      
+                                            tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countrya + "\\" + x1a + "\\";
+                                            tdt_url = rdservertdt + language + "/" + countryurla + "/" + x1urla + "/";
+                                            getTDT(tdt_dir, tdt_url, x1a, x2a);
+
+                                            tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countrya + "\\" + x1a + "\\" + x2a + "\\";
+                                            tdt_url = rdservertdt + language + "/" + countryurla + "/" + x1urla + "/" + x2urla + "/";
+                                            getTDT(tdt_dir, tdt_url, x2a, x2a);
+
+                                            // Same folder and URL as the city call above; only the
+                                            // sight name x3a differs, so the sight data lands
+                                            // inside its city folder.
+                                            tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countrya + "\\" + x1a + "\\" + x2a + "\\";
+                                            tdt_url = rdservertdt + language + "/" + countryurla + "/" + x1urla + "/" + x2urla + "/";
+                                            getTDT(tdt_dir, tdt_url, x3a, x2a);
+
+                                            labelDownloadBoxSight.Text = "...";
+                                            labelDownloadBoxSight.Update();
+                                        }
+                                        else
+                                        {
+                                            breakout = true;
+                                            done = true;
+                                        }
+                                    }
+                                    else
+                                    {
+                                        string x1a = getStringInBetween("<r>", "</r>", tdfall[i], false, false);
+                                        string x1urla = toUrl(x1a);
+                                        string x2a = getStringInBetween("<ci>", "</ci>", tdfall[i], false, false);
+                                        string x2urla = toUrl(x2a);
+                                        string x3a = getStringInBetween("<s>", "</s>", tdfall[i], false, false);
+                                        
+                                        //wenn noch nicht in memory, zuerst mittels webservice dateien in memory kopieren
+                                        string tdt_dir, tdt_url;
+
+                                        tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countrya + "\\";
+                                        tdt_url = rdservertdt + language + "/" + countryurla + "/";
+                                        getTDT(tdt_dir, tdt_url, countrya, x2a);
+
+                                        tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countrya + "\\" + x1a + "\\";
+                                        tdt_url = rdservertdt + language + "/" + countryurla + "/" + x1urla + "/";
+                                        getTDT(tdt_dir, tdt_url, x1a, x2a);
+
+                                        tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countrya + "\\" + x1a + "\\" + x2a + "\\";
+                                        tdt_url = rdservertdt + language + "/" + countryurla + "/" + x1urla + "/" + x2urla + "/";
+                                        getTDT(tdt_dir, tdt_url, x2a, x2a);
+
+                                        tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countrya + "\\" + x1a + "\\" + x2a + "\\";
+                                        tdt_url = rdservertdt + language + "/" + countryurla + "/" + x1urla + "/" + x2urla + "/";
+                                        getTDT(tdt_dir, tdt_url, x3a, x2a);
+                                        labelDownloadBoxSight.Text = "...";
+                                        labelDownloadBoxSight.Update();
+                                    }
+                                }
+                            }
+                            // The scan stops at the first row whose country differs from the last
+                            // checked one once that country has been seen, so rows are assumed to
+                            // be grouped by country and checked countries must come before or at
+                            // the last checked one in tdfall order to be reached.
+                            if (findstartcountry && !countrya.Equals(markedcountry))
+                            {
+                                done = true;
+                            }
+                            if (countrya.Equals(markedcountry))
+                            {
+                                findstartcountry = true;
+                            }
+                        }
+                    }
+
+                    System.Windows.Forms.Cursor.Current = Cursors.Default;
+                   
+                    // Reached whether the box was shown or not, so the box is always hidden before
+                    // the library list comes back.
+                    hideDownloadBox();
+                    
+                    showLibraryCountryData();
+                    listViewLibraryDownloadDelete.Visible = false;
+                    pictureBoxLibraryDownloadItem.Visible = false;
+                    pictureBoxBackLibraryCountryDownload.Visible = false;
+                    pictureBoxBackLibraryCity.Visible = false;
+                    labelTitle.Text = shortText(lglibrary, titlelength);
+                    listViewLibraryContentList.Visible = true;
+                    pictureBoxLibraryDownload.Visible = true;
+                    pictureBoxLibraryDelete.Visible = true;
+                    pictureBoxBackLibrary.Visible = true;
+                    
+                }
+
+                // A plain if rather than else if, so if the country branch changed librarydataview
+                // to 1, the city branch would also run in the same click.
+                if (librarydataview == 1)//daten von city
+                {
+                    bool firstdownload = false;
+                    bool findstartcity = false;
+                    bool done = false;
+                    string city_prev = "";
+                    string markedcity = "";//was wir ziehen wollen
+                    for (int i = 0; i < listViewLibraryDownloadDelete.Items.Count; i++)
+                    {
+                        if (listViewLibraryDownloadDelete.Items[i].Checked)
+                        {
+                            markedcity = listViewLibraryDownloadDelete.Items[i].Text;
+                        }
+                    }
+                    // Same scan as the country view: tdfall rows are read from index 0 through
+                    // tdfallmax inclusive.
+                    for (int i = -1; i < tdfallmax && !done; )
+                    {
+                        i++;
+                        // Unlike the country view, a row also needs the closing country tag here
+                        // before its city is read.
+                        if (tdfall[i].IndexOf("<c>") != -1 && tdfall[i].IndexOf("</c>") != -1)
+                        {
+                            bool breakout = false;
+                            string city = getStringInBetween("<ci>", "</ci>", tdfall[i], false, false);
+                            string cityurl = toUrl(city);
+                            for (int j = -1; j < listViewLibraryDownloadDelete.Items.Count - 1 && !breakout; )
+                            {
+                                j++;
+                                if (listViewLibraryDownloadDelete.Items[j].Checked && listViewLibraryDownloadDelete.Items[j].Text.Equals(city))
+                                {
+                                    if (!citywarning)
+                                    {
+                                        DialogResult ddr = MessageBox.Show(lgdownloadcityitem, lgquestion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                                        if (ddr == DialogResult.Yes)
+                                        {
+                                            citywarning = true;
+                                            // A row for a different city clears firstdownload so
+                                            // that city's country, region and city levels get
+                                            // fetched before its sights.
+                                            if (!city_prev.Equals(city))
+                                            {
+                                                firstdownload = false;
+                                            }
+
+                                            string cna = getStringInBetween("<c>", "</c>", tdfall[i], false, false);
+                                            string cnurla = toUrl(cna);
+                                            string r1a = getStringInBetween("<r>", "</r>", tdfall[i], false, false);
+                                            string r1urla = toUrl(r1a);
+                                            string sna = getStringInBetween("<s>", "</s>", tdfall[i], false, false);
+
+                                            // Country, region and city data are fetched once per
+                                            // run of consecutive rows with the same city; later
+                                            // rows of that city only fetch their sight. If the
+                                            // rows of one city are not adjacent, the upper levels
+                                            // are fetched again.
+                                            if (!firstdownload)
+                                            {
+                                                labelDownloadBoxLoadSights.Text = lgloadsights;
+                                                labelDownloadBoxLoadSights.Update();
+                                                showDownloadBox();
+                                                System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
+                                                string tdt_dir, tdt_url;
+
+                                                tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + cna + "\\";
+                                                tdt_url = rdservertdt + language + "/" + cnurla + "/";
+                                                getTDT(tdt_dir, tdt_url, cna, city);
+
+                                                tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + cna + "\\" + r1a + "\\";
+                                                tdt_url = rdservertdt + language + "/" + cnurla + "/" + r1urla + "/";
+                                                getTDT(tdt_dir, tdt_url, r1a, city);
+ 
+                                                tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + cna + "\\" + r1a + "\\" + city + "\\";
+                                                tdt_url = rdservertdt + language + "/" + cnurla + "/" + r1urla + "/" + cityurl + "/";
+                                                getTDT(tdt_dir, tdt_url, city, city);
+
+                                                city_prev = city;
+                                                firstdownload = true;
+                                            }
+
+                                            string tdt_dir1, tdt_url1;
+                                            // The sight always goes into its city folder, whether
+                                            // or not the upper levels were fetched for this row.
+                                            tdt_dir1 = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + cna + "\\" + r1a + "\\" + city + "\\";
+                                            tdt_url1 = rdservertdt + language + "/" + cnurla + "/" + r1urla + "/" + cityurl + "/";
+                                            getTDT(tdt_dir1, tdt_url1, sna, city);
+                                            labelDownloadBoxSight.Text = "...";
+                                            labelDownloadBoxSight.Update();
+                                        }
+                                        else
+                                        {
+                                            breakout = true;
+                                            done = true;
+                                        }
+                                    }
+                                    else
+                                    {
+                                        if (!city_prev.Equals(city))
+                                        {
+                                            firstdownload = false;
+                                        }
+
+                                        string cna = getStringInBetween("<c>", "</c>", tdfall[i], false, false);
+                                        string cnurla = toUrl(cna);
+                                        string r1a = getStringInBetween("<r>", "</r>", tdfall[i], false, false);
+                                        string r1urla = toUrl(r1a);
+                                        string sna = getStringInBetween("<s>", "</s>", tdfall[i], false, false);
+                                        
+                                        if (!firstdownload)
+                                        {
+                                            labelDownloadBoxLoadSights.Text = lgloadsights;
+                                            labelDownloadBoxLoadSights.Update();
+                                            showDownloadBox();
+                                            System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
+                                            string tdt_dir, tdt_url;
+
+                                            tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + cna + "\\";
+                                            tdt_url = rdservertdt + language + "/" + cnurla + "/";
+                                            getTDT(tdt_dir, tdt_url, cna, city);
+
+                                            tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + cna + "\\" + r1a + "\\";
+                                            tdt_url = rdservertdt + language + "/" + cnurla + "/" + r1urla + "/";
+                                            getTDT(tdt_dir, tdt_url, r1a, city);
+                                            
+                                            tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + cna + "\\" + r1a + "\\" + city + "\\";
+                                            tdt_url = rdservertdt + language + "/" + cnurla + "/" + r1urla + "/" + cityurl + "/";
+                                            getTDT(tdt_dir, tdt_url, city, city);
+
+                                            city_prev = city;
+                                            firstdownload = true;
+                                        }
+
+                                        string tdt_dir1, tdt_url1;
+                                        tdt_dir1 = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + cna + "\\" + r1a + "\\" + city + "\\";
+                                        tdt_url1 = rdservertdt + language + "/" + cnurla + "/" + r1urla + "/" + cityurl + "/";
+                                        getTDT(tdt_dir1, tdt_url1, sna, city);
+                                        
+                                        labelDownloadBoxSight.Text = "...";
+                                        labelDownloadBoxSight.Update();
+                                    }
+                                }
+                            }
+                            // Stops once the last checked city has been passed, which relies on
+                            // tdfall keeping all rows of a city together.
+                            if (findstartcity && !city.Equals(markedcity))
+                            {
+                                done = true;
+                            }
+                            if (city.Equals(markedcity))
+                            {
+                                findstartcity = true;
+                            }
+                        }
+                    }
+
+                    System.Windows.Forms.Cursor.Current = Cursors.Default;
+                    
+                    hideDownloadBox();
+                    
+                    // The city list is rebuilt for librarymemorycountry, the country the city view
+                    // was opened from.
+                    showLibraryCityData(librarymemorycountry);
+                    listViewLibraryDownloadDelete.Visible = false;
+                    pictureBoxLibraryDownloadItem.Visible = false;
+                    pictureBoxBackLibraryCityDownload.Visible = false;
+                    labelTitle.Text = shortText(lglibrary, titlelength);
+                    listViewLibraryContentList.Visible = true;
+                    pictureBoxLibraryDownload.Visible = true;
+                    pictureBoxLibraryDelete.Visible = true;
+                    pictureBoxBackLibraryCity.Visible = true;
+                }
+                // The backlight timer is restarted only after all downloads finish, so a long
+                // download does not count as idle time.
+                ResetBacklighttimer();
+            }}else{BacklightOnEverywhere();}
+        }
+    }
+}
