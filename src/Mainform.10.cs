@@ -92,7 +92,7 @@ namespace solbeNo
 
 					// The title is cut to titlelength characters by shortText so it fits the title
 					// label.
-					this.labelTitle.Text = this.shortText(this.lglibrary,titlelength);
+					this.labelTitle.Text = shortText(this.lglibrary,titlelength);
 					//show Library
 					showLibraryCountryData();
 						
@@ -380,7 +380,7 @@ namespace solbeNo
 							// Removes the "(city)" suffix from the stored title. For example,
 							// "Tower (Pisa)" with city "Pisa" becomes "Tower ", and the result is
 							// then shortened to titlelength.
-							this.labelTitle.Text = this.shortText(this.oldtit[1].Replace("("+city+")",""),titlelength);
+							this.labelTitle.Text = shortText(this.oldtit[1].Replace("("+city+")",""),titlelength);
 							//show premium content
 							actualsight = 1;
 							// Sight files sit under
@@ -439,7 +439,7 @@ namespace solbeNo
 							this.pictureBoxExit.Visible = false;
 							//first backArrow and new titleText
 							this.pictureBoxBackSight.Visible = true;
-							this.labelTitle.Text = this.shortText(this.oldtit[2].Replace("("+city+")",""),titlelength);
+							this.labelTitle.Text = shortText(this.oldtit[2].Replace("("+city+")",""),titlelength);
 							//show premium content
 							actualsight = 2;
 							showContentText(this.storagecard + "\\solbeNo\\Data\\tdt\\" + this.language + "\\" + this.country +"\\" + this.region + "\\" + this.city + "\\" + this.oldtdt[2] + ".htm", 0);
@@ -491,7 +491,7 @@ namespace solbeNo
 							this.pictureBoxExit.Visible = false;
 							//first backArrow and new titleText
 							this.pictureBoxBackSight.Visible = true;
-							this.labelTitle.Text = this.shortText(this.oldtit[3].Replace("("+city+")",""),titlelength);
+							this.labelTitle.Text = shortText(this.oldtit[3].Replace("("+city+")",""),titlelength);
 							//show premium content
 							actualsight = 3;
 							showContentText(this.storagecard + "\\solbeNo\\Data\\tdt\\" + this.language + "\\" + this.country +"\\" + this.region + "\\" + this.city + "\\" + this.oldtdt[3] + ".htm", 0);
@@ -556,7 +556,7 @@ namespace solbeNo
 						this.pictureBoxExit.Visible = false;
 
 						//show options
-						this.labelTitle.Text = this.shortText(this.lgoptions,titlelength);
+						this.labelTitle.Text = shortText(this.lgoptions,titlelength);
 						// The options panel replaces every main control. getlocation stays false
 						// until the options are left.
 						this.panelOptionsContainer.Visible = true;

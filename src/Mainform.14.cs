@@ -10,61 +10,6 @@ namespace solbeNo
 
     public partial class Mainform : Form
     {
-        const int titlelength = 19;
-
-        bool indexOK;
-        bool getlibrarysightlocation;
-
-        Panel panelSightsContainer;
-        Panel panelThumbImageContainer;
-        Label labelTitle;
-        PictureBox pictureBoxBackLibrary;
-        PictureBox pictureBoxLibraryThumbImage;
-        Panel panelLibraryContentContainer;
-        PictureBox pictureBoxLibraryIndex;
-        PictureBox pictureBoxLibraryOptions;
-        PictureBox pictureBoxBackLibrarySight;
-        PictureBox pictureBoxBackLibraryCity;
-        PictureBox pictureBoxBackLibrarySights;
-        ListView listViewLibraryContentList;
-        WebBrowser webBrowserLibrary;
-        PictureBox pictureBoxLibraryDownload;
-        PictureBox pictureBoxLibraryDelete;
-        ListView listViewLibraryDownloadDelete;
-        PictureBox pictureBoxBackLibraryCountryDownload;
-        PictureBox pictureBoxBackLibraryCityDownload;
-        PictureBox pictureBoxLibraryDownloadItem;
-        Label labelDownloadBoxLoadSights;
-        RadioButton radioButtonOptionsDataInternetConnectionMobileFlat;
-
-        string[] tdfall;
-        string[] tdt;
-        string rdservertdt;
-        string lgnonetworkguideofflinedownload;
-        string lgloadsights;
-        string lglibrary;
-        string lghint;
-        string lgquestion;
-        string lglibrarydownload;
-        string lgnoguideoffline;
-        string lgnocountrydownloadsinlist;
-        string lgnocitydownloadsinlist;
-        string storagecard;
-        string language;
-        string librarysightcoordinates;
-        string currentmp3filepathname;
-        string librarymemorycountry;
-        string librarymemoryregion;
-        string librarymemorycity;
-        string downloaddeletecountry;
-        int tdfallmax;
-        int librarydataview;
-        int maxwidth;
-        int cityr1, cityg1, cityb1, cityr2, cityg2, cityb2;
-        int librarycontentcontainerheightsm;
-        bool networkconnection;
-
-
         // -------------------
         // Lists and selection
         // -------------------

@@ -6,117 +6,12 @@ using System.Net;
 using System.Threading;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using IO;
-using CONNECT;
 using GPS;
 using WMPLib;
 using LED;
 
 namespace solbeNo {
     public partial class Mainform : System.Windows.Forms.Form {
-        /// <summary>
-        /// P/Invoke into the Windows CE core library. The result of SetDevicePower is not checked.
-        /// </summary>
-        [DllImportAttribute("coredll.dll", EntryPoint="SetDevicePower")]
-        private static extern int SetDevicePower(string pvDevice, int dwDeviceFlags, DevicePowerState DeviceState);
-
-        /// <summary>
-        /// Called on every GPS update and while loading data, so the device does not suspend while
-        /// in use.
-        /// </summary>
-        [DllImport("coredll.dll")]
-        public static extern void SystemIdleTimerReset();
-
-        // CONST values
-        private const int buttonduration = 200;
-
-        private string[] cityarray;
-        private string[] tdfall;
-        private string[] tdfcoordinates;
-        private string[] tdftitle;
-        private string[] tdfurl;
-        private string[] tdftdtfile;
-        /// <summary>
-        /// Holds the sights' "latN/Slon" coordinate strings, indexed by actualsight.
-        /// </summary>
-        private string[] oldcoord;
-        private string[] sightarray;
-
-        private string tdfpathfilename;
-
-		/// <summary>
-		/// Coordinate string of the sight selected in the library, in the same layout as oldcoord.
-		/// </summary>
-		private string librarysightcoordinates;
-		private string librarymemorycountry;
-		private string librarymemoryregion;
-		private string librarymemorycity;
-
-        private int cityarraymax;
-        private int tdfallmax;
-        private int tdfmax;
-        /// <summary>
-        /// Which list is shown: 0 means countries, 1 means cities, 2 means sights.
-        /// </summary>
-        private int librarydataview;
-
-        private int sightsortmax;
-
-		private int currentscreen;
-		private int citybeginindex;
-		private int actualsight;
-
-		private int countryr0, countryg0, countryb0;
-		private int countryr1, countryg1, countryb1;
-		private int countryr2, countryg2, countryb2;
-		private int regionr0, regiong0, regionb0;
-		private int cityr0, cityg0, cityb0;
-		private int cityr1, cityg1, cityb1;
-		private int cityr2, cityg2, cityb2;
-		private int sightr1, sightg1, sightb1;
-		private int sightr2, sightg2, sightb2;
-		private int librarycontentlistwidth;
-
-		private bool tdfallloaded;
-		private bool backlighton;
-		private bool gpsstatusgreenloaded;
-		private bool getlocation;
-		private bool getsightlocation;
-        private bool getlibrarysightlocation;
-        private bool stopGPS;
-		private bool showGPSSignal;
-
-        private Bitmap bmpgpsstatusr;
-        private Bitmap bmpgpsstatusg;
-
-		private WindowsMediaPlayer newspeechdirectionplayer;
-
-		private EventHandler updateDataHandler;
-		private Gps gps;
-		private GpsDeviceState device;
-		private GpsPosition position;
-
-        // Labels
-        private System.Windows.Forms.Label labelOptionsGPSLatitudeDD;
-        private System.Windows.Forms.Label labelOptionsGPSLatitudeDMS;
-        private System.Windows.Forms.Label labelOptionsGPSLongitudeDMS;
-        private System.Windows.Forms.Label labelOptionsGPSLongitudeDD;
-        private System.Windows.Forms.Label labelOptionsGPSSatelliteNumberStr;
-        private System.Windows.Forms.Label labelOptionsGPSGPSStatusStr;
-        private System.Windows.Forms.Label labelOptionsGPSDeviceStatusStr;
-        private System.Windows.Forms.Label labelOptionsGPSDeviceNameStr;
-        private System.Windows.Forms.Label labelSightDistance;
-        private System.Windows.Forms.Label labelSightDistanceStr;
-        private System.Windows.Forms.Label labelSightDistanceMeasure;
-
-        // AddOns
-        private System.Windows.Forms.PictureBox pictureBoxSightDirection;
-        private System.Windows.Forms.PictureBox pictureBoxGPSStatus;
-        private System.Windows.Forms.Timer timerBacklightOff;
-        private System.Windows.Forms.ListView listViewLibraryContentList;
-        private System.Windows.Forms.ColumnHeader columnHeader;
-        private System.Windows.Forms.ColumnHeader columnHeaderDownloadDelete;
-
         /// <summary>
         /// Reads the library file line by line and returns the decrypted "&lt;sc&gt;" value of the
         /// first line whose country, city and sight all match. It returns an empty string if
@@ -258,7 +153,7 @@ namespace solbeNo {
 		}
 
         // Shorten text and add ... if text has more than size characters
-		private string shortText(string textline, int size) {
+		private static string shortText(string textline, int size) {
 			string shorttextline = "";
 			if (textline.Length > size) {
 				shorttextline = textline.Substring(0, Math.Min(textline.Length, size)) + "...";

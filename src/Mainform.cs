@@ -30,6 +30,7 @@ namespace solbeNo
 		static extern bool GetDiskFreeSpaceEx(String directoryName, ref long freeBytesAvailable, ref long totalBytes, ref long totalFreeBytes);
 		[System.Runtime.InteropServices.DllImport("coredll.dll")]
 		static extern int ShowWindow(IntPtr hWnd, int nCmdShow);
+		const int SW_MINIMIZE = 6;
  		/// <summary>
  		/// The device is named by string, and POWER_NAME in dwDeviceFlags marks it as a name. The
  		/// requested state uses the DevicePowerState values below.
@@ -530,7 +531,7 @@ namespace solbeNo
 		/// feedback: 400 against 200.
 		/// </summary>
 		const int cstvibrationduration = 400;
-		const int buttonduration = 200;
+		readonly int buttonduration = 200;
 
 		private EventHandler updateDataHandler;
 
@@ -720,21 +721,5 @@ namespace solbeNo
 		private PictureBox pictureBoxGPSConnection;
 		private WebBrowser webBrowserOptionsInfoHelp;
 		private PictureBox pictureBoxBackOptionsInfoHelp;
-
-		/// <summary>
-		/// Values must match the native power state numbering: D0 is full power and D4 is off. The
-		/// first enum member is explicitly -1, and PwrDeviceMaximum follows D4, giving it the value
-		/// 5.
-		/// </summary>
-		private enum DevicePowerState
-		{
-			PwrDeviceUnspecified = -1,
-			D0 = 0,
-			D1,
-			D2,
-			D3,
-			D4,
-			PwrDeviceMaximum
-		}
 	}
 }

@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using IO;
-using CONNECT;
 using GPS;
 using System.Globalization;
 using WMPLib;

@@ -12,64 +12,6 @@ using WMPLib;
 
 namespace solbeNo {
 	public partial class Mainform : Form {
-		#region constants
-		private const string cstversion = "2.09";
-		
-		private const string cstdemolicence = "981761415378015";
-		private const string cstdataurl = "http://data.mobile-guides.example/";
-		private const string cstprogrampath = "\\solbeNo\\Program\\";
-		private const string cstoptionspathfile = "\\solbeNo\\Program\\options.dat";
-		#endregion
-		#region controls
-		private System.Windows.Forms.Label labelDownloadBoxLoadSights;
-		private System.Windows.Forms.Label labelDownloadBoxSight;
-		private System.Windows.Forms.RadioButton radioButtonOptionsDataInternetConnectionMobileFlat;
-		private System.Windows.Forms.RadioButton radioButtonOptionsDataInternetConnectionOff;
-		private System.Windows.Forms.PictureBox pictureBoxInternetStatus;
-		#endregion
-		#region variables
-		private bool closeapplication = false;
-		private bool licenced = false;
-		private bool showdownloaddisplay = false;
-		#endregion
-		#region bitmaps
-		private Bitmap bmpinternetstatusg;
-		#endregion
-		#region arrays
-		string[] internalblockedlicences;
-		string[] rdblockedlicences;
-		string[] tdt;
-		#endregion
-		#region strings
-		string rdversion = ""; // data version
-		string rddate = ""; // data date
-		string rdserver = ""; // base url
-		string rdservertdt = ""; // tdt url
-		string currentlicence = "";
-		#endregion
-		#region language strings
-		string lgnointernetconnection = "";
-		string lginternetconnectionoff = "";
-		string lgnointernetconnectiontemporary = "";
-		string lgdownloadprogram = "";
-		string lgprogramdownloaded = "";
-		string lgprogramdownloaderror = "";
-		string lgprogramalreadydownloaded = "";
-		string lgwrongversion = "";
-		string lgloadprogram = "";
-		string lgviolatedlicence = "";
-		string lgloadtdf = "";
-		string lghint = "";
-		string lgquestion = "";
-		#endregion
-		string storagecard = "";
-		string language = "";
-		string tdfpathfilename = "";
-		string datfilename = "";
-		// blocked licence index
-		int blockedindex = -1;
-		// check network connection
-		bool networkconnection = false;
 		#region newVersionAlreadyDownloaded
 		private bool newVersionAlreadyDownloaded(string actualversion) {
 			bool returnvalue = false;
