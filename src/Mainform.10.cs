@@ -147,12 +147,14 @@ namespace solbeNo
 		
 		private void Mainform_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			// The speech player is a COM object. It is stopped, closed and fully released here so
-			// it holds no playback when the process ends. It is set to null so that nothing later
-			// in the shutdown can reach the released object.
+			// The browser settings that showSplash changed are restored.
+			if(regchanged) changeBrowserInRegistry(false);
+			// The speech player is stopped, closed and, where it is a COM object, fully released
+			// here so it holds no playback when the process ends. It is set to null so that
+			// nothing later in the shutdown can reach the released object.
 			newspeechdirectionplayer.controls.stop();
 			newspeechdirectionplayer.close();
-			Marshal.FinalReleaseComObject(newspeechdirectionplayer);
+			if(Marshal.IsComObject(newspeechdirectionplayer)) Marshal.FinalReleaseComObject(newspeechdirectionplayer);
 			newspeechdirectionplayer = null;
 			//garbage collection
 			GC.Collect();

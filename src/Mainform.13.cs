@@ -19,8 +19,8 @@ namespace solbeNo
             String csTargetPath;
 
             // The installed source files sit beside the executable, so their root is the folder of
-            // the running assembly's CodeBase.
-            csTargetPath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+            // the running assembly.
+            csTargetPath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
 
             // copy the sound files
             try
@@ -165,7 +165,7 @@ namespace solbeNo
                         // not. Both name the same folder.
                         System.IO.Directory.CreateDirectory(storagecard + @"\solbeNo\Data\tdf");
                     }
-                    copyTDFFile(csTargetPath + @"\gzg_en.tdf", storagecard + @"\solbeNo\Data\tdf\gzg_en.tdf");
+                    copyTDFFile(csTargetPath + @"\tdf\gzg_en.tdf", storagecard + @"\solbeNo\Data\tdf\gzg_en.tdf");
                     if (!System.IO.Directory.Exists(storagecard + @"\solbeNo\Data\tdt\English\"))
                     {
                         System.IO.Directory.CreateDirectory(storagecard + @"\solbeNo\Data\tdt\English\");

@@ -18,8 +18,9 @@ namespace solbeNo
         private string GetStorageCard()
         {
             // Stays empty when no storage card is found. Callers then build paths from the root,
-            // and devicecheckstoragecardok keeps its earlier value.
-            string storageCard = "";
+            // and devicecheckstoragecardok keeps its earlier value. Where no folder carries the
+            // Windows CE card attributes, the setting SOLBENO_STORAGE_CARD names the card's folder.
+            string storageCard = Environment.GetEnvironmentVariable("SOLBENO_STORAGE_CARD") ?? "";
 
             try
             {

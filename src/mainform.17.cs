@@ -315,7 +315,7 @@ namespace solbeNo
 									// regenerated under the new licence. If this throws, the error
 									// page copy and makeGuide are skipped.
 									Directory.Delete(storagecard + ("\\solbeNo\\Data\\tdt\\") + language + ("\\"), true);
-									String binpath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+									String binpath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 									if(language.Equals("Deutsch"))
 									{
 										try

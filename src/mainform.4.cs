@@ -298,7 +298,7 @@ namespace solbeNo {
 								try {
 									Directory.Delete(storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\", true);
 									// copy error.htm
-									string datapath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+									string datapath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 									if(language.Equals("Deutsch")) {
 										try {
 											if(File.Exists(datapath + "\\htm\\error_de.htm")) {
