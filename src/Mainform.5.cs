@@ -460,9 +460,10 @@ namespace solbeNo
             Bitmap bmpsplash = new Bitmap(imgsplash);
             pictureBoxSplashLogo.Image = bmpsplash;
 
-            // Only one language entry is added here, and it is preselected. Running this method
-            // again would add the entry a second time.
+            // Both languages are offered and Deutsch is preselected. Running this method again
+            // would add the entries a second time.
             comboBoxSplashLanguageChoice.Items.Add("Deutsch");
+            comboBoxSplashLanguageChoice.Items.Add("English");
             comboBoxSplashLanguageChoice.Text = "Deutsch";
 
             Stream imgsplashok = assembly.GetManifestResourceStream(btok);
