@@ -147,6 +147,8 @@ namespace solbeNo
 		
 		private void Mainform_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
+			// Mono raises Closing again from Application.Exit below; the cleanup has run by then.
+			if(newspeechdirectionplayer == null) return;
 			// The browser settings that showSplash changed are restored.
 			if(regchanged) changeBrowserInRegistry(false);
 			// The speech player is stopped, closed and, where it is a COM object, fully released
