@@ -615,8 +615,8 @@ namespace solbeNo
 
             /// <summary>
             /// Scales the current thumbnail to fit the imagewidth by imageheight box while keeping
-            /// its aspect ratio. The size is set on imageListSmall before the image is added,
-            /// because the list draws its images at that size. For example, 640x480 in a 160x120
+            /// its aspect ratio. The picture is drawn at the size worked out here; an image list
+            /// takes no side above 256, which the VGA box is. For example, 640x480 in a 160x120
             /// box gives a ratio of 1.333, so the width becomes 160 and the height 160/1.333 = 120.
             /// </summary>
             private void showContentImage(int picturebox)
@@ -628,6 +628,7 @@ namespace solbeNo
                     // The thumbnail is saved first so showContentThumbImage can put it back later.
                     memoryThumbImage = pictureBoxThumbImage.Image;
                     double imageoldwidth, imageoldheight, imageproportion, imagenewwidth, imagenewheight;
+                    Size imagesize = imageListSmall.ImageSize;
                     imageoldwidth = pictureBoxThumbImage.Image.Width;
                     imageoldheight = pictureBoxThumbImage.Image.Height;
 
@@ -638,13 +639,13 @@ namespace solbeNo
                     {
                         imageproportion=(imageoldwidth/imageoldheight);
                         imagenewwidth=imagewidth; imagenewheight=imagewidth/imageproportion;
-                        imageListSmall.ImageSize = new Size(((int) (imagenewwidth)), (int) imagenewheight);
+                        imagesize = new Size(((int) (imagenewwidth)), (int) imagenewheight);
                     }
                     if (imageoldwidth<=imagewidth && imageoldheight >=imageheight)
                     {
                         imageproportion=(imageoldwidth/imageoldheight);
                         imagenewwidth=(imagewidth)*(imageproportion); imagenewheight=imageheight;
-                        imageListSmall.ImageSize = new Size(((int) (imagenewwidth)), (int) imagenewheight);
+                        imagesize = new Size(((int) (imagenewwidth)), (int) imagenewheight);
                     }
                     if (imageoldwidth>imagewidth && imageoldheight >imageheight)
                     {
@@ -652,13 +653,13 @@ namespace solbeNo
                         {
                             imageproportion=(imageoldwidth/imageoldheight);
                             imagenewwidth=imagewidth; imagenewheight=imagewidth/imageproportion;
-                            imageListSmall.ImageSize = new Size(((int) (imagenewwidth)), (int) imagenewheight);
+                            imagesize = new Size(((int) (imagenewwidth)), (int) imagenewheight);
                         }
                         if (imageoldwidth<=imageoldheight)
                         {
                             imageproportion=(imageoldwidth/imageoldheight);
                             imagenewwidth=(imagewidth)*(imageproportion); imagenewheight=imageheight;
-                            imageListSmall.ImageSize = new Size(((int) (imagenewwidth)), (int) imagenewheight);
+                            imagesize = new Size(((int) (imagenewwidth)), (int) imagenewheight);
                         }
                     }
                     if (imageoldwidth<imagewidth && imageoldheight <imageheight)
@@ -667,18 +668,17 @@ namespace solbeNo
                         {
                             imageproportion=(imageoldwidth/imageoldheight);
                             imagenewwidth=imagewidth; imagenewheight=imagewidth/imageproportion;
-                            imageListSmall.ImageSize = new Size(((int) (imagenewwidth)), (int) imagenewheight);
+                            imagesize = new Size(((int) (imagenewwidth)), (int) imagenewheight);
                         }
                         if (imageoldwidth<=imageoldheight)
                         {
                             imageproportion=(imageoldwidth/imageoldheight);
                             imagenewwidth=(imagewidth)*(imageproportion); imagenewheight=imageheight;
-                            imageListSmall.ImageSize = new Size(((int) (imagenewwidth)), (int) imagenewheight);
+                            imagesize = new Size(((int) (imagenewwidth)), (int) imagenewheight);
                         }
                     }
 
-                    imageListSmall.Images.Add(pictureBoxThumbImage.Image);
-                    pictureBoxImage.Image = imageListSmall.Images[0];
+                    pictureBoxImage.Image = new Bitmap(pictureBoxThumbImage.Image, imagesize);
                     // The author line is filled only when currentimageauthor is not "-". The
                     // author is read from the .htm that belongs to the current base path.
                     if (!currentimageauthor.Equals("-"))
@@ -693,6 +693,7 @@ namespace solbeNo
                 
                     memoryLibraryThumbImage = pictureBoxLibraryThumbImage.Image;
                     double imageoldwidth, imageoldheight, imageproportion, imagenewwidth, imagenewheight;
+                    Size imagesize = imageListSmall.ImageSize;
                     imageoldwidth = pictureBoxLibraryThumbImage.Image.Width;
                     imageoldheight = pictureBoxLibraryThumbImage.Image.Height;
 
@@ -700,13 +701,13 @@ namespace solbeNo
                     {
                         imageproportion=(imageoldwidth/imageoldheight);
                         imagenewwidth=imagewidth; imagenewheight=imagewidth/imageproportion;
-                        imageListSmall.ImageSize = new Size(((int) (imagenewwidth)), (int) imagenewheight);
+                        imagesize = new Size(((int) (imagenewwidth)), (int) imagenewheight);
                     }
                     if (imageoldwidth<=imagewidth && imageoldheight >=imageheight)
                     {
                         imageproportion=(imageoldwidth/imageoldheight);
                         imagenewwidth=(imagewidth)*(imageproportion); imagenewheight=imageheight;
-                        imageListSmall.ImageSize = new Size(((int) (imagenewwidth)), (int) imagenewheight);
+                        imagesize = new Size(((int) (imagenewwidth)), (int) imagenewheight);
                     }
                     if (imageoldwidth>imagewidth && imageoldheight >imageheight)
                     {
@@ -714,13 +715,13 @@ namespace solbeNo
                         {
                             imageproportion=(imageoldwidth/imageoldheight);
                             imagenewwidth=imagewidth; imagenewheight=imagewidth/imageproportion;
-                            imageListSmall.ImageSize = new Size(((int) (imagenewwidth)), (int) imagenewheight);
+                            imagesize = new Size(((int) (imagenewwidth)), (int) imagenewheight);
                         }
                         if (imageoldwidth<=imageoldheight)
                         {
                             imageproportion=(imageoldwidth/imageoldheight);
                             imagenewwidth=(imagewidth)*(imageproportion); imagenewheight=imageheight;
-                            imageListSmall.ImageSize = new Size(((int) (imagenewwidth)), (int) imagenewheight);
+                            imagesize = new Size(((int) (imagenewwidth)), (int) imagenewheight);
                         }
                     }
                     if (imageoldwidth<imagewidth && imageoldheight <imageheight)
@@ -729,18 +730,17 @@ namespace solbeNo
                         {
                             imageproportion=(imageoldwidth/imageoldheight);
                             imagenewwidth=imagewidth; imagenewheight=imagewidth/imageproportion;
-                            imageListSmall.ImageSize = new Size(((int) (imagenewwidth)), (int) imagenewheight);
+                            imagesize = new Size(((int) (imagenewwidth)), (int) imagenewheight);
                         }
                         if (imageoldwidth<=imageoldheight)
                         {
                             imageproportion=(imageoldwidth/imageoldheight);
                             imagenewwidth=(imagewidth)*(imageproportion); imagenewheight=imageheight;
-                            imageListSmall.ImageSize = new Size(((int) (imagenewwidth)), (int) imagenewheight);
+                            imagesize = new Size(((int) (imagenewwidth)), (int) imagenewheight);
                         }
                     }
 
-                    imageListSmall.Images.Add(pictureBoxLibraryThumbImage.Image);
-                    pictureBoxLibraryImage.Image = imageListSmall.Images[0];
+                    pictureBoxLibraryImage.Image = new Bitmap(pictureBoxLibraryThumbImage.Image, imagesize);
                     if (!currentimageauthor.Equals("-"))
                     {
                         labelLibraryImageAuthor.Text=shortText(lgphoto+": "+getImageAuthorHTM(currentmp3filepathname + ".htm"),50);
