@@ -23,7 +23,7 @@ namespace solbeNo.Tests
 	static class Harness
 	{
 		public static readonly string Root = FindRoot();
-		public static string Card, Config;
+		public static string Card, Config, Content;
 		const BindingFlags Members = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 		static readonly Dictionary<string, int> gpsdPorts = new Dictionary<string, int>();
 		static int serverPort;
@@ -151,14 +151,17 @@ namespace solbeNo.Tests
 		}
 
 		/// <summary>
-		/// The guide server stand-in on a free port, as the program's proxy for the whole run
+		/// The guide server stand-in on a free port, as the program's proxy for the whole run,
+		/// serving a copy of its content that tests may change
 		/// </summary>
 		public static int GuideServer()
 		{
 			if (serverPort != 0) return serverPort;
 			serverPort = FreePort();
 			Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + serverPort);
-			Run("python3 " + Path.Combine(Root, "stubs/guideserver/server.py") + " " + serverPort);
+			Content = Path.Combine(Path.GetTempPath(), "solbeno-content-" + serverPort);
+			Process.Start("cp", "-r " + Path.Combine(Root, "stubs/guideserver/content") + " " + Content).WaitForExit();
+			Run("python3 " + Path.Combine(Root, "stubs/guideserver/server.py") + " " + serverPort + " " + Content);
 			WaitForPort(serverPort);
 			return serverPort;
 		}

@@ -73,6 +73,30 @@ namespace solbeNo.Tests
 			Assert.Equal("http://data.guidemobile.example/sample//tdtdemo/", Get<string>(form, "rdservertdt"));
 			Assert.True(Get<Panel>(form, "panelContentContainer").Visible);
 			form.Close();
+
+			string served = Path.Combine(Content, "solbeno_en.dat");
+			string current = File.ReadAllText(served);
+			File.WriteAllText(served, current.Replace("<v>2.09</v>", "<v>2.10</v>"));
+			try
+			{
+				for (int start = 1; start <= 2; start++)
+				{
+					form = Start();
+					using (Dialogs dialogs = new Dialogs(DialogResult.Yes))
+					{
+						Click(form, "timerSplash_Tick");
+						Assert.Equal(start == 1 ? 2 : 1, dialogs.Texts.Count);
+						Assert.Contains(start == 1 ? "newer version of solbeNo mobile is available" : "already been downloaded", dialogs.Texts[0]);
+					}
+					form.Close();
+				}
+				Assert.Single(Directory.GetFiles(OnCard("solbeNo/Install"), "*.CAB"));
+				Assert.Equal("<version>2.10</version>", File.ReadAllText(OnCard("solbeNo/Install/version.dat")).Trim());
+			}
+			finally
+			{
+				File.WriteAllText(served, current);
+			}
 		}
 
 		[Fact]
