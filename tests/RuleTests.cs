@@ -22,6 +22,18 @@ namespace solbeNo.Tests
 		}
 
 		[Fact]
+		public void EveryScreenSizeFindsItsPicturesAndEveryResourceNameResolves()
+		{
+			Mainform form = Device();
+			for (int screen = 0; screen <= 3; screen++)
+				Call(form, "setScreenControls", screen, 0);
+			Assembly program = typeof(Mainform).Assembly;
+			foreach (string file in Directory.GetFiles(Path.Combine(Root, "src"), "*.cs"))
+				foreach (System.Text.RegularExpressions.Match name in System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(file), "\"(solbeNo\\.data\\.[^\"]*)\""))
+					Assert.True(program.GetManifestResourceStream(name.Groups[1].Value) != null, name.Groups[1].Value);
+		}
+
+		[Fact]
 		public void LineCryptSwapsReversesAndShiftsAndLineDecryptUndoesIt()
 		{
 			Mainform form = Device();
