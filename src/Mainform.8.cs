@@ -575,7 +575,7 @@ namespace solbeNo
                 {
                     if (System.IO.File.Exists(imagepath))
                     {
-                        System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(imagepath)));
+                        System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(imagepath))));
                         pictureBoxThumbImage.Image = bitmap;
                         noimage=false;
                     }
@@ -590,7 +590,7 @@ namespace solbeNo
                 {
                     if (System.IO.File.Exists(imagepath))
                     {
-                        System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(imagepath)));
+                        System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(imagepath))));
                         pictureBoxLibraryThumbImage.Image = bitmap;
                         noimage=false;
                     }
