@@ -79,6 +79,15 @@ static const char *setting(const char *name, const char *fallback)
 	return value && *value ? value : fallback;
 }
 
+/* clears a GPS_POSITION or GPS_DEVICE but for the dwVersion and dwSize the caller set */
+static void clear_keeping_header(void *structure, size_t size)
+{
+	uint32_t header[2];
+	memcpy(header, structure, sizeof header);
+	memset(structure, 0, size);
+	memcpy(structure, header, sizeof header);
+}
+
 /* reads what gpsd has sent since the last call */
 static void read_pending(struct gps_device *device)
 {
@@ -122,18 +131,13 @@ uint32_t GPSGetPosition(void *handle, GPS_POSITION *position, uint32_t maximum_a
 {
 	struct gps_device *device = handle;
 	struct gps_fix_t *fix;
-	uint32_t version, size;
 	int i;
 	if (device == NULL || position == NULL)
 		return ERROR_INVALID_PARAMETER;
 	read_pending(device);
 	if (!device->connected)
 		return ERROR_DEVICE_NOT_CONNECTED;
-	version = position->dwVersion;
-	size = position->dwSize;
-	memset(position, 0, sizeof *position);
-	position->dwVersion = version;
-	position->dwSize = size;
+	clear_keeping_header(position, sizeof *position);
 	fix = &device->data.fix;
 	if (fix->time.tv_sec > 0) {
 		struct tm utc;
@@ -189,15 +193,10 @@ uint32_t GPSGetPosition(void *handle, GPS_POSITION *position, uint32_t maximum_a
 uint32_t GPSGetDeviceState(GPS_DEVICE *state)
 {
 	const char *path = "";
-	uint32_t version, size;
 	int i;
 	if (state == NULL)
 		return ERROR_INVALID_PARAMETER;
-	version = state->dwVersion;
-	size = state->dwSize;
-	memset(state, 0, sizeof *state);
-	state->dwVersion = version;
-	state->dwSize = size;
+	clear_keeping_header(state, sizeof *state);
 	state->dwServiceState = state->dwDeviceState = SERVICE_STATE_OFF;
 	if (current != NULL) {
 		read_pending(current);
