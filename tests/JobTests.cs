@@ -178,6 +178,7 @@ namespace solbeNo.Tests
 			Assert.Equal(new[] { "Munich", "Augsburg" }, Texts(list));
 			list.Items[1].Selected = true;
 			Application.DoEvents();
+			Assert.Equal(new[] { "Town Hall ", "Fuggerei", "Cathedral St. Mary", "St. Ulrich and Afra" }, Texts(list).Skip(4));
 			ListViewItem sight = list.Items.Cast<ListViewItem>().First(item => item.SubItems[1].Text == "Fuggerei");
 			sight.Selected = true;
 			Application.DoEvents();

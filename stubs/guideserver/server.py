@@ -7,7 +7,8 @@ alone picks the answer. "/" of any host answers 200 (the connection check); othe
 served from the content folder beside this file, with doubled slashes read as one. The .dat
 lines and the .tdf coordinates are kept plainly there and written in the program's LineCrypt
 form as they are served. A CAB under /downloads/ is the newer version's package. What is not
-there answers 404.
+there answers 404. Every city of the sample guide has at least four sights besides its own
+entry, as the position guide reads four from each city.
 
     python3 server.py PORT [CONTENT_FOLDER]
 """
