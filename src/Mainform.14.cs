@@ -155,10 +155,11 @@ namespace solbeNo
                                             // the user do not want to download the guide
                                             error = true;
                                         }
-                                    }
+                                    } else { error = true; }
                                 } else {
                                     // do not allways allow network connection
                                     MessageBox.Show(this.lgnonetworkguideofflinedownload, this.lgquestion, MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1);
+                                    error = true;
                                 }
                             } else {
                                 labelTitle.Text = shortText(listViewLibraryContentList.Items[listViewLibraryContentList.SelectedIndices[0]].Text,titlelength);

@@ -98,7 +98,7 @@ namespace solbeNo {
 			if (screenwidth == 240 && screenheight == 320) devicecheckscreenok = true;
 			if (screenwidth == 480 && screenheight == 640) devicecheckscreenok = true;
 			if (screenwidth == 480 && screenheight == 800) devicecheckscreenok = true;
-			if (screenwidth == 240 && screenheight == cstvibrationduration) devicecheckscreenok = true;
+			if (screenwidth == 240 && screenheight == 400) devicecheckscreenok = true;
 		}
 		private void checkMemory() {
 			long freespacestoragecard = 0;

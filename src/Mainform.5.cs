@@ -311,9 +311,7 @@ namespace solbeNo
                 splashcontentpanelposx = 0;
                 splashcontentpanelposy = 0;
                 splashcontentpanelwidth = 240;
-                // The panel height comes from a field rather than a literal. Changing that field
-                // also changes this layout.
-                splashcontentpanelheight = cstvibrationduration;
+                splashcontentpanelheight = 400;
             
                 pbxlogoposx = 10;
                 pbxlogoposy = 10;

@@ -28,16 +28,16 @@ namespace solbeNo
 					// Any exception is written to the console and swallowed, so a partial change
 					// is possible.
 					rk = Registry.ClassesRoot.OpenSubKey("\\file\\Shell\\Open\\Command\\",true);
-					regfilewebbrowser = rk.GetValue("Default");
+					regfilewebbrowser = rk.GetValue("");
 
 					rk = Registry.ClassesRoot.OpenSubKey("\\htmlfile\\Shell\\Open\\Command\\",true);
-					reghtmlfilewebbrowser = rk.GetValue("Default");
+					reghtmlfilewebbrowser = rk.GetValue("");
 
 					rk = Registry.ClassesRoot.OpenSubKey("\\.htm",true);
-					reghtm = rk.GetValue("Default");
+					reghtm = rk.GetValue("");
 
 					rk = Registry.ClassesRoot.OpenSubKey("\\.html",true);
-					reghtml = rk.GetValue("Default");
+					reghtml = rk.GetValue("");
 
 					// Only value "1" of this key is saved, although four values are overwritten
 					// below.
@@ -45,16 +45,16 @@ namespace solbeNo
 					regwebbrowserdef = rk.GetValue("1");		
 
 					rk = Registry.ClassesRoot.OpenSubKey("\\file\\Shell\\Open\\Command\\",true);
-					rk.SetValue("Default", "iexplore.exe %1");
+					rk.SetValue("", "iexplore.exe %1");
 
 					rk = Registry.ClassesRoot.OpenSubKey("\\htmlfile\\Shell\\Open\\Command\\",true);
-					rk.SetValue("Default", "iexplore.exe file:%1");
+					rk.SetValue("", "iexplore.exe file:%1");
 
 					rk = Registry.ClassesRoot.OpenSubKey("\\.htm",true);
-					rk.SetValue("Default", "htmlfile");
+					rk.SetValue("", "htmlfile");
 
 					rk = Registry.ClassesRoot.OpenSubKey("\\.html",true);
-					rk.SetValue("Default", "htmlfile");
+					rk.SetValue("", "htmlfile");
 
 					rk = Registry.LocalMachine.OpenSubKey("\\Software\\Microsoft\\Shell\\Rai\\:DEFBROWSER\\",true);
 					rk.SetValue("0", "Pocket IE");
@@ -74,16 +74,16 @@ namespace solbeNo
 					// DEFBROWSER key is restored; values "0", "2" and "3" keep the settings
 					// written by the change branch.
 					rk = Registry.ClassesRoot.OpenSubKey("\\file\\Shell\\Open\\Command\\",true);
-					rk.SetValue("Default", regfilewebbrowser);
+					rk.SetValue("", regfilewebbrowser);
 
 					rk = Registry.ClassesRoot.OpenSubKey("\\htmlfile\\Shell\\Open\\Command\\",true);
-					rk.SetValue("Default", reghtmlfilewebbrowser);
+					rk.SetValue("", reghtmlfilewebbrowser);
 
 					rk = Registry.ClassesRoot.OpenSubKey("\\.htm",true);
-					rk.SetValue("Default", reghtm);
+					rk.SetValue("", reghtm);
 
 					rk = Registry.ClassesRoot.OpenSubKey("\\.html",true);
-					rk.SetValue("Default", reghtml);
+					rk.SetValue("", reghtml);
 
 					rk = Registry.LocalMachine.OpenSubKey("\\Software\\Microsoft\\Shell\\Rai\\:DEFBROWSER\\",true);
 					rk.SetValue("1", regwebbrowserdef);

@@ -134,9 +134,10 @@ namespace solbeNo
                     }
                     if (tdfcoordinates[i1].IndexOf("S")!=-1) 
                     {
-                        latitude=Convert.ToDouble(tdfcoordinates[i1].Substring(0,tdfcoordinates[i1].IndexOf("S")).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator));
+                        latitude=-Convert.ToDouble(tdfcoordinates[i1].Substring(0,tdfcoordinates[i1].IndexOf("S")).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator));
                         longitude=Convert.ToDouble(tdfcoordinates[i1].Substring(tdfcoordinates[i1].IndexOf("S")+1,tdfcoordinates[i1].Length-tdfcoordinates[i1].IndexOf("S")-2).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator));
                     }
+                    if (tdfcoordinates[i1].EndsWith("W")) longitude=-longitude;
                     distance=getDistance(currentlatitude,currentlongitude,latitude,longitude);
                     // A new nearest sight pushes slots 0 to 2 down by one. The old slot 3 is
                     // dropped, and the shifts run from the back so nothing is overwritten before
@@ -251,6 +252,7 @@ namespace solbeNo
                         }
                     }
                 }
+                else if (tit[0]==null) { setMainEmpty(); veryoldtit=""; }
                 else
                 {
                     if (screenvieworiginal==1)
@@ -271,9 +273,10 @@ namespace solbeNo
                     }
                     if (coord[0].IndexOf("S")!=-1) 
                     {
-                        latitude=Convert.ToDouble(coord[0].Substring(0,coord[0].IndexOf("S")).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator));
+                        latitude=-Convert.ToDouble(coord[0].Substring(0,coord[0].IndexOf("S")).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator));
                         longitude=Convert.ToDouble(coord[0].Substring(coord[0].IndexOf("S")+1,coord[0].Length-coord[0].IndexOf("S")-2).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator));
                     }
+                    if (coord[0].EndsWith("W")) longitude=-longitude;
 
                     distance=getDistance(currentlatitude,currentlongitude,latitude,longitude);
                     // At 10000 m or more the distance is shown in km with one decimal, so 12345 m
@@ -345,17 +348,17 @@ namespace solbeNo
                 oldtit[2]=tit[2]; oldtdt[2]=tdt[2]; oldcoord[2]=coord[2]; olddist[2]=dist[2];
                 oldtit[3]=tit[3]; oldtdt[3]=tdt[3]; oldcoord[3]=coord[3]; olddist[3]=dist[3];
             
-                if (!tit[1].Equals(oldtit[1]))
+                if (!String.Equals(tit[1],oldtit[1]))
                 {
                     oldtit[1]=tit[1]; oldtdt[1]=tdt[1]; oldcoord[1]=coord[1]; olddist[1]=dist[1];
                 }
 
-                if (!tit[2].Equals(oldtit[2]))
+                if (!String.Equals(tit[2],oldtit[2]))
                 {
                     oldtit[2]=tit[2]; oldtdt[2]=tdt[2]; oldcoord[2]=coord[2]; olddist[2]=dist[2];
                 }
 
-                if (!tit[3].Equals(oldtit[3]))
+                if (!String.Equals(tit[3],oldtit[3]))
                 {
                     oldtit[3]=tit[3]; oldtdt[3]=tdt[3]; oldcoord[3]=coord[3]; olddist[3]=dist[3];
                 }
@@ -363,7 +366,8 @@ namespace solbeNo
                 // Above 9999 m the list shows km, otherwise whole metres. The title is shortened
                 // so the entry stays about 17 or 18 characters plus the distance. For example,
                 // "12.3" has 4 characters, which leaves 13 for the title.
-                if (dist[1]>9999)
+                if (tit[1]==null) { linkLabelSight1.Text="--"; }
+                else if (dist[1]>9999)
                 {
                     dist1=Convert.ToString(Math.Round((dist[1]/1000),1));
                     linkLabelSight1.Text=shortText(tit[1].Replace("("+city+")",""),17-dist1.Length)+" ("+dist1+" km)";
@@ -373,7 +377,8 @@ namespace solbeNo
                     dist1=Convert.ToString(Math.Round(dist[1]));
                     linkLabelSight1.Text=shortText(tit[1].Replace("("+city+")",""),18-dist1.Length)+" ("+dist1+" m)";
                 }
-                if (dist[2]>9999)
+                if (tit[2]==null) { linkLabelSight2.Text="--"; }
+                else if (dist[2]>9999)
                 {
                     dist2=Convert.ToString(Math.Round((dist[2]/1000),1));
                     linkLabelSight2.Text=shortText(tit[2].Replace("("+city+")",""),17-dist2.Length)+" ("+dist2+" km)";
@@ -383,7 +388,8 @@ namespace solbeNo
                     dist2=Convert.ToString(Math.Round(dist[2]));
                     linkLabelSight2.Text=shortText(tit[2].Replace("("+city+")",""),18-dist2.Length)+" ("+dist2+" m)";
                 }
-                if (dist[3]>9999)
+                if (tit[3]==null) { linkLabelSight3.Text="--"; }
+                else if (dist[3]>9999)
                 {
                     dist3=Convert.ToString(Math.Round((dist[3]/1000),1));
                     linkLabelSight3.Text=shortText(tit[3].Replace("("+city+")",""),17-dist3.Length)+" ("+dist3+" km)";
@@ -644,7 +650,7 @@ namespace solbeNo
                     if (imageoldwidth<=imagewidth && imageoldheight >=imageheight)
                     {
                         imageproportion=(imageoldwidth/imageoldheight);
-                        imagenewwidth=(imagewidth)*(imageproportion); imagenewheight=imageheight;
+                        imagenewwidth=(imageheight)*(imageproportion); imagenewheight=imageheight;
                         imagesize = new Size(((int) (imagenewwidth)), (int) imagenewheight);
                     }
                     if (imageoldwidth>imagewidth && imageoldheight >imageheight)
@@ -658,7 +664,7 @@ namespace solbeNo
                         if (imageoldwidth<=imageoldheight)
                         {
                             imageproportion=(imageoldwidth/imageoldheight);
-                            imagenewwidth=(imagewidth)*(imageproportion); imagenewheight=imageheight;
+                            imagenewwidth=(imageheight)*(imageproportion); imagenewheight=imageheight;
                             imagesize = new Size(((int) (imagenewwidth)), (int) imagenewheight);
                         }
                     }
@@ -673,7 +679,7 @@ namespace solbeNo
                         if (imageoldwidth<=imageoldheight)
                         {
                             imageproportion=(imageoldwidth/imageoldheight);
-                            imagenewwidth=(imagewidth)*(imageproportion); imagenewheight=imageheight;
+                            imagenewwidth=(imageheight)*(imageproportion); imagenewheight=imageheight;
                             imagesize = new Size(((int) (imagenewwidth)), (int) imagenewheight);
                         }
                     }
@@ -706,7 +712,7 @@ namespace solbeNo
                     if (imageoldwidth<=imagewidth && imageoldheight >=imageheight)
                     {
                         imageproportion=(imageoldwidth/imageoldheight);
-                        imagenewwidth=(imagewidth)*(imageproportion); imagenewheight=imageheight;
+                        imagenewwidth=(imageheight)*(imageproportion); imagenewheight=imageheight;
                         imagesize = new Size(((int) (imagenewwidth)), (int) imagenewheight);
                     }
                     if (imageoldwidth>imagewidth && imageoldheight >imageheight)
@@ -720,7 +726,7 @@ namespace solbeNo
                         if (imageoldwidth<=imageoldheight)
                         {
                             imageproportion=(imageoldwidth/imageoldheight);
-                            imagenewwidth=(imagewidth)*(imageproportion); imagenewheight=imageheight;
+                            imagenewwidth=(imageheight)*(imageproportion); imagenewheight=imageheight;
                             imagesize = new Size(((int) (imagenewwidth)), (int) imagenewheight);
                         }
                     }
@@ -735,7 +741,7 @@ namespace solbeNo
                         if (imageoldwidth<=imageoldheight)
                         {
                             imageproportion=(imageoldwidth/imageoldheight);
-                            imagenewwidth=(imagewidth)*(imageproportion); imagenewheight=imageheight;
+                            imagenewwidth=(imageheight)*(imageproportion); imagenewheight=imageheight;
                             imagesize = new Size(((int) (imagenewwidth)), (int) imagenewheight);
                         }
                     }
@@ -745,7 +751,7 @@ namespace solbeNo
                     {
                         labelLibraryImageAuthor.Text=shortText(lgphoto+": "+getImageAuthorHTM(currentmp3filepathname + ".htm"),50);
                     }
-                    pictureBoxImage.Refresh();
+                    pictureBoxLibraryImage.Refresh();
                 }
 
             }
@@ -833,11 +839,11 @@ namespace solbeNo
                                         crcoorddist=0;
                                         if (crcoord.IndexOf("N")!=-1) 
                                         {
-                                            crcoorddist=getDistance(latcoord,longcoord,Convert.ToDouble(crcoord.Substring(0,crcoord.IndexOf("N")).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator)),Convert.ToDouble(crcoord.Substring(crcoord.IndexOf("N")+1,crcoord.Length-crcoord.IndexOf("N")-2).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator)));
+                                            crcoorddist=getDistance(latcoord,longcoord,Convert.ToDouble(crcoord.Substring(0,crcoord.IndexOf("N")).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator)),Convert.ToDouble(crcoord.Substring(crcoord.IndexOf("N")+1,crcoord.Length-crcoord.IndexOf("N")-2).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator))*(crcoord.EndsWith("W")?-1:1));
                                         }
                                         if (crcoord.IndexOf("S")!=-1) 
                                         {
-                                            crcoorddist=getDistance(latcoord,longcoord,Convert.ToDouble(crcoord.Substring(0,crcoord.IndexOf("S")).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator)),Convert.ToDouble(crcoord.Substring(crcoord.IndexOf("S")+1,crcoord.Length-crcoord.IndexOf("S")-2).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator)));
+                                            crcoorddist=getDistance(latcoord,longcoord,-Convert.ToDouble(crcoord.Substring(0,crcoord.IndexOf("S")).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator)),Convert.ToDouble(crcoord.Substring(crcoord.IndexOf("S")+1,crcoord.Length-crcoord.IndexOf("S")-2).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator))*(crcoord.EndsWith("W")?-1:1));
                                         }
 
                                         crcity=getStringInBetween("<ci>","</ci>",lin1,false,false);
@@ -901,11 +907,11 @@ namespace solbeNo
                             crcoorddist=0;
                             if (crcoord.IndexOf("N")!=-1) 
                             {
-                                crcoorddist=getDistance(latcoord,longcoord,Convert.ToDouble(crcoord.Substring(0,crcoord.IndexOf("N")).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator)),Convert.ToDouble(crcoord.Substring(crcoord.IndexOf("N")+1,crcoord.Length-crcoord.IndexOf("N")-2).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator)));
+                                crcoorddist=getDistance(latcoord,longcoord,Convert.ToDouble(crcoord.Substring(0,crcoord.IndexOf("N")).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator)),Convert.ToDouble(crcoord.Substring(crcoord.IndexOf("N")+1,crcoord.Length-crcoord.IndexOf("N")-2).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator))*(crcoord.EndsWith("W")?-1:1));
                             }
                             if (crcoord.IndexOf("S")!=-1) 
                             {
-                                crcoorddist=getDistance(latcoord,longcoord,Convert.ToDouble(crcoord.Substring(0,crcoord.IndexOf("S")).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator)),Convert.ToDouble(crcoord.Substring(crcoord.IndexOf("S")+1,crcoord.Length-crcoord.IndexOf("S")-2).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator)));
+                                crcoorddist=getDistance(latcoord,longcoord,-Convert.ToDouble(crcoord.Substring(0,crcoord.IndexOf("S")).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator)),Convert.ToDouble(crcoord.Substring(crcoord.IndexOf("S")+1,crcoord.Length-crcoord.IndexOf("S")-2).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator))*(crcoord.EndsWith("W")?-1:1));
                             }
 
                             oldci=getStringInBetween("<ci>","</ci>",tdfall[ii],false,false);

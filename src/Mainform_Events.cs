@@ -93,9 +93,9 @@ namespace solbeNo {
                             double destlon = 0;
                             // The stored string is read as latitude, then "N" or "S", then
                             // longitude, then one trailing character that the length minus 2
-                            // leaves out. Example: "48.1N11.5E" gives 48.1 and 11.5. A southern
-                            // latitude stays positive here, and a string with neither letter
-                            // leaves the target at 0,0.
+                            // leaves out. Example: "48.1N11.5E" gives 48.1 and 11.5. "S" and a
+                            // trailing "W" make the value negative, and a string with neither
+                            // letter leaves the target at 0,0.
                             if (oldcoord[actualsight].IndexOf("N") != -1) {
                                 destlat = Convert.ToDouble(oldcoord[actualsight].Substring(0, oldcoord[actualsight].IndexOf("N")).Replace(".", NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator));
                                 destlon = Convert.ToDouble(oldcoord[actualsight].Substring((oldcoord[actualsight].IndexOf("N") + 1), oldcoord[actualsight].Length - (oldcoord[actualsight].IndexOf("N")) - 2).Replace(".", NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator));
@@ -103,9 +103,10 @@ namespace solbeNo {
                             // This is checked after the "N" branch, so if both letters appear, the
                             // "S" split is the one that is kept.
                             if (oldcoord[actualsight].IndexOf("S") != -1) {
-                                destlat = Convert.ToDouble(oldcoord[actualsight].Substring(0, oldcoord[actualsight].IndexOf("S")).Replace(".", NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator));
+                                destlat = -Convert.ToDouble(oldcoord[actualsight].Substring(0, oldcoord[actualsight].IndexOf("S")).Replace(".", NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator));
                                 destlon = Convert.ToDouble(oldcoord[actualsight].Substring((oldcoord[actualsight].IndexOf("S") + 1), oldcoord[actualsight].Length - (oldcoord[actualsight].IndexOf("S")) - 2).Replace(".", NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator));
                             }
+                            if (oldcoord[actualsight].EndsWith("W")) destlon = -destlon;
 
                             // Calculate distance between position and sight
                             double distance = getDistance(startlat, startlon, destlat, destlon);
@@ -187,9 +188,10 @@ namespace solbeNo {
                                 destlon = Convert.ToDouble(librarysightcoordinates.Substring((librarysightcoordinates.IndexOf("N") + 1), librarysightcoordinates.Length - (librarysightcoordinates.IndexOf("N")) - 2).Replace(".", NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator));
                             }
                             if (librarysightcoordinates.IndexOf("S") != -1) {
-                                destlat = Convert.ToDouble(librarysightcoordinates.Substring(0, librarysightcoordinates.IndexOf("S")).Replace(".", NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator));
+                                destlat = -Convert.ToDouble(librarysightcoordinates.Substring(0, librarysightcoordinates.IndexOf("S")).Replace(".", NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator));
                                 destlon = Convert.ToDouble(librarysightcoordinates.Substring((librarysightcoordinates.IndexOf("S") + 1), librarysightcoordinates.Length - (librarysightcoordinates.IndexOf("S")) - 2).Replace(".", NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator));
                             }
+                            if (librarysightcoordinates.EndsWith("W")) destlon = -destlon;
 
                             // Calculate distance between position and sight
                             double distance = getDistance(startlat, startlon, destlat, destlon);

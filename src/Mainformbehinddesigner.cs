@@ -29,23 +29,6 @@ namespace solbeNo
 					if(backlighteveron)
 					{
 						Assembly assembly = Assembly.GetExecutingAssembly();
-   					    Stream stream = assembly.GetManifestResourceStream(ibacklightonb);
-  					    Bitmap bmpbacklightonb = new Bitmap(stream);
-						
-						pictureBoxLibraryBacklight.Image = (Image)bmpbacklightonb;
-						pictureBoxLibraryBacklight.Update();
-						Thread.Sleep(buttonduration);
-						pictureBoxLibraryBacklight.Image = (Image)bmpbacklightoff;
-						pictureBoxLibraryBacklight.Update();
-						pictureBoxBacklight.Image = (Image)bmpbacklightoff;
-						// Clearing backlighteveron and restarting the idle timer lets
-						// timerBacklightOff_Tick dim the screen again after idle time.
-						backlighteveron = false;
-						ResetBacklighttimer();
-					}
-					else
-					{
-						Assembly assembly = Assembly.GetExecutingAssembly();
    					    Stream stream = assembly.GetManifestResourceStream(ibacklightoffb);
   					    Bitmap bmpbacklightoffb = new Bitmap(stream);
 						
@@ -55,6 +38,23 @@ namespace solbeNo
 						pictureBoxLibraryBacklight.Image = (Image)bmpbacklighton;
 						pictureBoxLibraryBacklight.Update();
 						pictureBoxBacklight.Image = (Image)bmpbacklighton;
+						// Clearing backlighteveron and restarting the idle timer lets
+						// timerBacklightOff_Tick dim the screen again after idle time.
+						backlighteveron = false;
+						ResetBacklighttimer();
+					}
+					else
+					{
+						Assembly assembly = Assembly.GetExecutingAssembly();
+   					    Stream stream = assembly.GetManifestResourceStream(ibacklightonb);
+  					    Bitmap bmpbacklightonb = new Bitmap(stream);
+						
+						pictureBoxLibraryBacklight.Image = (Image)bmpbacklightonb;
+						pictureBoxLibraryBacklight.Update();
+						Thread.Sleep(buttonduration);
+						pictureBoxLibraryBacklight.Image = (Image)bmpbacklightoff;
+						pictureBoxLibraryBacklight.Update();
+						pictureBoxBacklight.Image = (Image)bmpbacklightoff;
 						BacklightOn();
 						backlighteveron = true;
 						// The idle timer is stopped so the backlight stays on until the user

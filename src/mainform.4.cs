@@ -160,20 +160,22 @@ namespace solbeNo {
 							if(streamreader!=null) { streamreader.Close(); }
 						}
 						// save file
-						try {
-							streamwriter = new StreamWriter(storagecard + cstprogrampath + datfilename, false, System.Text.Encoding.UTF8);
-							streamwriter.WriteLine(LineCrypt("<v>" + rdversion + "</v>"));
-							streamwriter.WriteLine(LineCrypt("<d>" + rddate + "</d>"));
-							streamwriter.WriteLine(LineCrypt("<s>" + rdserver + "</s>"));
-							for(int i=0; i<=blockedindex; i++) {
-								streamwriter.WriteLine(LineCrypt("<b>" + rdblockedlicences[i] + "</b>"));
+						if(!rdversion.Equals("") && !rddate.Equals("") && !rdserver.Equals("")) {
+							try {
+								streamwriter = new StreamWriter(storagecard + cstprogrampath + datfilename, false, System.Text.Encoding.UTF8);
+								streamwriter.WriteLine(LineCrypt("<v>" + rdversion + "</v>"));
+								streamwriter.WriteLine(LineCrypt("<d>" + rddate + "</d>"));
+								streamwriter.WriteLine(LineCrypt("<s>" + rdserver + "</s>"));
+								for(int i=0; i<=blockedindex; i++) {
+									streamwriter.WriteLine(LineCrypt("<b>" + rdblockedlicences[i] + "</b>"));
+								}
 							}
-						}
-						catch(Exception e) {
-							Console.WriteLine(e.ToString());
-						}
-						finally {
-							if(streamwriter!=null) { streamwriter.Close(); }
+							catch(Exception e) {
+								Console.WriteLine(e.ToString());
+							}
+							finally {
+								if(streamwriter!=null) { streamwriter.Close(); }
+							}
 						}
 					}
 					// try to load existing file
@@ -251,7 +253,7 @@ namespace solbeNo {
 						if(language.Equals("English")) { url = "gzg_en.tdf"; }
 						string tdfpathfilename2 = tdfpathfilename.Replace(".tdf", ".bak");
 						try {
-							File.Move(tdfpathfilename, tdfpathfilename2);
+							if(File.Exists(tdfpathfilename)) { File.Move(tdfpathfilename, tdfpathfilename2); }
 							// download tdf
 							this.labelDownloadBoxLoadSights.Text = this.lgloadtdf;
 							this.labelDownloadBoxSight.Text = "...";
