@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 using static solbeNo.Tests.Harness;
@@ -100,6 +101,24 @@ namespace solbeNo.Tests
 		}
 
 		[Fact]
+		public void StartUpSyncKeepsTheDataFileWhenItsDownloadFailsAndFetchesAMissingGuideIndex()
+		{
+			Mainform form = FirstStart();
+			form.Close();
+			string dat = OnCard("solbeNo/Program/solbeno_en.dat");
+			string tdf = OnCard("solbeNo/Data/tdf/gzg_en.tdf");
+			File.Delete(tdf);
+			Served("solbeno_en.dat", current => null, () =>
+			{
+				form = Start();
+				using (new Dialogs(DialogResult.Yes)) Click(form, "timerSplash_Tick");
+				form.Close();
+			});
+			Assert.Equal("<v>2.09</v>", (string)Call(form, "LineDecrypt", File.ReadAllLines(dat)[0]));
+			Assert.Equal("15.11.2026 10:00:00", File.ReadAllLines(tdf)[0]);
+		}
+
+		[Fact]
 		public void Job04_AFixShowsTheNearestSightAndTheNextThree()
 		{
 			Mainform form = FirstStart(track: "near");
@@ -115,6 +134,55 @@ namespace solbeNo.Tests
 			Assert.True(File.Exists(OnCard("solbeNo/Data/tdt/English/Germany/Bavaria/Munich/viktualienmarkt.jpg")));
 			Assert.False(Get<bool>(form, "noimage"));
 			form.Close();
+		}
+
+		[Fact]
+		public void SouthAndWestOfZeroTheSightsAreMeasuredWithTheirSigns()
+		{
+			Served("sample/gzg_en.tdf", tdf => Regex.Replace(tdf, "<sc>([0-9.]+)N([0-9.]+)E</sc>", "<sc>$1S$2W</sc>"), () =>
+			{
+				Mainform form = FirstStart(track: "southwest");
+				WaitFor(() => Get<LinkLabel>(form, "linkLabelMainTitle").Text == "Viktualienmarkt");
+				Assert.InRange(double.Parse(Get<Label>(form, "labelMainDistance").Text), 200, 260);
+				Assert.StartsWith("Marienplatz", Get<LinkLabel>(form, "linkLabelSight1").Text);
+				Click(form, "linkLabelSight1_Click");
+				WaitFor(() => Get<Label>(form, "labelSightDistance").Visible);
+				Assert.InRange(double.Parse(Get<Label>(form, "labelSightDistance").Text), 480, 520);
+				Click(form, "pictureBoxBackSight_Click");
+				Click(form, "pictureBoxLibrary_Click");
+				ListView list = Get<ListView>(form, "listViewLibraryContentList");
+				list.Items[0].Selected = true;
+				Application.DoEvents();
+				list.Items[0].Selected = true;
+				Application.DoEvents();
+				string before = Get<Label>(form, "labelSightDistance").Text;
+				list.Items.Cast<ListViewItem>().First(item => item.SubItems[1].Text == "Viktualienmarkt").Selected = true;
+				Application.DoEvents();
+				WaitFor(() => Get<Label>(form, "labelSightDistance").Text != before);
+				Assert.InRange(double.Parse(Get<Label>(form, "labelSightDistance").Text), 200, 260);
+				form.Close();
+			});
+		}
+
+		[Fact]
+		public void ACityWithFewerThanFourSightsOrNoneShowsItsEmptySlots()
+		{
+			Served("sample/gzg_en.tdf", tdf => Without(tdf, "Munich", "Viktualienmarkt"), () =>
+			{
+				Mainform form = FirstStart(track: "near");
+				WaitFor(() => Get<LinkLabel>(form, "linkLabelMainTitle").Text == "Viktualienmarkt");
+				Assert.True(Get<bool>(form, "getlocation"));
+				Assert.Equal("--", Get<LinkLabel>(form, "linkLabelSight1").Text);
+				form.Close();
+			});
+			Served("sample/gzg_en.tdf", tdf => Without(tdf, "Munich"), () =>
+			{
+				Mainform form = FirstStart(track: "near");
+				WaitFor(() => Get<double>(form, "startlatitude") != 0);
+				Assert.True(Get<bool>(form, "getlocation"));
+				Assert.Equal("--", Get<LinkLabel>(form, "linkLabelMainTitle").Text);
+				form.Close();
+			});
 		}
 
 		[Fact]
@@ -192,6 +260,28 @@ namespace solbeNo.Tests
 			Assert.Equal("Germany", list.Items[0].Text);
 			Click(form, "pictureBoxBackLibrary_Click");
 			Assert.True(Get<LinkLabel>(form, "linkLabelMainTitle").Visible);
+			form.Close();
+		}
+
+		[Fact]
+		public void OfflineALibraryCityThatIsNotOnTheCardKeepsTheList()
+		{
+			Mainform form = FirstStart();
+			using (new Dialogs(DialogResult.Yes)) Click(form, "pictureBoxInternetConnection_Click");
+			Click(form, "pictureBoxLibrary_Click");
+			ListView list = Get<ListView>(form, "listViewLibraryContentList");
+			list.Items[0].Selected = true;
+			Application.DoEvents();
+			list.Items[1].Selected = true;
+			Application.DoEvents();
+			using (Dialogs dialogs = new Dialogs())
+			{
+				list.Items[2].Selected = true;
+				Application.DoEvents();
+				Assert.Single(dialogs.Texts);
+			}
+			Assert.True(list.Visible);
+			Assert.False(Get<WebBrowser>(form, "webBrowserLibrary").Visible);
 			form.Close();
 		}
 
@@ -291,6 +381,11 @@ namespace solbeNo.Tests
 			{
 				Click(form, "pictureBoxBacklight_Click");
 				Assert.True(Get<bool>(form, "backlighteveron"));
+				Assert.Same(Get<PictureBox>(form, "pictureBoxBacklight").Image, Get<PictureBox>(form, "pictureBoxLibraryBacklight").Image);
+				Click(form, "pictureBoxLibraryBacklight_Click");
+				Assert.Same(Get<System.Drawing.Bitmap>(form, "bmpbacklighton"), Get<PictureBox>(form, "pictureBoxBacklight").Image);
+				Assert.Same(Get<System.Drawing.Bitmap>(form, "bmpbacklighton"), Get<PictureBox>(form, "pictureBoxLibraryBacklight").Image);
+				Click(form, "pictureBoxBacklight_Click");
 				Click(form, "pictureBoxInternetConnection_Click");
 				Assert.False(Get<RadioButton>(form, "radioButtonOptionsDataInternetConnectionMobileFlat").Checked);
 				Click(form, "pictureBoxGPSConnection_Click");
@@ -320,6 +415,28 @@ namespace solbeNo.Tests
 			Assert.True(Get<bool>(form, "backlighton"));
 			Assert.False(Get<Panel>(form, "panelOptionsContainer").Visible);
 			form.Close();
+		}
+
+		/// <summary>
+		/// The served file changed for the action (deleted where the change gives null), then put back
+		/// </summary>
+		static void Served(string name, Func<string, string> change, Action action)
+		{
+			GuideServer();
+			string served = Path.Combine(Content, name);
+			string current = File.ReadAllText(served);
+			string changed = change(current);
+			if (changed == null) File.Delete(served); else File.WriteAllText(served, changed);
+			try { action(); }
+			finally { File.WriteAllText(served, current); }
+		}
+
+		/// <summary>
+		/// The guide index without the sights of the city but those kept
+		/// </summary>
+		static string Without(string tdf, string city, params string[] kept)
+		{
+			return string.Join("\n", tdf.Split('\n').Where(line => !line.Contains("<ci>" + city + "</ci>") || line.Contains("<s>" + city + "</s>") || kept.Any(sight => line.Contains("<s>" + sight + "</s>"))));
 		}
 
 		static string[] Texts(ListView list)

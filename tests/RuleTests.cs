@@ -34,6 +34,16 @@ namespace solbeNo.Tests
 		}
 
 		[Fact]
+		public void ATallPictureFitsTheBoxHeightWithItsProportions()
+		{
+			Mainform form = Device();
+			Set(form, "currentimageauthor", "-");
+			Get<PictureBox>(form, "pictureBoxThumbImage").Image = new System.Drawing.Bitmap(100, 200);
+			Call(form, "showContentImage", 0);
+			Assert.Equal(new System.Drawing.Size(91, 182), Get<PictureBox>(form, "pictureBoxImage").Image.Size);
+		}
+
+		[Fact]
 		public void LineCryptSwapsReversesAndShiftsAndLineDecryptUndoesIt()
 		{
 			Mainform form = Device();
