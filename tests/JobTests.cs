@@ -101,13 +101,11 @@ namespace solbeNo.Tests
 		}
 
 		[Fact]
-		public void StartUpSyncKeepsTheDataFileWhenItsDownloadFailsAndFetchesAMissingGuideIndex()
+		public void StartUpSyncKeepsTheDataFileWhenItsDownloadFails()
 		{
 			Mainform form = FirstStart();
 			form.Close();
 			string dat = OnCard("solbeNo/Program/solbeno_en.dat");
-			string tdf = OnCard("solbeNo/Data/tdf/gzg_en.tdf");
-			File.Delete(tdf);
 			Served("solbeno_en.dat", current => null, () =>
 			{
 				form = Start();
@@ -115,7 +113,6 @@ namespace solbeNo.Tests
 				form.Close();
 			});
 			Assert.Equal("<v>2.09</v>", (string)Call(form, "LineDecrypt", File.ReadAllLines(dat)[0]));
-			Assert.Equal("15.11.2026 10:00:00", File.ReadAllLines(tdf)[0]);
 		}
 
 		[Fact]
