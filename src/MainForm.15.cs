@@ -99,8 +99,8 @@ namespace solbeNo
                 }
                 else
                 {
-                    // The row count is passed as the last index, for example 3 rows gives 2.
-                    setColumnHeaderDownloadDelete(j0);
+                    // j0 is the last index, so the number of rows is one more.
+                    setColumnHeaderDownloadDelete(j0 + 1);
 
                     // Show listview 
                     this.listViewLibraryContentList.Visible = false;
@@ -174,7 +174,7 @@ namespace solbeNo
                 }
                 else
                 {
-                    setColumnHeaderDownloadDelete(j1);
+                    setColumnHeaderDownloadDelete(j1 + 1);
 
                     // Show listview 
                     this.listViewLibraryContentList.Visible = false;
@@ -223,6 +223,8 @@ namespace solbeNo
                     System.Threading.Thread.Sleep(buttonduration);
                     this.pictureBoxLibraryDownload.Image = ib1;
                     this.pictureBoxLibraryDownload.Update();
+                    bmp1.Dispose();
+                    s1.Close();
                     // librarydataview picks the list: 0 shows countries, 1 shows cities of
                     // downloaddeletecountry. Other values do nothing except reset the timer.
                     if (librarydataview == 0)
@@ -259,6 +261,8 @@ namespace solbeNo
                 System.Threading.Thread.Sleep(buttonduration);
                 this.pictureBoxLibraryDelete.Image = ib1;
                 this.pictureBoxLibraryDelete.Update();
+                bmp1.Dispose();
+                s1.Close();
                 if (librarydataview == 0)
                 {
                     this.showLibraryDelete(0, "");
@@ -293,6 +297,8 @@ namespace solbeNo
                     System.Threading.Thread.Sleep(buttonduration);
                     this.pictureBoxBackLibraryCountryDownload.Image = ib1;
                     this.pictureBoxBackLibraryCountryDownload.Update();
+                    bmp1.Dispose();
+                    s1.Close();
 
                     // This returns from the download list to the country library screen, hiding
                     // the download controls and showing the library controls.
@@ -330,6 +336,8 @@ namespace solbeNo
                 System.Threading.Thread.Sleep(buttonduration);
                 this.pictureBoxBackLibraryCountryDelete.Image = ib1;
                 this.pictureBoxBackLibraryCountryDelete.Update();
+                bmp1.Dispose();
+                s1.Close();
 
                 this.listViewLibraryDownloadDelete.Visible = false;
                 this.pictureBoxLibraryDeleteItem.Visible = false;
@@ -364,6 +372,8 @@ namespace solbeNo
                     System.Threading.Thread.Sleep(buttonduration);
                     this.pictureBoxBackLibraryCityDownload.Image = ib1;
                     this.pictureBoxBackLibraryCityDownload.Update();
+                    bmp1.Dispose();
+                    s1.Close();
 
                     this.listViewLibraryDownloadDelete.Visible = false;
                     this.pictureBoxLibraryDownloadItem.Visible = false;
@@ -405,6 +415,8 @@ namespace solbeNo
                 System.Threading.Thread.Sleep(buttonduration);
                 this.pictureBoxBackLibraryCityDelete.Image = ib1;
                 this.pictureBoxBackLibraryCityDelete.Update();
+                bmp1.Dispose();
+                s1.Close();
 
                 this.listViewLibraryDownloadDelete.Visible = false;
                 this.pictureBoxLibraryDeleteItem.Visible = false;

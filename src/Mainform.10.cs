@@ -63,6 +63,8 @@ namespace solbeNo
 					System.Threading.Thread.Sleep(buttonduration);
 					this.pictureBoxLibrary.Image = imageactual;
 					this.pictureBoxLibrary.Update();
+					_bitmap.Dispose();
+					_imageStream.Close();
 
 					Cursor.Current = Cursors.WaitCursor;
 					
@@ -331,6 +333,8 @@ namespace solbeNo
 				System.Threading.Thread.Sleep(buttonduration);
 				this.pictureBoxIndex.Image = imageactual;
 				this.pictureBoxIndex.Update();
+				_bitmap.Dispose();
+				_imageStream.Close();
 				//show index
 				Cursor.Current = Cursors.WaitCursor;
 				// With no valid index the button still gives pressed feedback but opens nothing.
@@ -530,6 +534,8 @@ namespace solbeNo
 						System.Threading.Thread.Sleep(buttonduration);
 						this.pictureBoxOptions.Image = imageactual;
 						this.pictureBoxOptions.Update();
+						_bitmap.Dispose();
+						_imageStream.Close();
 
 						//show options
 						Cursor.Current = Cursors.WaitCursor;
@@ -609,6 +615,8 @@ namespace solbeNo
 				System.Threading.Thread.Sleep(buttonduration);
 				this.pictureBoxBackSight.Image = imageactual;
 				this.pictureBoxBackSight.Update();
+				_bitmap.Dispose();
+				_imageStream.Close();
 				//go back...
 				Cursor.Current = Cursors.WaitCursor;
 				//resore old screenview
@@ -618,12 +626,12 @@ namespace solbeNo
 					this.labelTitle.Text = "solbeNo mobile";
 				}else{
 					//load index in this screenview
-					this.showContentText(this.storagecard + "\\solbeNo\\Data\\tdt\\" + this.language + "\\" + this.country +"\\\\" + this.region + "\\" + this.city + "\\" + this.oldtdt[0] + ".htm", 0);
+					this.showContentText(this.storagecard + "\\solbeNo\\Data\\tdt\\" + this.language + "\\" + this.country + "\\" + this.region + "\\" + this.city + "\\" + this.oldtdt[0] + ".htm", 0);
 					this.pictureBoxIndex.Visible = this.indexOK;
 				}
 				//load new thumbimage
-				this.loadContentThumbImage(this.storagecard + "\\solbeNo\\Data\\tdt\\" + this.language + "\\" + this.country +"\\\\" + this.region + "\\" + this.city + "\\" + this.oldtdt[0] + ".jpg", 0);
-				this.currentmp3filepathname = this.storagecard + "\\solbeNo\\Data\\tdt\\" + this.language + "\\" + this.country +"\\\\" + this.region + "\\" + this.city + "\\" + this.oldtdt[0];
+				this.loadContentThumbImage(this.storagecard + "\\solbeNo\\Data\\tdt\\" + this.language + "\\" + this.country + "\\" + this.region + "\\" + this.city + "\\" + this.oldtdt[0] + ".jpg", 0);
+				this.currentmp3filepathname = this.storagecard + "\\solbeNo\\Data\\tdt\\" + this.language + "\\" + this.country + "\\" + this.region + "\\" + this.city + "\\" + this.oldtdt[0];
 				//update vars
 				actualsight = 0;
 				getsightlocation = false;
@@ -669,6 +677,8 @@ namespace solbeNo
 				System.Threading.Thread.Sleep(buttonduration);
 				this.pictureBoxBackSightIndex.Image = imageactual;
 				this.pictureBoxBackSightIndex.Update();
+				_bitmap.Dispose();
+				_imageStream.Close();
 				//back to infopanel
 				Cursor.Current = Cursors.WaitCursor;
 				//hide button back

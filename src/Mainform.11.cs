@@ -34,6 +34,8 @@ namespace solbeNo
                 Thread.Sleep(buttonduration);
                 pictureBoxSightIndex.Image = backUp;
                 pictureBoxSightIndex.Update();
+                bitmap.Dispose();
+                imageStream.Close();
                 Cursor.Current = Cursors.WaitCursor;
 
                 // The index screen opens only when indexOK is set. Otherwise the button still
@@ -111,6 +113,8 @@ namespace solbeNo
                 Thread.Sleep(buttonduration);
                 pictureBoxLibraryIndex.Image = backUp;
                 pictureBoxLibraryIndex.Update();
+                bitmap.Dispose();
+                imageStream.Close();
                 Cursor.Current = Cursors.WaitCursor;
 
                 if (indexOK == true) { showIndex(currentindexpathfilename, 1); }
@@ -141,6 +145,8 @@ namespace solbeNo
                     Thread.Sleep(buttonduration);
                     pictureBoxBackLibrary.Image = backUp;
                     pictureBoxBackLibrary.Update();
+                    bitmap.Dispose();
+                    imageStream.Close();
                     Cursor.Current = Cursors.WaitCursor;
 
                     hideLibrary();
@@ -221,6 +227,8 @@ namespace solbeNo
                 Thread.Sleep(buttonduration);
                 pictureBoxBackLibrarySight.Image = backUp;
                 pictureBoxBackLibrarySight.Update();
+                bitmap.Dispose();
+                imageStream.Close();
                 Cursor.Current = Cursors.WaitCursor;
 
                 webBrowserLibrary.Visible = false;
@@ -277,6 +285,8 @@ namespace solbeNo
                 Thread.Sleep(buttonduration);
                 pictureBoxBackLibraryCity.Image = backUp;
                 pictureBoxBackLibraryCity.Update();
+                bitmap.Dispose();
+                imageStream.Close();
                 Cursor.Current = Cursors.WaitCursor;
 
                 pictureBoxBackLibraryCity.Visible = false;
@@ -312,6 +322,8 @@ namespace solbeNo
                     Thread.Sleep(buttonduration);
                     pictureBoxBackLibrarySights.Image = backUp;
                     pictureBoxBackLibrarySights.Update();
+                    bitmap.Dispose();
+                    imageStream.Close();
                     Cursor.Current = Cursors.WaitCursor;
 
                     pictureBoxBackLibrarySights.Visible = false;
@@ -351,6 +363,8 @@ namespace solbeNo
                 Thread.Sleep(buttonduration);
                 pictureBoxBackOptions.Image = backUp;
                 pictureBoxBackOptions.Update();
+                bitmap.Dispose();
+                imageStream.Close();
                 Cursor.Current = Cursors.WaitCursor;
 
                 pictureBoxOptionsDisplay.Visible = false;
@@ -447,6 +461,8 @@ namespace solbeNo
                 Thread.Sleep(buttonduration);
                 pictureBoxLibraryOptions.Image = backUp;
                 pictureBoxLibraryOptions.Update();
+                bitmap.Dispose();
+                imageStream.Close();
                 Cursor.Current = Cursors.WaitCursor;
 
                 // Tracking of the library sight stops while options are open. It is not restarted
@@ -510,6 +526,8 @@ namespace solbeNo
                 Thread.Sleep(buttonduration);
                 pictureBoxOptionsDisplay.Image = backUp;
                 pictureBoxOptionsDisplay.Update();
+                bitmap.Dispose();
+                imageStream.Close();
                 Cursor.Current = Cursors.WaitCursor;
 
                 // Only the option menu buttons are hidden here. panelOptionsContainer stays
@@ -560,6 +578,8 @@ namespace solbeNo
                 Thread.Sleep(buttonduration);
                 pictureBoxBackOptionsDisplay.Image = backUp;
                 pictureBoxBackOptionsDisplay.Update();
+                bitmap.Dispose();
+                imageStream.Close();
                 Cursor.Current = Cursors.WaitCursor;
 
                 labelOptionsDisplayTheme.Visible = false;
@@ -604,6 +624,8 @@ namespace solbeNo
                 Thread.Sleep(buttonduration);
                 pictureBoxOptionsAudio.Image = backUp;
                 pictureBoxOptionsAudio.Update();
+                bitmap.Dispose();
+                imageStream.Close();
                 Cursor.Current = Cursors.WaitCursor;
 
                 // These are the same menu controls that the display settings handler hides. The

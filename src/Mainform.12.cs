@@ -41,6 +41,8 @@ namespace solbeNo
                 // whatever image it had before the press.
                 this.pictureBoxBackOptionsAudio.Image = ti;
                 this.pictureBoxBackOptionsAudio.Update();
+                b.Dispose();
+                bs.Close();
                 // The wait cursor is set only after the flash, so it covers just the page switch
                 // and is reset to Default before the handler returns.
                 Cursor.Current = Cursors.WaitCursor;
@@ -102,6 +104,8 @@ namespace solbeNo
                 System.Threading.Thread.Sleep(buttonduration);
                 this.pictureBoxOptionsRegister.Image = ti;
                 this.pictureBoxOptionsRegister.Update();
+                b.Dispose();
+                bs.Close();
                 Cursor.Current = Cursors.WaitCursor;
 
                 // The whole options menu, including its own back button, is hidden before the
@@ -168,6 +172,8 @@ namespace solbeNo
                 System.Threading.Thread.Sleep(buttonduration);
                 this.pictureBoxBackOptionsRegister.Image = ti;
                 this.pictureBoxBackOptionsRegister.Update();
+                b.Dispose();
+                bs.Close();
                 Cursor.Current = Cursors.WaitCursor;
 
                 this.labelOptionsRegisterLicenceCode.Visible = false;
@@ -223,6 +229,8 @@ namespace solbeNo
                 System.Threading.Thread.Sleep(buttonduration);
                 this.pictureBoxOptionsInfo.Image = ti;
                 this.pictureBoxOptionsInfo.Update();
+                b.Dispose();
+                bs.Close();
                 Cursor.Current = Cursors.WaitCursor;
 
                 // The options menu is hidden first, then the info page with its logo, texts and
@@ -279,6 +287,8 @@ namespace solbeNo
                 System.Threading.Thread.Sleep(buttonduration);
                 this.pictureBoxBackOptionsInfo.Image = ti;
                 this.pictureBoxBackOptionsInfo.Update();
+                b.Dispose();
+                bs.Close();
                 Cursor.Current = Cursors.WaitCursor;
 
                 this.pictureBoxOptionsInfoLogo.Visible = false;
@@ -334,6 +344,8 @@ namespace solbeNo
                 System.Threading.Thread.Sleep(buttonduration);
                 this.pictureBoxOptionsData.Image = ti;
                 this.pictureBoxOptionsData.Update();
+                b.Dispose();
+                bs.Close();
                 Cursor.Current = Cursors.WaitCursor;
 
                 this.pictureBoxOptionsDisplay.Visible = false;
@@ -386,6 +398,8 @@ namespace solbeNo
                 System.Threading.Thread.Sleep(buttonduration);
                 this.pictureBoxBackOptionsData.Image = ti;
                 this.pictureBoxBackOptionsData.Update();
+                b.Dispose();
+                bs.Close();
                 Cursor.Current = Cursors.WaitCursor;
 
                 this.labelOptionsDataInternetConnection.Visible = false;
@@ -439,6 +453,8 @@ namespace solbeNo
                 System.Threading.Thread.Sleep(buttonduration);
                 this.pictureBoxOptionsGPS.Image = ti;
                 this.pictureBoxOptionsGPS.Update();
+                b.Dispose();
+                bs.Close();
                 Cursor.Current = Cursors.WaitCursor;
 
                 // Set before the page is shown. It stays true for as long as the GPS page is open,
@@ -511,6 +527,8 @@ namespace solbeNo
                 System.Threading.Thread.Sleep(buttonduration);
                 this.pictureBoxBackOptionsGPS.Image = ti;
                 this.pictureBoxBackOptionsGPS.Update();
+                b.Dispose();
+                bs.Close();
                 Cursor.Current = Cursors.WaitCursor;
 
                 // Cleared as soon as the page is left, so the flag is true only while the GPS page
@@ -613,6 +631,8 @@ namespace solbeNo
                 System.Threading.Thread.Sleep(buttonduration);
                 this.pictureBoxMinimize.Image = ti;
                 this.pictureBoxMinimize.Update();
+                b.Dispose();
+                bs.Close();
                 // Calls native ShowWindow on the form's handle to minimize the window. The idle
                 // timer is still reset afterwards.
                 ShowWindow(this.Handle, SW_MINIMIZE);

@@ -244,8 +244,8 @@ namespace solbeNo
 			string prevcountryname = "";
 			string prevcityname = "";
 			// The counters start at -1, so a final value of -1 means nothing was added, and each
-			// value is the index of the last added row. This same value is later passed to
-			// setColumnHeaderDownloadDelete.
+			// value is the index of the last added row. One more, the number of rows, is later
+			// passed to setColumnHeaderDownloadDelete.
 			int downloadlistcountriesnum = -1;
 			int downloadlistcitiesnum = -1;
 			Cursor.Current = Cursors.WaitCursor;
@@ -298,7 +298,7 @@ namespace solbeNo
 					MessageBox.Show(lgnocountrydownloadsinlist,this.lghint,MessageBoxButtons.OK,MessageBoxIcon.None,MessageBoxDefaultButton.Button1);
 					labelTitle.Text = shortText(this.lglibrary,titlelength);
 				} else {
-	                this.setColumnHeaderDownloadDelete(downloadlistcountriesnum);
+	                this.setColumnHeaderDownloadDelete(downloadlistcountriesnum + 1);
 		            this.listViewLibraryContentList.Visible = false;
 			        this.pictureBoxLibraryDownload.Visible = false;
                     this.pictureBoxLibraryDelete.Visible = false;
@@ -347,7 +347,7 @@ namespace solbeNo
 					MessageBox.Show(lgnocitydownloadsinlist,this.lghint,MessageBoxButtons.OK,MessageBoxIcon.None,MessageBoxDefaultButton.Button1);
 					labelTitle.Text = shortText(this.lglibrary,titlelength);
 				} else {
-	                this.setColumnHeaderDownloadDelete(downloadlistcitiesnum);
+	                this.setColumnHeaderDownloadDelete(downloadlistcitiesnum + 1);
 					this.listViewLibraryContentList.Visible = false;
 					this.pictureBoxLibraryDownload.Visible = false;
                     this.pictureBoxLibraryDelete.Visible = false;

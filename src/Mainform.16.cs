@@ -28,6 +28,8 @@ namespace solbeNo
                 System.Threading.Thread.Sleep(buttonduration);
                 pictureBoxLibraryDownloadItem.Image = imagenormal;
                 pictureBoxLibraryDownloadItem.Update();
+                _image1.Dispose();
+                _imageStream1.Close();
 
                 // Everything below runs on the UI thread, so the wait cursor and the explicit
                 // Update calls are what keep the screen current while getTDT runs.

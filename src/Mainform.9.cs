@@ -360,9 +360,8 @@ namespace solbeNo {
 					}
 				}
 			}
-			// countrycount is zero-based, so it is one less than the number of rows, which means
-			// the scrollbar width is only used from 10 rows upward.
-			setColumnHeader(countrycount);
+			// countrycount is zero-based, so the number of rows is one more.
+			setColumnHeader(countrycount + 1);
 			librarydataview = 0;
 		}
 
@@ -393,7 +392,7 @@ namespace solbeNo {
 					}
 				}
 			}
-			setColumnHeader(citycount);
+			setColumnHeader(citycount + 1);
 			librarydataview = 1;
 			librarymemorycountry = countryname;
 		}
@@ -437,7 +436,7 @@ namespace solbeNo {
 						}
 					}
 				}
-                setColumnHeader(sightsortmax);
+                setColumnHeader(sightsortmax + 1);
 			}
             string versecountry;
             string verseregion;

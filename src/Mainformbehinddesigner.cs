@@ -37,6 +37,8 @@ namespace solbeNo
 						Thread.Sleep(buttonduration);
 						pictureBoxLibraryBacklight.Image = (Image)bmpbacklighton;
 						pictureBoxLibraryBacklight.Update();
+						bmpbacklightoffb.Dispose();
+						stream.Close();
 						pictureBoxBacklight.Image = (Image)bmpbacklighton;
 						// Clearing backlighteveron and restarting the idle timer lets
 						// timerBacklightOff_Tick dim the screen again after idle time.
@@ -54,6 +56,8 @@ namespace solbeNo
 						Thread.Sleep(buttonduration);
 						pictureBoxLibraryBacklight.Image = (Image)bmpbacklightoff;
 						pictureBoxLibraryBacklight.Update();
+						bmpbacklightonb.Dispose();
+						stream.Close();
 						pictureBoxBacklight.Image = (Image)bmpbacklightoff;
 						BacklightOn();
 						backlighteveron = true;
@@ -91,6 +95,8 @@ namespace solbeNo
 						Thread.Sleep(buttonduration);
 						pictureBoxBacklight.Image = (Image)bmpbacklighton;
 						pictureBoxBacklight.Update();
+						bmpbacklightoffb.Dispose();
+						stream.Close();
 						pictureBoxLibraryBacklight.Image = (Image)bmpbacklighton;
 						backlighteveron = false;
 						ResetBacklighttimer();
@@ -107,6 +113,8 @@ namespace solbeNo
 						Thread.Sleep(buttonduration);
 						pictureBoxBacklight.Image = (Image)bmpbacklightoff;
 						pictureBoxBacklight.Update();
+						bmpbacklightonb.Dispose();
+						stream.Close();
 						pictureBoxLibraryBacklight.Image = (Image)bmpbacklightoff;
 						BacklightOn();
 						backlighteveron = true;
@@ -144,6 +152,8 @@ namespace solbeNo
 				Thread.Sleep(buttonduration);
 				pictureBoxSplashLanguageChoiceOK.Image = bmpsplashok;
 				pictureBoxSplashLanguageChoiceOK.Update();
+				bmpsplashokb.Dispose();
+				stream.Close();
 				
 				language = comboBoxSplashLanguageChoice.Text;
 				
@@ -243,6 +253,8 @@ namespace solbeNo
 				Thread.Sleep(buttonduration);
 				pictureBoxOptionsInfoGFDL.Image = bmpoptionsinfogfdl;
 				pictureBoxOptionsInfoGFDL.Update();
+				bmpoptionsinfogfdlb.Dispose();
+				stream.Close();
 				
 				Cursor.Current = Cursors.WaitCursor;
 				
@@ -299,6 +311,8 @@ namespace solbeNo
 				Thread.Sleep(buttonduration);
 				pictureBoxOptionsInfoEULA.Image = bmpoptionsinfoeula;
 				pictureBoxOptionsInfoEULA.Update();
+				bmpoptionsinfoeulab.Dispose();
+				stream.Close();
 				
 				Cursor.Current = Cursors.WaitCursor;
 				

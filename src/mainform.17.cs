@@ -42,6 +42,8 @@ namespace solbeNo
 				Thread.Sleep(buttonduration);
 				pictureBoxLibraryDeleteItem.Image = tempimage1;
 				pictureBoxLibraryDeleteItem.Update();
+				buttonpicture3.Dispose();
+				imagestream1.Close();
 				#endregion
 					
 				#region Delete item
@@ -470,6 +472,8 @@ namespace solbeNo
 				Thread.Sleep(buttonduration);
 				pictureBoxOptionsInfoHelp.Image = tempimage;
 				pictureBoxOptionsInfoHelp.Update();
+				buttonpicture.Dispose();
+				imagestream.Close();
 				#endregion
 
 				Cursor.Current = Cursors.WaitCursor;
@@ -545,6 +549,8 @@ namespace solbeNo
 						// can switch to next.
 						pictureBoxInternetConnection.Image = (Image)bmpinternetconnection;
 						pictureBoxInternetConnection.Update();
+						buttonpicture.Dispose();
+						imagestream.Close();
 						#endregion
 
 						if(radioButtonOptionsDataInternetConnectionMobileFlat.Checked)
@@ -568,6 +574,8 @@ namespace solbeNo
 						Thread.Sleep(buttonduration);
 						pictureBoxInternetConnection.Image = (Image)bmpnointernetconnection;
 						pictureBoxInternetConnection.Update();
+						buttonpicture1.Dispose();
+						imagestream1.Close();
 						#endregion
 
 						if(radioButtonOptionsDataInternetConnectionOff.Checked)
@@ -610,6 +618,8 @@ namespace solbeNo
 						Thread.Sleep(buttonduration);
 						pictureBoxGPSConnection.Image = (Image)bmpgpsconnection;
 						pictureBoxGPSConnection.Update();
+						buttonpicture.Dispose();
+						imagestream.Close();
 						#endregion
 
 						// The port is closed only if it is open, so a second close is never
@@ -638,6 +648,8 @@ namespace solbeNo
 						Thread.Sleep(buttonduration);
 						pictureBoxGPSConnection.Image = (Image)bmpnogpsconnection;
 						pictureBoxGPSConnection.Update();
+						buttonpicture1.Dispose();
+						imagestream1.Close();
 						#endregion
 
 						if(!gps.Opened)
@@ -674,7 +686,7 @@ namespace solbeNo
 			if(backlighton)
 			{
 				#region Button animation
-				Image tempimage = pictureBoxBackOptions.Image;
+				Image tempimage = pictureBoxBackOptionsInfoHelp.Image;
 				Assembly dataassembly = Assembly.GetExecutingAssembly();
 				Stream imagestream = dataassembly.GetManifestResourceStream(ibackb);
 				Bitmap buttonpicture = new Bitmap(imagestream);
@@ -683,6 +695,8 @@ namespace solbeNo
 				Thread.Sleep(buttonduration);
 				pictureBoxBackOptionsInfoHelp.Image = tempimage;
 				pictureBoxBackOptionsInfoHelp.Update();
+				buttonpicture.Dispose();
+				imagestream.Close();
 				#endregion
 
 				Cursor.Current = Cursors.WaitCursor;
