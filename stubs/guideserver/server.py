@@ -8,7 +8,7 @@ served from the content folder beside this file, with doubled slashes read as on
 lines and the .tdf coordinates are kept plainly there and written in the program's LineCrypt
 form as they are served. A CAB under /downloads/ is the newer version's package. What is not
 there answers 404. Every city of the sample guide has at least four sights besides its own
-entry, as the position guide reads four from each city.
+entry, so that the position guide has four to show in each city.
 
     python3 server.py PORT [CONTENT_FOLDER]
 """
