@@ -75,10 +75,7 @@ namespace solbeNo.Tests
 			Assert.True(Get<Panel>(form, "panelContentContainer").Visible);
 			form.Close();
 
-			string served = Path.Combine(Content, "solbeno_en.dat");
-			string current = File.ReadAllText(served);
-			File.WriteAllText(served, current.Replace("<v>2.09</v>", "<v>2.10</v>"));
-			try
+			Served("solbeno_en.dat", current => current.Replace("<v>2.09</v>", "<v>2.10</v>"), () =>
 			{
 				for (int start = 1; start <= 2; start++)
 				{
@@ -91,13 +88,9 @@ namespace solbeNo.Tests
 					}
 					form.Close();
 				}
-				Assert.Single(Directory.GetFiles(OnCard("solbeNo/Install"), "*.CAB"));
-				Assert.Equal("<version>2.10</version>", File.ReadAllText(OnCard("solbeNo/Install/version.dat")).Trim());
-			}
-			finally
-			{
-				File.WriteAllText(served, current);
-			}
+			});
+			Assert.Single(Directory.GetFiles(OnCard("solbeNo/Install"), "*.CAB"));
+			Assert.Equal("<version>2.10</version>", File.ReadAllText(OnCard("solbeNo/Install/version.dat")).Trim());
 		}
 
 		[Fact]
