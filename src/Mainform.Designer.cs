@@ -577,7 +577,7 @@ namespace solbeNo
             // labelSightDistanceMeasure
             // 
             this.labelSightDistanceMeasure.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
-            this.labelSightDistanceMeasure.ForeColor = System.Drawing.Color.FromArgb(this.buttonduration, this.buttonduration, this.buttonduration);
+            this.labelSightDistanceMeasure.ForeColor = System.Drawing.Color.FromArgb(200, 200, 200);
             this.labelSightDistanceMeasure.Location = new System.Drawing.Point(3, 49);
             this.labelSightDistanceMeasure.Name = "labelSightDistanceMeasure";
             this.labelSightDistanceMeasure.Size = new System.Drawing.Size(40, 14);
@@ -587,7 +587,7 @@ namespace solbeNo
             // labelSightDistanceStr
             // 
             this.labelSightDistanceStr.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
-            this.labelSightDistanceStr.ForeColor = System.Drawing.Color.FromArgb(this.buttonduration, this.buttonduration, this.buttonduration);
+            this.labelSightDistanceStr.ForeColor = System.Drawing.Color.FromArgb(200, 200, 200);
             this.labelSightDistanceStr.Location = new System.Drawing.Point(3, 5);
             this.labelSightDistanceStr.Name = "labelSightDistanceStr";
             this.labelSightDistanceStr.Size = new System.Drawing.Size(70, 14);
@@ -795,7 +795,7 @@ namespace solbeNo
             // labelMainRegionStr
             // 
             this.labelMainRegionStr.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
-            this.labelMainRegionStr.ForeColor = System.Drawing.Color.FromArgb(this.buttonduration, this.buttonduration, this.buttonduration);
+            this.labelMainRegionStr.ForeColor = System.Drawing.Color.FromArgb(200, 200, 200);
             this.labelMainRegionStr.Location = new System.Drawing.Point(8, 149);
             this.labelMainRegionStr.Name = "labelMainRegionStr";
             this.labelMainRegionStr.Size = new System.Drawing.Size(80, 14);
@@ -829,7 +829,7 @@ namespace solbeNo
             // labelMainCityStr
             // 
             this.labelMainCityStr.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
-            this.labelMainCityStr.ForeColor = System.Drawing.Color.FromArgb(this.buttonduration, this.buttonduration, this.buttonduration);
+            this.labelMainCityStr.ForeColor = System.Drawing.Color.FromArgb(200, 200, 200);
             this.labelMainCityStr.Location = new System.Drawing.Point(8, 107);
             this.labelMainCityStr.Name = "labelMainCityStr";
             this.labelMainCityStr.Size = new System.Drawing.Size(80, 14);
@@ -839,7 +839,7 @@ namespace solbeNo
             // labelMainDistanceMeasure
             // 
             this.labelMainDistanceMeasure.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
-            this.labelMainDistanceMeasure.ForeColor = System.Drawing.Color.FromArgb(this.buttonduration, this.buttonduration, this.buttonduration);
+            this.labelMainDistanceMeasure.ForeColor = System.Drawing.Color.FromArgb(200, 200, 200);
             this.labelMainDistanceMeasure.Location = new System.Drawing.Point(8, 82);
             this.labelMainDistanceMeasure.Name = "labelMainDistanceMeasure";
             this.labelMainDistanceMeasure.Size = new System.Drawing.Size(40, 14);
@@ -858,7 +858,7 @@ namespace solbeNo
             // labelMainDistanceStr
             // 
             this.labelMainDistanceStr.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
-            this.labelMainDistanceStr.ForeColor = System.Drawing.Color.FromArgb(this.buttonduration, this.buttonduration, this.buttonduration);
+            this.labelMainDistanceStr.ForeColor = System.Drawing.Color.FromArgb(200, 200, 200);
             this.labelMainDistanceStr.Location = new System.Drawing.Point(8, 40);
             this.labelMainDistanceStr.Name = "labelMainDistanceStr";
             this.labelMainDistanceStr.Size = new System.Drawing.Size(80, 14);
@@ -965,7 +965,7 @@ namespace solbeNo
             this.panelDownloadBoxMain.Controls.Add(this.panelDownloadBoxInner);
             this.panelDownloadBoxMain.Location = new System.Drawing.Point(20, 95);
             this.panelDownloadBoxMain.Name = "panelDownloadBoxMain";
-            this.panelDownloadBoxMain.Size = new System.Drawing.Size(this.buttonduration, 80);
+            this.panelDownloadBoxMain.Size = new System.Drawing.Size(200, 80);
             this.panelDownloadBoxMain.Visible = false;
             // 
             // panelDownloadBoxInner
@@ -1115,7 +1115,7 @@ namespace solbeNo
             this.labelOptionsRegisterRegistered.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             this.labelOptionsRegisterRegistered.Location = new System.Drawing.Point(20, 20);
             this.labelOptionsRegisterRegistered.Name = "labelOptionsRegisterRegistered";
-            this.labelOptionsRegisterRegistered.Size = new System.Drawing.Size(this.buttonduration, 40);
+            this.labelOptionsRegisterRegistered.Size = new System.Drawing.Size(200, 40);
             this.labelOptionsRegisterRegistered.Text = "Diese Version von solbeNo mobile ist registriert.";
             this.labelOptionsRegisterRegistered.Visible = false;
             // 
@@ -1158,7 +1158,7 @@ namespace solbeNo
             this.radioButtonOptionsDataInternetConnectionOff.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             this.radioButtonOptionsDataInternetConnectionOff.Location = new System.Drawing.Point(20, 70);
             this.radioButtonOptionsDataInternetConnectionOff.Name = "radioButtonOptionsDataInternetConnectionOff";
-            this.radioButtonOptionsDataInternetConnectionOff.Size = new System.Drawing.Size(this.buttonduration, 20);
+            this.radioButtonOptionsDataInternetConnectionOff.Size = new System.Drawing.Size(200, 20);
             this.radioButtonOptionsDataInternetConnectionOff.TabIndex = 431;
             this.radioButtonOptionsDataInternetConnectionOff.TabStop = false;
             this.radioButtonOptionsDataInternetConnectionOff.Text = "aus";
@@ -1183,7 +1183,7 @@ namespace solbeNo
             this.labelOptionsDataInternetConnectionWarning.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             this.labelOptionsDataInternetConnectionWarning.Location = new System.Drawing.Point(20, 105);
             this.labelOptionsDataInternetConnectionWarning.Name = "labelOptionsDataInternetConnectionWarning";
-            this.labelOptionsDataInternetConnectionWarning.Size = new System.Drawing.Size(this.buttonduration, 48);
+            this.labelOptionsDataInternetConnectionWarning.Size = new System.Drawing.Size(200, 48);
             this.labelOptionsDataInternetConnectionWarning.Text = "Wählen Sie ein passendes Verbindungsprofil aus. Bei Verwendung im Ausland schalten" +
                 " Sie die Verbindung unbedingt aus, da ansonsten hohe Roaming-Kosten entstehen k" +
                 "önnen.";
