@@ -212,19 +212,19 @@ namespace solbeNo
                 {
                     // The current image is kept so it can be put back after the pressed image has
                     // been shown for buttonduration milliseconds.
-                    Image ib1 = this.pictureBoxLibraryDownload.Image;
-                    Assembly a1 = Assembly.GetExecutingAssembly();
-                    Stream s1 = a1.GetManifestResourceStream(idownloadb);
-                    Bitmap bmp1 = new Bitmap(s1);
-                    this.pictureBoxLibraryDownload.Image = bmp1;
+                    Image backUp = this.pictureBoxLibraryDownload.Image;
+                    Assembly myAssembly = Assembly.GetExecutingAssembly();
+                    Stream imageStream = myAssembly.GetManifestResourceStream(idownloadb);
+                    Bitmap bitmap = new Bitmap(imageStream);
+                    this.pictureBoxLibraryDownload.Image = bitmap;
                     // Update forces an immediate repaint, because Sleep blocks the UI thread and
                     // the pressed image would otherwise never appear.
                     this.pictureBoxLibraryDownload.Update();
                     System.Threading.Thread.Sleep(buttonduration);
-                    this.pictureBoxLibraryDownload.Image = ib1;
+                    this.pictureBoxLibraryDownload.Image = backUp;
                     this.pictureBoxLibraryDownload.Update();
-                    bmp1.Dispose();
-                    s1.Close();
+                    bitmap.Dispose();
+                    imageStream.Close();
                     // librarydataview picks the list: 0 shows countries, 1 shows cities of
                     // downloaddeletecountry. Other values do nothing except reset the timer.
                     if (librarydataview == 0)
@@ -252,17 +252,17 @@ namespace solbeNo
         {
             if (backlighton)
             {
-                Image ib1 = this.pictureBoxLibraryDelete.Image;
-                Assembly a1 = Assembly.GetExecutingAssembly();
-                Stream s1 = a1.GetManifestResourceStream(ideleteb);
-                Bitmap bmp1 = new Bitmap(s1);
-                this.pictureBoxLibraryDelete.Image = bmp1;
+                Image backUp = this.pictureBoxLibraryDelete.Image;
+                Assembly myAssembly = Assembly.GetExecutingAssembly();
+                Stream imageStream = myAssembly.GetManifestResourceStream(ideleteb);
+                Bitmap bitmap = new Bitmap(imageStream);
+                this.pictureBoxLibraryDelete.Image = bitmap;
                 this.pictureBoxLibraryDelete.Update();
                 System.Threading.Thread.Sleep(buttonduration);
-                this.pictureBoxLibraryDelete.Image = ib1;
+                this.pictureBoxLibraryDelete.Image = backUp;
                 this.pictureBoxLibraryDelete.Update();
-                bmp1.Dispose();
-                s1.Close();
+                bitmap.Dispose();
+                imageStream.Close();
                 if (librarydataview == 0)
                 {
                     this.showLibraryDelete(0, "");
@@ -288,17 +288,17 @@ namespace solbeNo
             {
                 if (!buttonblocked)
                 {
-                    Image ib1 = this.pictureBoxBackLibraryCountryDownload.Image;
-                    Assembly a1 = Assembly.GetExecutingAssembly();
-                    Stream s1 = a1.GetManifestResourceStream(ibackb);
-                    Bitmap bmp1 = new Bitmap(s1);
-                    this.pictureBoxBackLibraryCountryDownload.Image = bmp1;
+                    Image backUp = this.pictureBoxBackLibraryCountryDownload.Image;
+                    Assembly myAssembly = Assembly.GetExecutingAssembly();
+                    Stream imageStream = myAssembly.GetManifestResourceStream(ibackb);
+                    Bitmap bitmap = new Bitmap(imageStream);
+                    this.pictureBoxBackLibraryCountryDownload.Image = bitmap;
                     this.pictureBoxBackLibraryCountryDownload.Update();
                     System.Threading.Thread.Sleep(buttonduration);
-                    this.pictureBoxBackLibraryCountryDownload.Image = ib1;
+                    this.pictureBoxBackLibraryCountryDownload.Image = backUp;
                     this.pictureBoxBackLibraryCountryDownload.Update();
-                    bmp1.Dispose();
-                    s1.Close();
+                    bitmap.Dispose();
+                    imageStream.Close();
 
                     // This returns from the download list to the country library screen, hiding
                     // the download controls and showing the library controls.
@@ -327,17 +327,17 @@ namespace solbeNo
         {
             if (backlighton)
             {
-                Image ib1 = this.pictureBoxBackLibraryCountryDelete.Image;
-                Assembly a1 = Assembly.GetExecutingAssembly();
-                Stream s1 = a1.GetManifestResourceStream(ibackb);
-                Bitmap bmp1 = new Bitmap(s1);
-                this.pictureBoxBackLibraryCountryDelete.Image = bmp1;
+                Image backUp = this.pictureBoxBackLibraryCountryDelete.Image;
+                Assembly myAssembly = Assembly.GetExecutingAssembly();
+                Stream imageStream = myAssembly.GetManifestResourceStream(ibackb);
+                Bitmap bitmap = new Bitmap(imageStream);
+                this.pictureBoxBackLibraryCountryDelete.Image = bitmap;
                 this.pictureBoxBackLibraryCountryDelete.Update();
                 System.Threading.Thread.Sleep(buttonduration);
-                this.pictureBoxBackLibraryCountryDelete.Image = ib1;
+                this.pictureBoxBackLibraryCountryDelete.Image = backUp;
                 this.pictureBoxBackLibraryCountryDelete.Update();
-                bmp1.Dispose();
-                s1.Close();
+                bitmap.Dispose();
+                imageStream.Close();
 
                 this.listViewLibraryDownloadDelete.Visible = false;
                 this.pictureBoxLibraryDeleteItem.Visible = false;
@@ -363,17 +363,17 @@ namespace solbeNo
             {
                 if (!buttonblocked)
                 {
-                    Image ib1 = this.pictureBoxBackLibraryCityDownload.Image;
-                    Assembly a1 = Assembly.GetExecutingAssembly();
-                    Stream s1 = a1.GetManifestResourceStream(ibackb);
-                    Bitmap bmp1 = new Bitmap(s1);
-                    this.pictureBoxBackLibraryCityDownload.Image = bmp1;
+                    Image backUp = this.pictureBoxBackLibraryCityDownload.Image;
+                    Assembly myAssembly = Assembly.GetExecutingAssembly();
+                    Stream imageStream = myAssembly.GetManifestResourceStream(ibackb);
+                    Bitmap bitmap = new Bitmap(imageStream);
+                    this.pictureBoxBackLibraryCityDownload.Image = bitmap;
                     this.pictureBoxBackLibraryCityDownload.Update();
                     System.Threading.Thread.Sleep(buttonduration);
-                    this.pictureBoxBackLibraryCityDownload.Image = ib1;
+                    this.pictureBoxBackLibraryCityDownload.Image = backUp;
                     this.pictureBoxBackLibraryCityDownload.Update();
-                    bmp1.Dispose();
-                    s1.Close();
+                    bitmap.Dispose();
+                    imageStream.Close();
 
                     this.listViewLibraryDownloadDelete.Visible = false;
                     this.pictureBoxLibraryDownloadItem.Visible = false;
@@ -406,17 +406,17 @@ namespace solbeNo
         {
             if (backlighton)
             {
-                Image ib1 = this.pictureBoxBackLibraryCityDelete.Image;
-                Assembly a1 = Assembly.GetExecutingAssembly();
-                Stream s1 = a1.GetManifestResourceStream(ibackb);
-                Bitmap bmp1 = new Bitmap(s1);
-                this.pictureBoxBackLibraryCityDelete.Image = bmp1;
+                Image backUp = this.pictureBoxBackLibraryCityDelete.Image;
+                Assembly myAssembly = Assembly.GetExecutingAssembly();
+                Stream imageStream = myAssembly.GetManifestResourceStream(ibackb);
+                Bitmap bitmap = new Bitmap(imageStream);
+                this.pictureBoxBackLibraryCityDelete.Image = bitmap;
                 this.pictureBoxBackLibraryCityDelete.Update();
                 System.Threading.Thread.Sleep(buttonduration);
-                this.pictureBoxBackLibraryCityDelete.Image = ib1;
+                this.pictureBoxBackLibraryCityDelete.Image = backUp;
                 this.pictureBoxBackLibraryCityDelete.Update();
-                bmp1.Dispose();
-                s1.Close();
+                bitmap.Dispose();
+                imageStream.Close();
 
                 this.listViewLibraryDownloadDelete.Visible = false;
                 this.pictureBoxLibraryDeleteItem.Visible = false;

@@ -19,17 +19,17 @@ namespace solbeNo
             {
                 // The pressed image is shown for buttonduration milliseconds as tap feedback, then
                 // the original image is put back; the Sleep blocks the UI thread for that time.
-                Image imagenormal = pictureBoxLibraryDownloadItem.Image;
-                Assembly _assembly = Assembly.GetExecutingAssembly();
-                Stream _imageStream1 = _assembly.GetManifestResourceStream(idownloaditemb);
-                Bitmap _image1 = new Bitmap(_imageStream1);
-                pictureBoxLibraryDownloadItem.Image = _image1;
+                Image backUp = pictureBoxLibraryDownloadItem.Image;
+                Assembly myAssembly = Assembly.GetExecutingAssembly();
+                Stream imageStream = myAssembly.GetManifestResourceStream(idownloaditemb);
+                Bitmap bitmap = new Bitmap(imageStream);
+                pictureBoxLibraryDownloadItem.Image = bitmap;
                 pictureBoxLibraryDownloadItem.Update();
                 System.Threading.Thread.Sleep(buttonduration);
-                pictureBoxLibraryDownloadItem.Image = imagenormal;
+                pictureBoxLibraryDownloadItem.Image = backUp;
                 pictureBoxLibraryDownloadItem.Update();
-                _image1.Dispose();
-                _imageStream1.Close();
+                bitmap.Dispose();
+                imageStream.Close();
 
                 // Everything below runs on the UI thread, so the wait cursor and the explicit
                 // Update calls are what keep the screen current while getTDT runs.

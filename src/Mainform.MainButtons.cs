@@ -51,20 +51,20 @@ namespace solbeNo
 						getlocation = true;
 					}
 					//library button
-					Image imageactual = this.pictureBoxLibrary.Image;
+					Image backUp = this.pictureBoxLibrary.Image;
 					// Shows the pressed-button image from an embedded resource for buttonduration
 					// ms, then restores the old image. Update() forces the repaint because Sleep
 					// blocks the UI thread, and without it the pressed state would never be drawn.
-					Assembly _assembly = Assembly.GetExecutingAssembly();
-					System.IO.Stream _imageStream = _assembly.GetManifestResourceStream(ilibraryb);
-					System.Drawing.Bitmap _bitmap = new Bitmap(_imageStream);
-					this.pictureBoxLibrary.Image = _bitmap;
+					Assembly myAssembly = Assembly.GetExecutingAssembly();
+					System.IO.Stream imageStream = myAssembly.GetManifestResourceStream(ilibraryb);
+					System.Drawing.Bitmap bitmap = new Bitmap(imageStream);
+					this.pictureBoxLibrary.Image = bitmap;
 					this.pictureBoxLibrary.Update();
 					System.Threading.Thread.Sleep(buttonduration);
-					this.pictureBoxLibrary.Image = imageactual;
+					this.pictureBoxLibrary.Image = backUp;
 					this.pictureBoxLibrary.Update();
-					_bitmap.Dispose();
-					_imageStream.Close();
+					bitmap.Dispose();
+					imageStream.Close();
 
 					Cursor.Current = Cursors.WaitCursor;
 					
@@ -324,17 +324,17 @@ namespace solbeNo
 		{
 			if(backlighton){
 				//index button
-				Image imageactual = pictureBoxIndex.Image;
-				Assembly _assembly = Assembly.GetExecutingAssembly();
-				System.IO.Stream _imageStream = _assembly.GetManifestResourceStream(iindexb);
-				System.Drawing.Bitmap _bitmap = new Bitmap(_imageStream);
-				pictureBoxIndex.Image = _bitmap;
+				Image backUp = pictureBoxIndex.Image;
+				Assembly myAssembly = Assembly.GetExecutingAssembly();
+				System.IO.Stream imageStream = myAssembly.GetManifestResourceStream(iindexb);
+				System.Drawing.Bitmap bitmap = new Bitmap(imageStream);
+				pictureBoxIndex.Image = bitmap;
 				this.pictureBoxIndex.Update();
 				System.Threading.Thread.Sleep(buttonduration);
-				this.pictureBoxIndex.Image = imageactual;
+				this.pictureBoxIndex.Image = backUp;
 				this.pictureBoxIndex.Update();
-				_bitmap.Dispose();
-				_imageStream.Close();
+				bitmap.Dispose();
+				imageStream.Close();
 				//show index
 				Cursor.Current = Cursors.WaitCursor;
 				// With no valid index the button still gives pressed feedback but opens nothing.
@@ -525,17 +525,17 @@ namespace solbeNo
 				if(backlighton){
 					if(buttonblocked == false){
 						//options button
-						Image imageactual = pictureBoxOptions.Image;
-						Assembly _assembly = Assembly.GetExecutingAssembly();
-						System.IO.Stream _imageStream = _assembly.GetManifestResourceStream(ioptionsb);
-						System.Drawing.Bitmap _bitmap = new Bitmap(_imageStream);
-						pictureBoxOptions.Image = _bitmap;
+						Image backUp = pictureBoxOptions.Image;
+						Assembly myAssembly = Assembly.GetExecutingAssembly();
+						System.IO.Stream imageStream = myAssembly.GetManifestResourceStream(ioptionsb);
+						System.Drawing.Bitmap bitmap = new Bitmap(imageStream);
+						pictureBoxOptions.Image = bitmap;
 						this.pictureBoxOptions.Update();
 						System.Threading.Thread.Sleep(buttonduration);
-						this.pictureBoxOptions.Image = imageactual;
+						this.pictureBoxOptions.Image = backUp;
 						this.pictureBoxOptions.Update();
-						_bitmap.Dispose();
-						_imageStream.Close();
+						bitmap.Dispose();
+						imageStream.Close();
 
 						//show options
 						Cursor.Current = Cursors.WaitCursor;
@@ -606,17 +606,17 @@ namespace solbeNo
 		{
 			if(this.backlighton){
 				//back button
-				Image imageactual = pictureBoxBackSight.Image;
-				Assembly _assembly = Assembly.GetExecutingAssembly();
-				System.IO.Stream _imageStream = _assembly.GetManifestResourceStream(ibackb);
-				System.Drawing.Bitmap _bitmap = new Bitmap(_imageStream);
-				pictureBoxBackSight.Image = _bitmap;
+				Image backUp = pictureBoxBackSight.Image;
+				Assembly myAssembly = Assembly.GetExecutingAssembly();
+				System.IO.Stream imageStream = myAssembly.GetManifestResourceStream(ibackb);
+				System.Drawing.Bitmap bitmap = new Bitmap(imageStream);
+				pictureBoxBackSight.Image = bitmap;
 				this.pictureBoxBackSight.Update();
 				System.Threading.Thread.Sleep(buttonduration);
-				this.pictureBoxBackSight.Image = imageactual;
+				this.pictureBoxBackSight.Image = backUp;
 				this.pictureBoxBackSight.Update();
-				_bitmap.Dispose();
-				_imageStream.Close();
+				bitmap.Dispose();
+				imageStream.Close();
 				//go back...
 				Cursor.Current = Cursors.WaitCursor;
 				//resore old screenview
@@ -668,17 +668,17 @@ namespace solbeNo
 		{
 			if(backlighton){
 				//back button
-				Image imageactual = pictureBoxBackSightIndex.Image;
-				Assembly _assembly = Assembly.GetExecutingAssembly();
-				System.IO.Stream _imageStream = _assembly.GetManifestResourceStream(ibackb);
-				System.Drawing.Bitmap _bitmap = new Bitmap(_imageStream);
-				pictureBoxBackSightIndex.Image = _bitmap;
+				Image backUp = pictureBoxBackSightIndex.Image;
+				Assembly myAssembly = Assembly.GetExecutingAssembly();
+				System.IO.Stream imageStream = myAssembly.GetManifestResourceStream(ibackb);
+				System.Drawing.Bitmap bitmap = new Bitmap(imageStream);
+				pictureBoxBackSightIndex.Image = bitmap;
 				this.pictureBoxBackSightIndex.Update();
 				System.Threading.Thread.Sleep(buttonduration);
-				this.pictureBoxBackSightIndex.Image = imageactual;
+				this.pictureBoxBackSightIndex.Image = backUp;
 				this.pictureBoxBackSightIndex.Update();
-				_bitmap.Dispose();
-				_imageStream.Close();
+				bitmap.Dispose();
+				imageStream.Close();
 				//back to infopanel
 				Cursor.Current = Cursors.WaitCursor;
 				//hide button back

@@ -24,25 +24,25 @@ namespace solbeNo
             // change sits behind this check.
             if (backlighton)
             {
-                Image ti = this.pictureBoxBackOptionsAudio.Image;
-                Assembly a = Assembly.GetExecutingAssembly();
+                Image backUp = this.pictureBoxBackOptionsAudio.Image;
+                Assembly myAssembly = Assembly.GetExecutingAssembly();
                 // The pressed-state bitmap is loaded from the embedded resource named by ibackb
                 // each time the button is tapped.
-                Stream bs = a.GetManifestResourceStream(ibackb);
-                Bitmap b = new Bitmap(bs);
-                this.pictureBoxBackOptionsAudio.Image = b;
+                Stream imageStream = myAssembly.GetManifestResourceStream(ibackb);
+                Bitmap bitmap = new Bitmap(imageStream);
+                this.pictureBoxBackOptionsAudio.Image = bitmap;
                 // Update repaints at once. Sleep below blocks the UI thread, so without it the
                 // pressed image would never be drawn before it is swapped back.
                 this.pictureBoxBackOptionsAudio.Update();
                 // The pressed look lasts buttonduration milliseconds. During that time the form
                 // handles no other input.
                 System.Threading.Thread.Sleep(buttonduration);
-                // Puts back the image saved in ti, so the button returns to its normal look
+                // Puts back the image saved in backUp, so the button returns to its normal look
                 // whatever image it had before the press.
-                this.pictureBoxBackOptionsAudio.Image = ti;
+                this.pictureBoxBackOptionsAudio.Image = backUp;
                 this.pictureBoxBackOptionsAudio.Update();
-                b.Dispose();
-                bs.Close();
+                bitmap.Dispose();
+                imageStream.Close();
                 // The wait cursor is set only after the flash, so it covers just the page switch
                 // and is reset to Default before the handler returns.
                 Cursor.Current = Cursors.WaitCursor;
@@ -95,17 +95,17 @@ namespace solbeNo
             // Dark screen: wake only, the licence page is not opened.
             if (backlighton)
             {
-                Image ti = this.pictureBoxOptionsRegister.Image;
-                Assembly a = Assembly.GetExecutingAssembly();
-                Stream bs = a.GetManifestResourceStream(ilicenseb);
-                Bitmap b = new Bitmap(bs);
-                this.pictureBoxOptionsRegister.Image = b;
+                Image backUp = this.pictureBoxOptionsRegister.Image;
+                Assembly myAssembly = Assembly.GetExecutingAssembly();
+                Stream imageStream = myAssembly.GetManifestResourceStream(ilicenseb);
+                Bitmap bitmap = new Bitmap(imageStream);
+                this.pictureBoxOptionsRegister.Image = bitmap;
                 this.pictureBoxOptionsRegister.Update();
                 System.Threading.Thread.Sleep(buttonduration);
-                this.pictureBoxOptionsRegister.Image = ti;
+                this.pictureBoxOptionsRegister.Image = backUp;
                 this.pictureBoxOptionsRegister.Update();
-                b.Dispose();
-                bs.Close();
+                bitmap.Dispose();
+                imageStream.Close();
                 Cursor.Current = Cursors.WaitCursor;
 
                 // The whole options menu, including its own back button, is hidden before the
@@ -162,18 +162,18 @@ namespace solbeNo
         {
             if (backlighton)
             {
-                Image ti = this.pictureBoxBackOptionsRegister.Image;
-                Assembly a = Assembly.GetExecutingAssembly();
+                Image backUp = this.pictureBoxBackOptionsRegister.Image;
+                Assembly myAssembly = Assembly.GetExecutingAssembly();
                 // Pressed image for every back button comes from the same resource, ibackb.
-                Stream bs = a.GetManifestResourceStream(ibackb);
-                Bitmap b = new Bitmap(bs);
-                this.pictureBoxBackOptionsRegister.Image = b;
+                Stream imageStream = myAssembly.GetManifestResourceStream(ibackb);
+                Bitmap bitmap = new Bitmap(imageStream);
+                this.pictureBoxBackOptionsRegister.Image = bitmap;
                 this.pictureBoxBackOptionsRegister.Update();
                 System.Threading.Thread.Sleep(buttonduration);
-                this.pictureBoxBackOptionsRegister.Image = ti;
+                this.pictureBoxBackOptionsRegister.Image = backUp;
                 this.pictureBoxBackOptionsRegister.Update();
-                b.Dispose();
-                bs.Close();
+                bitmap.Dispose();
+                imageStream.Close();
                 Cursor.Current = Cursors.WaitCursor;
 
                 this.labelOptionsRegisterLicenceCode.Visible = false;
@@ -220,17 +220,17 @@ namespace solbeNo
             // Dark screen: wake only, the info page is not opened.
             if (backlighton)
             {
-                Image ti = this.pictureBoxOptionsInfo.Image;
-                Assembly a = Assembly.GetExecutingAssembly();
-                Stream bs = a.GetManifestResourceStream(iinfob);
-                Bitmap b = new Bitmap(bs);
-                this.pictureBoxOptionsInfo.Image = b;
+                Image backUp = this.pictureBoxOptionsInfo.Image;
+                Assembly myAssembly = Assembly.GetExecutingAssembly();
+                Stream imageStream = myAssembly.GetManifestResourceStream(iinfob);
+                Bitmap bitmap = new Bitmap(imageStream);
+                this.pictureBoxOptionsInfo.Image = bitmap;
                 this.pictureBoxOptionsInfo.Update();
                 System.Threading.Thread.Sleep(buttonduration);
-                this.pictureBoxOptionsInfo.Image = ti;
+                this.pictureBoxOptionsInfo.Image = backUp;
                 this.pictureBoxOptionsInfo.Update();
-                b.Dispose();
-                bs.Close();
+                bitmap.Dispose();
+                imageStream.Close();
                 Cursor.Current = Cursors.WaitCursor;
 
                 // The options menu is hidden first, then the info page with its logo, texts and
@@ -278,17 +278,17 @@ namespace solbeNo
         {
             if (backlighton)
             {
-                Image ti = this.pictureBoxBackOptionsInfo.Image;
-                Assembly a = Assembly.GetExecutingAssembly();
-                Stream bs = a.GetManifestResourceStream(ibackb);
-                Bitmap b = new Bitmap(bs);
-                this.pictureBoxBackOptionsInfo.Image = b;
+                Image backUp = this.pictureBoxBackOptionsInfo.Image;
+                Assembly myAssembly = Assembly.GetExecutingAssembly();
+                Stream imageStream = myAssembly.GetManifestResourceStream(ibackb);
+                Bitmap bitmap = new Bitmap(imageStream);
+                this.pictureBoxBackOptionsInfo.Image = bitmap;
                 this.pictureBoxBackOptionsInfo.Update();
                 System.Threading.Thread.Sleep(buttonduration);
-                this.pictureBoxBackOptionsInfo.Image = ti;
+                this.pictureBoxBackOptionsInfo.Image = backUp;
                 this.pictureBoxBackOptionsInfo.Update();
-                b.Dispose();
-                bs.Close();
+                bitmap.Dispose();
+                imageStream.Close();
                 Cursor.Current = Cursors.WaitCursor;
 
                 this.pictureBoxOptionsInfoLogo.Visible = false;
@@ -334,18 +334,18 @@ namespace solbeNo
         {
             if (backlighton)
             {
-                Image ti = this.pictureBoxOptionsData.Image;
-                Assembly a = Assembly.GetExecutingAssembly();
+                Image backUp = this.pictureBoxOptionsData.Image;
+                Assembly myAssembly = Assembly.GetExecutingAssembly();
                 // Pressed image for the data button comes from the resource named by idatab.
-                Stream bs = a.GetManifestResourceStream(idatab);
-                Bitmap b = new Bitmap(bs);
-                this.pictureBoxOptionsData.Image = b;
+                Stream imageStream = myAssembly.GetManifestResourceStream(idatab);
+                Bitmap bitmap = new Bitmap(imageStream);
+                this.pictureBoxOptionsData.Image = bitmap;
                 this.pictureBoxOptionsData.Update();
                 System.Threading.Thread.Sleep(buttonduration);
-                this.pictureBoxOptionsData.Image = ti;
+                this.pictureBoxOptionsData.Image = backUp;
                 this.pictureBoxOptionsData.Update();
-                b.Dispose();
-                bs.Close();
+                bitmap.Dispose();
+                imageStream.Close();
                 Cursor.Current = Cursors.WaitCursor;
 
                 this.pictureBoxOptionsDisplay.Visible = false;
@@ -389,17 +389,17 @@ namespace solbeNo
         {
             if (backlighton)
             {
-                Image ti = this.pictureBoxBackOptionsData.Image;
-                Assembly a = Assembly.GetExecutingAssembly();
-                Stream bs = a.GetManifestResourceStream(ibackb);
-                Bitmap b = new Bitmap(bs);
-                this.pictureBoxBackOptionsData.Image = b;
+                Image backUp = this.pictureBoxBackOptionsData.Image;
+                Assembly myAssembly = Assembly.GetExecutingAssembly();
+                Stream imageStream = myAssembly.GetManifestResourceStream(ibackb);
+                Bitmap bitmap = new Bitmap(imageStream);
+                this.pictureBoxBackOptionsData.Image = bitmap;
                 this.pictureBoxBackOptionsData.Update();
                 System.Threading.Thread.Sleep(buttonduration);
-                this.pictureBoxBackOptionsData.Image = ti;
+                this.pictureBoxBackOptionsData.Image = backUp;
                 this.pictureBoxBackOptionsData.Update();
-                b.Dispose();
-                bs.Close();
+                bitmap.Dispose();
+                imageStream.Close();
                 Cursor.Current = Cursors.WaitCursor;
 
                 this.labelOptionsDataInternetConnection.Visible = false;
@@ -443,18 +443,18 @@ namespace solbeNo
         {
             if (backlighton)
             {
-                Image ti = this.pictureBoxOptionsGPS.Image;
-                Assembly a = Assembly.GetExecutingAssembly();
+                Image backUp = this.pictureBoxOptionsGPS.Image;
+                Assembly myAssembly = Assembly.GetExecutingAssembly();
                 // Pressed image for the GPS button comes from the resource named by igpsb.
-                Stream bs = a.GetManifestResourceStream(igpsb);
-                Bitmap b = new Bitmap(bs);
-                this.pictureBoxOptionsGPS.Image = b;
+                Stream imageStream = myAssembly.GetManifestResourceStream(igpsb);
+                Bitmap bitmap = new Bitmap(imageStream);
+                this.pictureBoxOptionsGPS.Image = bitmap;
                 this.pictureBoxOptionsGPS.Update();
                 System.Threading.Thread.Sleep(buttonduration);
-                this.pictureBoxOptionsGPS.Image = ti;
+                this.pictureBoxOptionsGPS.Image = backUp;
                 this.pictureBoxOptionsGPS.Update();
-                b.Dispose();
-                bs.Close();
+                bitmap.Dispose();
+                imageStream.Close();
                 Cursor.Current = Cursors.WaitCursor;
 
                 // Set before the page is shown. It stays true for as long as the GPS page is open,
@@ -518,17 +518,17 @@ namespace solbeNo
         {
             if (backlighton)
             {
-                Image ti = this.pictureBoxBackOptionsGPS.Image;
-                Assembly a = Assembly.GetExecutingAssembly();
-                Stream bs = a.GetManifestResourceStream(ibackb);
-                Bitmap b = new Bitmap(bs);
-                this.pictureBoxBackOptionsGPS.Image = b;
+                Image backUp = this.pictureBoxBackOptionsGPS.Image;
+                Assembly myAssembly = Assembly.GetExecutingAssembly();
+                Stream imageStream = myAssembly.GetManifestResourceStream(ibackb);
+                Bitmap bitmap = new Bitmap(imageStream);
+                this.pictureBoxBackOptionsGPS.Image = bitmap;
                 this.pictureBoxBackOptionsGPS.Update();
                 System.Threading.Thread.Sleep(buttonduration);
-                this.pictureBoxBackOptionsGPS.Image = ti;
+                this.pictureBoxBackOptionsGPS.Image = backUp;
                 this.pictureBoxBackOptionsGPS.Update();
-                b.Dispose();
-                bs.Close();
+                bitmap.Dispose();
+                imageStream.Close();
                 Cursor.Current = Cursors.WaitCursor;
 
                 // Cleared as soon as the page is left, so the flag is true only while the GPS page
@@ -620,19 +620,19 @@ namespace solbeNo
             if (backlighton)
             {
 
-                Image ti = this.pictureBoxMinimize.Image;
-                Assembly a = Assembly.GetExecutingAssembly();
+                Image backUp = this.pictureBoxMinimize.Image;
+                Assembly myAssembly = Assembly.GetExecutingAssembly();
                 // Pressed image for the minimize button comes from the resource named by
                 // iminimizeb.
-                Stream bs = a.GetManifestResourceStream(iminimizeb);
-                Bitmap b = new Bitmap(bs);
-                this.pictureBoxMinimize.Image = b;
+                Stream imageStream = myAssembly.GetManifestResourceStream(iminimizeb);
+                Bitmap bitmap = new Bitmap(imageStream);
+                this.pictureBoxMinimize.Image = bitmap;
                 this.pictureBoxMinimize.Update();
                 System.Threading.Thread.Sleep(buttonduration);
-                this.pictureBoxMinimize.Image = ti;
+                this.pictureBoxMinimize.Image = backUp;
                 this.pictureBoxMinimize.Update();
-                b.Dispose();
-                bs.Close();
+                bitmap.Dispose();
+                imageStream.Close();
                 // Calls native ShowWindow on the form's handle to minimize the window. The idle
                 // timer is still reset afterwards.
                 ShowWindow(this.Handle, SW_MINIMIZE);

@@ -31,19 +31,19 @@ namespace solbeNo
 				#region Itembutton animation
 				// The current image is kept so it can be put back after the pressed image has
 				// shown for buttonduration milliseconds.
-				Image tempimage1 = pictureBoxLibraryDeleteItem.Image;
-				Assembly dataassembly1 = Assembly.GetExecutingAssembly();
-				Stream imagestream1 = dataassembly1.GetManifestResourceStream(ideleteitemb);
-				Bitmap buttonpicture3 = new Bitmap(imagestream1);
-				pictureBoxLibraryDeleteItem.Image = (Image)buttonpicture3;
+				Image backUp = pictureBoxLibraryDeleteItem.Image;
+				Assembly myAssembly = Assembly.GetExecutingAssembly();
+				Stream imageStream = myAssembly.GetManifestResourceStream(ideleteitemb);
+				Bitmap bitmap = new Bitmap(imageStream);
+				pictureBoxLibraryDeleteItem.Image = (Image)bitmap;
 				pictureBoxLibraryDeleteItem.Update();
 				// Blocks the UI thread on purpose so the pressed image stays visible before the
 				// old one is restored.
 				Thread.Sleep(buttonduration);
-				pictureBoxLibraryDeleteItem.Image = tempimage1;
+				pictureBoxLibraryDeleteItem.Image = backUp;
 				pictureBoxLibraryDeleteItem.Update();
-				buttonpicture3.Dispose();
-				imagestream1.Close();
+				bitmap.Dispose();
+				imageStream.Close();
 				#endregion
 					
 				#region Delete item
@@ -463,17 +463,17 @@ namespace solbeNo
 			if(backlighton)
 			{
 				#region Button animation
-				Image tempimage = pictureBoxOptionsInfoHelp.Image;
-				Assembly dataassembly = Assembly.GetExecutingAssembly();
-				Stream imagestream = dataassembly.GetManifestResourceStream(ihelpb);
-				Bitmap buttonpicture = new Bitmap(imagestream);
-				pictureBoxOptionsInfoHelp.Image = (Image)buttonpicture;
+				Image backUp = pictureBoxOptionsInfoHelp.Image;
+				Assembly myAssembly = Assembly.GetExecutingAssembly();
+				Stream imageStream = myAssembly.GetManifestResourceStream(ihelpb);
+				Bitmap bitmap = new Bitmap(imageStream);
+				pictureBoxOptionsInfoHelp.Image = (Image)bitmap;
 				pictureBoxOptionsInfoHelp.Update();
 				Thread.Sleep(buttonduration);
-				pictureBoxOptionsInfoHelp.Image = tempimage;
+				pictureBoxOptionsInfoHelp.Image = backUp;
 				pictureBoxOptionsInfoHelp.Update();
-				buttonpicture.Dispose();
-				imagestream.Close();
+				bitmap.Dispose();
+				imageStream.Close();
 				#endregion
 
 				Cursor.Current = Cursors.WaitCursor;
@@ -539,18 +539,18 @@ namespace solbeNo
 					if(internetconnectionon)
 					{
 						#region Button animation
-						Assembly dataassembly = Assembly.GetExecutingAssembly();
-						Stream imagestream = dataassembly.GetManifestResourceStream(inointernetconnectionb);
-						Bitmap buttonpicture = new Bitmap(imagestream);
-						pictureBoxInternetConnection.Image = (Image)buttonpicture;
+						Assembly myAssembly = Assembly.GetExecutingAssembly();
+						Stream imageStream = myAssembly.GetManifestResourceStream(inointernetconnectionb);
+						Bitmap bitmap = new Bitmap(imageStream);
+						pictureBoxInternetConnection.Image = (Image)bitmap;
 						pictureBoxInternetConnection.Update();
 						Thread.Sleep(buttonduration);
 						// Once the tap animation ends, the button shows the image for the state it
 						// can switch to next.
 						pictureBoxInternetConnection.Image = (Image)bmpinternetconnection;
 						pictureBoxInternetConnection.Update();
-						buttonpicture.Dispose();
-						imagestream.Close();
+						bitmap.Dispose();
+						imageStream.Close();
 						#endregion
 
 						if(radioButtonOptionsDataInternetConnectionMobileFlat.Checked)
@@ -566,16 +566,16 @@ namespace solbeNo
 					else
 					{					
 						#region Button animation
-						Assembly dataassembly1 = Assembly.GetExecutingAssembly();
-						Stream imagestream1 = dataassembly1.GetManifestResourceStream(iinternetconnectionb);
-						Bitmap buttonpicture1 = new Bitmap(imagestream1);
-						pictureBoxInternetConnection.Image = (Image)buttonpicture1;
+						Assembly myAssembly = Assembly.GetExecutingAssembly();
+						Stream imageStream = myAssembly.GetManifestResourceStream(iinternetconnectionb);
+						Bitmap bitmap = new Bitmap(imageStream);
+						pictureBoxInternetConnection.Image = (Image)bitmap;
 						pictureBoxInternetConnection.Update();
 						Thread.Sleep(buttonduration);
 						pictureBoxInternetConnection.Image = (Image)bmpnointernetconnection;
 						pictureBoxInternetConnection.Update();
-						buttonpicture1.Dispose();
-						imagestream1.Close();
+						bitmap.Dispose();
+						imageStream.Close();
 						#endregion
 
 						if(radioButtonOptionsDataInternetConnectionOff.Checked)
@@ -610,16 +610,16 @@ namespace solbeNo
 					if(gpsconnectionon)
 					{
 						#region Button animation
-						Assembly dataassembly = Assembly.GetExecutingAssembly();
-						Stream imagestream = dataassembly.GetManifestResourceStream(inogpsconnectionb);
-						Bitmap buttonpicture = new Bitmap(imagestream);
-						pictureBoxGPSConnection.Image = (Image)buttonpicture;
+						Assembly myAssembly = Assembly.GetExecutingAssembly();
+						Stream imageStream = myAssembly.GetManifestResourceStream(inogpsconnectionb);
+						Bitmap bitmap = new Bitmap(imageStream);
+						pictureBoxGPSConnection.Image = (Image)bitmap;
 						pictureBoxGPSConnection.Update();
 						Thread.Sleep(buttonduration);
 						pictureBoxGPSConnection.Image = (Image)bmpgpsconnection;
 						pictureBoxGPSConnection.Update();
-						buttonpicture.Dispose();
-						imagestream.Close();
+						bitmap.Dispose();
+						imageStream.Close();
 						#endregion
 
 						// The port is closed only if it is open, so a second close is never
@@ -640,16 +640,16 @@ namespace solbeNo
 					else
 					{						
 						#region Button animation
-						Assembly dataassembly1 = Assembly.GetExecutingAssembly();
-						Stream imagestream1 = dataassembly1.GetManifestResourceStream(igpsconnectionb);
-						Bitmap buttonpicture1 = new Bitmap(imagestream1);
-						pictureBoxGPSConnection.Image = (Image)buttonpicture1;
+						Assembly myAssembly = Assembly.GetExecutingAssembly();
+						Stream imageStream = myAssembly.GetManifestResourceStream(igpsconnectionb);
+						Bitmap bitmap = new Bitmap(imageStream);
+						pictureBoxGPSConnection.Image = (Image)bitmap;
 						pictureBoxGPSConnection.Update();
 						Thread.Sleep(buttonduration);
 						pictureBoxGPSConnection.Image = (Image)bmpnogpsconnection;
 						pictureBoxGPSConnection.Update();
-						buttonpicture1.Dispose();
-						imagestream1.Close();
+						bitmap.Dispose();
+						imageStream.Close();
 						#endregion
 
 						if(!gps.Opened)
@@ -686,17 +686,17 @@ namespace solbeNo
 			if(backlighton)
 			{
 				#region Button animation
-				Image tempimage = pictureBoxBackOptionsInfoHelp.Image;
-				Assembly dataassembly = Assembly.GetExecutingAssembly();
-				Stream imagestream = dataassembly.GetManifestResourceStream(ibackb);
-				Bitmap buttonpicture = new Bitmap(imagestream);
-				pictureBoxBackOptionsInfoHelp.Image = (Image)buttonpicture;
+				Image backUp = pictureBoxBackOptionsInfoHelp.Image;
+				Assembly myAssembly = Assembly.GetExecutingAssembly();
+				Stream imageStream = myAssembly.GetManifestResourceStream(ibackb);
+				Bitmap bitmap = new Bitmap(imageStream);
+				pictureBoxBackOptionsInfoHelp.Image = (Image)bitmap;
 				pictureBoxBackOptionsInfoHelp.Update();
 				Thread.Sleep(buttonduration);
-				pictureBoxBackOptionsInfoHelp.Image = tempimage;
+				pictureBoxBackOptionsInfoHelp.Image = backUp;
 				pictureBoxBackOptionsInfoHelp.Update();
-				buttonpicture.Dispose();
-				imagestream.Close();
+				bitmap.Dispose();
+				imageStream.Close();
 				#endregion
 
 				Cursor.Current = Cursors.WaitCursor;
