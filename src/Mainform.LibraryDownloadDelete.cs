@@ -23,15 +23,16 @@ namespace solbeNo
          /// </summary>
         private void showLibraryDelete(int countrycityselection, string countryname)
         {
-            // test1 and test2 remember the previous country and city, so runs of consecutive
-            // tdfall entries for the same place add only one row. Only adjacent repeats are
-            // filtered; a country that reappears after another one is listed again.
-            string test1 = "";
-            string test2 = "";
-            // j0 and j1 count the rows added, starting at -1, so -1 afterwards means nothing was
-            // found, and otherwise the value is the index of the last row (rows minus one).
-            int j0 = -1;
-            int j1 = -1;
+            // prevcountryname and prevcityname remember the previous country and city, so runs of
+            // consecutive tdfall entries for the same place add only one row. Only adjacent repeats
+            // are filtered; a country that reappears after another one is listed again.
+            string prevcountryname = "";
+            string prevcityname = "";
+            // deletelistcountriesnum and deletelistcitiesnum count the rows added, starting at -1,
+            // so -1 afterwards means nothing was found, and otherwise the value is the index of the
+            // last row (rows minus one).
+            int deletelistcountriesnum = -1;
+            int deletelistcitiesnum = -1;
             // The wait cursor stays up for the whole scan; both branches fall through to the reset
             // at the end, including when the notice is shown.
             System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
@@ -50,9 +51,9 @@ namespace solbeNo
                     if (tdfall[i].IndexOf("<c>") != -1 && tdfall[i].IndexOf("</c>") != -1)
                     {
                         string stringcity = getStringInBetween("<ci>", "</ci>", tdfall[i], false, false);
-                        // test2 is updated for every new city, even one whose folder is missing,
+                        // prevcityname is updated for every new city, even one whose folder is missing,
                         // so a city is never checked twice in a row.
-                        if (!stringcity.Equals(test2))
+                        if (!stringcity.Equals(prevcityname))
                         {
                             string stringcountry = getStringInBetween("<c>", "</c>", tdfall[i], false, false);
                             string stringregion = getStringInBetween("<r>", "</r>", tdfall[i], false, false);
@@ -60,37 +61,37 @@ namespace solbeNo
                             // A country is listed only when at least one of its cities has a guide
                             // folder on the storage card under the current language. The path is
                             // built as storagecard\solbeNo\Data\tdt\language\country\region\city\.
-                            if (Directory.Exists(storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + stringcountry + "\\" + stringregion + "\\" + stringcity + "\\") && !stringcountry.Equals(test1))
+                            if (Directory.Exists(storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + stringcountry + "\\" + stringregion + "\\" + stringcity + "\\") && !stringcountry.Equals(prevcountryname))
                             {
-                                j0++;
+                                deletelistcountriesnum++;
                                 // Insert data to list
-                                ListViewItem ItemX = new ListViewItem();
-                                ItemX.Text = stringcountry;
+                                ListViewItem locationitem = new ListViewItem();
+                                locationitem.Text = stringcountry;
                                 // Row colours alternate on the row index, not on the tdfall index,
                                 // so skipped entries do not break the stripe pattern: rows 0, 2, 4
                                 // get the first colour, rows 1, 3, 5 the second.
-                                if (j0 % 2 == 0)
+                                if (deletelistcountriesnum % 2 == 0)
                                 {
-                                    ItemX.BackColor = Color.FromArgb(cityr1, cityg1, cityb1);
+                                    locationitem.BackColor = Color.FromArgb(cityr1, cityg1, cityb1);
                                 }
                                 else
                                 {
-                                    ItemX.BackColor = Color.FromArgb(cityr2, cityg2, cityb2);
+                                    locationitem.BackColor = Color.FromArgb(cityr2, cityg2, cityb2);
                                 }
-                                this.listViewLibraryDownloadDelete.Items.Add(ItemX);
+                                this.listViewLibraryDownloadDelete.Items.Add(locationitem);
 
-                                // test1 is set only after a row is added, so later cities of an
+                                // prevcountryname is set only after a row is added, so later cities of an
                                 // already listed country are not shown again while they stay
                                 // adjacent.
-                                test1 = stringcountry;
+                                prevcountryname = stringcountry;
                             }
-                            test2 = stringcity;
+                            prevcityname = stringcity;
                         }
                     }
                 }
 
                 // No TDT to delete?
-                if (j0 == -1)
+                if (deletelistcountriesnum == -1)
                 {
                     // With nothing to delete, the title is reset to the library title and the
                     // current screen stays as it was.
@@ -99,8 +100,8 @@ namespace solbeNo
                 }
                 else
                 {
-                    // j0 is the last index, so the number of rows is one more.
-                    setColumnHeaderDownloadDelete(j0 + 1);
+                    // deletelistcountriesnum is the last index, so the number of rows is one more.
+                    setColumnHeaderDownloadDelete(deletelistcountriesnum + 1);
 
                     // Show listview 
                     this.listViewLibraryContentList.Visible = false;
@@ -134,47 +135,47 @@ namespace solbeNo
 
                         // Only cities of the given country are considered, and each is compared
                         // with the last city added to skip adjacent repeats.
-                        if (stringcountry.Equals(countryname) && !(stringcity.Equals(test2)))
+                        if (stringcountry.Equals(countryname) && !(stringcity.Equals(prevcityname)))
                         {
                             // The path uses countryname rather than the parsed country; the two
                             // are equal here because of the check above.
                             if (Directory.Exists(storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countryname + "\\" + stringregion + "\\" + stringcity + "\\"))
                             {
-                                j1++;
+                                deletelistcitiesnum++;
                                 // Insert data to list
-                                ListViewItem ItemX = new ListViewItem();
-                                ItemX.Text = stringcity;
-                                ItemX.SubItems.Add(stringregion);
-                                if (j1 % 2 == 0)
+                                ListViewItem locationitem = new ListViewItem();
+                                locationitem.Text = stringcity;
+                                locationitem.SubItems.Add(stringregion);
+                                if (deletelistcitiesnum % 2 == 0)
                                 {
-                                    ItemX.BackColor = Color.FromArgb(cityr1, cityg1, cityb1);
+                                    locationitem.BackColor = Color.FromArgb(cityr1, cityg1, cityb1);
                                 }
                                 else
                                 {
-                                    ItemX.BackColor = Color.FromArgb(cityr2, cityg2, cityb2);
+                                    locationitem.BackColor = Color.FromArgb(cityr2, cityg2, cityb2);
                                 }
 
 
-                                this.listViewLibraryDownloadDelete.Items.Add(ItemX);
+                                this.listViewLibraryDownloadDelete.Items.Add(locationitem);
 
-                                // Unlike the country branch, test2 only changes when a row is
+                                // Unlike the country branch, prevcityname only changes when a row is
                                 // added, so a city without a folder does not suppress the next
                                 // entry with the same name.
-                                test2 = stringcity;
+                                prevcityname = stringcity;
                             }
                         }
                     }
                 }
 
                 // No TDT to delete?
-                if (j1 == -1)
+                if (deletelistcitiesnum == -1)
                 {
                     MessageBox.Show(lgnocitydeletesinlist, lghint);
                     this.labelTitle.Text = Mainform.shortText(lglibrary, titlelength);
                 }
                 else
                 {
-                    setColumnHeaderDownloadDelete(j1 + 1);
+                    setColumnHeaderDownloadDelete(deletelistcitiesnum + 1);
 
                     // Show listview 
                     this.listViewLibraryContentList.Visible = false;

@@ -58,8 +58,8 @@ namespace solbeNo
                         if (tdfall[i].IndexOf("<c>") != -1)
                         {
                             bool breakout = false;
-                            string countrya = getStringInBetween("<c>", "</c>", tdfall[i], false, false);
-                            string countryurla = toUrl(countrya);
+                            string countryname = getStringInBetween("<c>", "</c>", tdfall[i], false, false);
+                            string countryurl = toUrl(countryname);
                             // The inner index is also advanced at the top, so j runs from 0 to
                             // Count-1. breakout is only set when the user declines, so after a
                             // match the loop keeps comparing the remaining list items against the
@@ -67,15 +67,15 @@ namespace solbeNo
                             for (int j = -1; j < listViewLibraryDownloadDelete.Items.Count - 1 && !breakout; )
                             {
                                 j++;
-                                if (listViewLibraryDownloadDelete.Items[j].Checked && listViewLibraryDownloadDelete.Items[j].Text.Equals(countrya))
+                                if (listViewLibraryDownloadDelete.Items[j].Checked && listViewLibraryDownloadDelete.Items[j].Text.Equals(countryname))
                                 {
                                     // The confirmation is asked once per click, on the first
                                     // matching row; after Yes, citywarning lets every later match
                                     // download without asking again.
                                     if (!citywarning)
                                     {
-                                        DialogResult ddr = MessageBox.Show(lgdownloadcountryitem, lgquestion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-                                        if (ddr == DialogResult.Yes)
+                                        DialogResult result = MessageBox.Show(lgdownloadcountryitem, lgquestion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                                        if (result == DialogResult.Yes)
                                         {
                                             citywarning = true;
                                             labelDownloadBoxLoadSights.Text = lgloadsights;
@@ -84,11 +84,11 @@ namespace solbeNo
                                             
                                             System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
                                             
-                                            string x1a = getStringInBetween("<r>", "</r>", tdfall[i], false, false);
-                                            string x1urla = toUrl(x1a);
-                                            string x2a = getStringInBetween("<ci>", "</ci>", tdfall[i], false, false);
-                                            string x2urla = toUrl(x2a);
-                                            string x3a = getStringInBetween("<s>", "</s>", tdfall[i], false, false);
+                                            string regionname = getStringInBetween("<r>", "</r>", tdfall[i], false, false);
+                                            string regionurl = toUrl(regionname);
+                                            string cityname = getStringInBetween("<ci>", "</ci>", tdfall[i], false, false);
+                                            string cityurl = toUrl(cityname);
+                                            string sightname = getStringInBetween("<s>", "</s>", tdfall[i], false, false);
 
                                             string tdt_dir, tdt_url;
                                             
@@ -96,28 +96,28 @@ namespace solbeNo
                                             // the toUrl form of the same names; both must stay in
                                             // step so a given level maps to the same place locally
                                             // and remotely.
-                                            tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countrya + "\\";
-                                            tdt_url = rdservertdt + language + "/" + countryurla + "/";
+                                            tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countryname + "\\";
+                                            tdt_url = rdservertdt + language + "/" + countryurl + "/";
                                             // The four getTDT calls go from country to region to
                                             // city to sight, each folder nested in the previous
                                             // one, so a parent level is fetched before its
-                                            // children. The city name x2a is passed to every call.
-                                            getTDT(tdt_dir, tdt_url, countrya, x2a);
+                                            // children. The city name is passed to every call.
+                                            getTDT(tdt_dir, tdt_url, countryname, cityname);
       
-                                            tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countrya + "\\" + x1a + "\\";
-                                            tdt_url = rdservertdt + language + "/" + countryurla + "/" + x1urla + "/";
-                                            getTDT(tdt_dir, tdt_url, x1a, x2a);
+                                            tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countryname + "\\" + regionname + "\\";
+                                            tdt_url = rdservertdt + language + "/" + countryurl + "/" + regionurl + "/";
+                                            getTDT(tdt_dir, tdt_url, regionname, cityname);
 
-                                            tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countrya + "\\" + x1a + "\\" + x2a + "\\";
-                                            tdt_url = rdservertdt + language + "/" + countryurla + "/" + x1urla + "/" + x2urla + "/";
-                                            getTDT(tdt_dir, tdt_url, x2a, x2a);
+                                            tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countryname + "\\" + regionname + "\\" + cityname + "\\";
+                                            tdt_url = rdservertdt + language + "/" + countryurl + "/" + regionurl + "/" + cityurl + "/";
+                                            getTDT(tdt_dir, tdt_url, cityname, cityname);
 
                                             // Same folder and URL as the city call above; only the
-                                            // sight name x3a differs, so the sight data lands
+                                            // sight name differs, so the sight data lands
                                             // inside its city folder.
-                                            tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countrya + "\\" + x1a + "\\" + x2a + "\\";
-                                            tdt_url = rdservertdt + language + "/" + countryurla + "/" + x1urla + "/" + x2urla + "/";
-                                            getTDT(tdt_dir, tdt_url, x3a, x2a);
+                                            tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countryname + "\\" + regionname + "\\" + cityname + "\\";
+                                            tdt_url = rdservertdt + language + "/" + countryurl + "/" + regionurl + "/" + cityurl + "/";
+                                            getTDT(tdt_dir, tdt_url, sightname, cityname);
 
                                             labelDownloadBoxSight.Text = "...";
                                             labelDownloadBoxSight.Update();
@@ -130,30 +130,30 @@ namespace solbeNo
                                     }
                                     else
                                     {
-                                        string x1a = getStringInBetween("<r>", "</r>", tdfall[i], false, false);
-                                        string x1urla = toUrl(x1a);
-                                        string x2a = getStringInBetween("<ci>", "</ci>", tdfall[i], false, false);
-                                        string x2urla = toUrl(x2a);
-                                        string x3a = getStringInBetween("<s>", "</s>", tdfall[i], false, false);
+                                        string regionname = getStringInBetween("<r>", "</r>", tdfall[i], false, false);
+                                        string regionurl = toUrl(regionname);
+                                        string cityname = getStringInBetween("<ci>", "</ci>", tdfall[i], false, false);
+                                        string cityurl = toUrl(cityname);
+                                        string sightname = getStringInBetween("<s>", "</s>", tdfall[i], false, false);
                                         
                                         //wenn noch nicht in memory, zuerst mittels webservice dateien in memory kopieren
                                         string tdt_dir, tdt_url;
 
-                                        tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countrya + "\\";
-                                        tdt_url = rdservertdt + language + "/" + countryurla + "/";
-                                        getTDT(tdt_dir, tdt_url, countrya, x2a);
+                                        tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countryname + "\\";
+                                        tdt_url = rdservertdt + language + "/" + countryurl + "/";
+                                        getTDT(tdt_dir, tdt_url, countryname, cityname);
 
-                                        tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countrya + "\\" + x1a + "\\";
-                                        tdt_url = rdservertdt + language + "/" + countryurla + "/" + x1urla + "/";
-                                        getTDT(tdt_dir, tdt_url, x1a, x2a);
+                                        tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countryname + "\\" + regionname + "\\";
+                                        tdt_url = rdservertdt + language + "/" + countryurl + "/" + regionurl + "/";
+                                        getTDT(tdt_dir, tdt_url, regionname, cityname);
 
-                                        tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countrya + "\\" + x1a + "\\" + x2a + "\\";
-                                        tdt_url = rdservertdt + language + "/" + countryurla + "/" + x1urla + "/" + x2urla + "/";
-                                        getTDT(tdt_dir, tdt_url, x2a, x2a);
+                                        tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countryname + "\\" + regionname + "\\" + cityname + "\\";
+                                        tdt_url = rdservertdt + language + "/" + countryurl + "/" + regionurl + "/" + cityurl + "/";
+                                        getTDT(tdt_dir, tdt_url, cityname, cityname);
 
-                                        tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countrya + "\\" + x1a + "\\" + x2a + "\\";
-                                        tdt_url = rdservertdt + language + "/" + countryurla + "/" + x1urla + "/" + x2urla + "/";
-                                        getTDT(tdt_dir, tdt_url, x3a, x2a);
+                                        tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countryname + "\\" + regionname + "\\" + cityname + "\\";
+                                        tdt_url = rdservertdt + language + "/" + countryurl + "/" + regionurl + "/" + cityurl + "/";
+                                        getTDT(tdt_dir, tdt_url, sightname, cityname);
                                         labelDownloadBoxSight.Text = "...";
                                         labelDownloadBoxSight.Update();
                                     }
@@ -163,11 +163,11 @@ namespace solbeNo
                             // checked one once that country has been seen, so rows are assumed to
                             // be grouped by country and checked countries must come before or at
                             // the last checked one in tdfall order to be reached.
-                            if (findstartcountry && !countrya.Equals(markedcountry))
+                            if (findstartcountry && !countryname.Equals(markedcountry))
                             {
                                 done = true;
                             }
-                            if (countrya.Equals(markedcountry))
+                            if (countryname.Equals(markedcountry))
                             {
                                 findstartcountry = true;
                             }
@@ -200,7 +200,7 @@ namespace solbeNo
                     bool firstdownload = false;
                     bool findstartcity = false;
                     bool done = false;
-                    string city_prev = "";
+                    string prevcityname = "";
                     string markedcity = "";//was wir ziehen wollen
                     for (int i = 0; i < listViewLibraryDownloadDelete.Items.Count; i++)
                     {
@@ -219,32 +219,32 @@ namespace solbeNo
                         if (tdfall[i].IndexOf("<c>") != -1 && tdfall[i].IndexOf("</c>") != -1)
                         {
                             bool breakout = false;
-                            string city = getStringInBetween("<ci>", "</ci>", tdfall[i], false, false);
-                            string cityurl = toUrl(city);
+                            string cityname = getStringInBetween("<ci>", "</ci>", tdfall[i], false, false);
+                            string cityurl = toUrl(cityname);
                             for (int j = -1; j < listViewLibraryDownloadDelete.Items.Count - 1 && !breakout; )
                             {
                                 j++;
-                                if (listViewLibraryDownloadDelete.Items[j].Checked && listViewLibraryDownloadDelete.Items[j].Text.Equals(city))
+                                if (listViewLibraryDownloadDelete.Items[j].Checked && listViewLibraryDownloadDelete.Items[j].Text.Equals(cityname))
                                 {
                                     if (!citywarning)
                                     {
-                                        DialogResult ddr = MessageBox.Show(lgdownloadcityitem, lgquestion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-                                        if (ddr == DialogResult.Yes)
+                                        DialogResult result = MessageBox.Show(lgdownloadcityitem, lgquestion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                                        if (result == DialogResult.Yes)
                                         {
                                             citywarning = true;
                                             // A row for a different city clears firstdownload so
                                             // that city's country, region and city levels get
                                             // fetched before its sights.
-                                            if (!city_prev.Equals(city))
+                                            if (!prevcityname.Equals(cityname))
                                             {
                                                 firstdownload = false;
                                             }
 
-                                            string cna = getStringInBetween("<c>", "</c>", tdfall[i], false, false);
-                                            string cnurla = toUrl(cna);
-                                            string r1a = getStringInBetween("<r>", "</r>", tdfall[i], false, false);
-                                            string r1urla = toUrl(r1a);
-                                            string sna = getStringInBetween("<s>", "</s>", tdfall[i], false, false);
+                                            string countryname = getStringInBetween("<c>", "</c>", tdfall[i], false, false);
+                                            string countryurl = toUrl(countryname);
+                                            string regionname = getStringInBetween("<r>", "</r>", tdfall[i], false, false);
+                                            string regionurl = toUrl(regionname);
+                                            string sightname = getStringInBetween("<s>", "</s>", tdfall[i], false, false);
 
                                             // Country, region and city data are fetched once per
                                             // run of consecutive rows with the same city; later
@@ -259,28 +259,28 @@ namespace solbeNo
                                                 System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
                                                 string tdt_dir, tdt_url;
 
-                                                tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + cna + "\\";
-                                                tdt_url = rdservertdt + language + "/" + cnurla + "/";
-                                                getTDT(tdt_dir, tdt_url, cna, city);
+                                                tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countryname + "\\";
+                                                tdt_url = rdservertdt + language + "/" + countryurl + "/";
+                                                getTDT(tdt_dir, tdt_url, countryname, cityname);
 
-                                                tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + cna + "\\" + r1a + "\\";
-                                                tdt_url = rdservertdt + language + "/" + cnurla + "/" + r1urla + "/";
-                                                getTDT(tdt_dir, tdt_url, r1a, city);
+                                                tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countryname + "\\" + regionname + "\\";
+                                                tdt_url = rdservertdt + language + "/" + countryurl + "/" + regionurl + "/";
+                                                getTDT(tdt_dir, tdt_url, regionname, cityname);
  
-                                                tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + cna + "\\" + r1a + "\\" + city + "\\";
-                                                tdt_url = rdservertdt + language + "/" + cnurla + "/" + r1urla + "/" + cityurl + "/";
-                                                getTDT(tdt_dir, tdt_url, city, city);
+                                                tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countryname + "\\" + regionname + "\\" + cityname + "\\";
+                                                tdt_url = rdservertdt + language + "/" + countryurl + "/" + regionurl + "/" + cityurl + "/";
+                                                getTDT(tdt_dir, tdt_url, cityname, cityname);
 
-                                                city_prev = city;
+                                                prevcityname = cityname;
                                                 firstdownload = true;
                                             }
 
                                             string tdt_dir1, tdt_url1;
                                             // The sight always goes into its city folder, whether
                                             // or not the upper levels were fetched for this row.
-                                            tdt_dir1 = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + cna + "\\" + r1a + "\\" + city + "\\";
-                                            tdt_url1 = rdservertdt + language + "/" + cnurla + "/" + r1urla + "/" + cityurl + "/";
-                                            getTDT(tdt_dir1, tdt_url1, sna, city);
+                                            tdt_dir1 = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countryname + "\\" + regionname + "\\" + cityname + "\\";
+                                            tdt_url1 = rdservertdt + language + "/" + countryurl + "/" + regionurl + "/" + cityurl + "/";
+                                            getTDT(tdt_dir1, tdt_url1, sightname, cityname);
                                             labelDownloadBoxSight.Text = "...";
                                             labelDownloadBoxSight.Update();
                                         }
@@ -292,16 +292,16 @@ namespace solbeNo
                                     }
                                     else
                                     {
-                                        if (!city_prev.Equals(city))
+                                        if (!prevcityname.Equals(cityname))
                                         {
                                             firstdownload = false;
                                         }
 
-                                        string cna = getStringInBetween("<c>", "</c>", tdfall[i], false, false);
-                                        string cnurla = toUrl(cna);
-                                        string r1a = getStringInBetween("<r>", "</r>", tdfall[i], false, false);
-                                        string r1urla = toUrl(r1a);
-                                        string sna = getStringInBetween("<s>", "</s>", tdfall[i], false, false);
+                                        string countryname = getStringInBetween("<c>", "</c>", tdfall[i], false, false);
+                                        string countryurl = toUrl(countryname);
+                                        string regionname = getStringInBetween("<r>", "</r>", tdfall[i], false, false);
+                                        string regionurl = toUrl(regionname);
+                                        string sightname = getStringInBetween("<s>", "</s>", tdfall[i], false, false);
                                         
                                         if (!firstdownload)
                                         {
@@ -311,26 +311,26 @@ namespace solbeNo
                                             System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
                                             string tdt_dir, tdt_url;
 
-                                            tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + cna + "\\";
-                                            tdt_url = rdservertdt + language + "/" + cnurla + "/";
-                                            getTDT(tdt_dir, tdt_url, cna, city);
+                                            tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countryname + "\\";
+                                            tdt_url = rdservertdt + language + "/" + countryurl + "/";
+                                            getTDT(tdt_dir, tdt_url, countryname, cityname);
 
-                                            tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + cna + "\\" + r1a + "\\";
-                                            tdt_url = rdservertdt + language + "/" + cnurla + "/" + r1urla + "/";
-                                            getTDT(tdt_dir, tdt_url, r1a, city);
+                                            tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countryname + "\\" + regionname + "\\";
+                                            tdt_url = rdservertdt + language + "/" + countryurl + "/" + regionurl + "/";
+                                            getTDT(tdt_dir, tdt_url, regionname, cityname);
                                             
-                                            tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + cna + "\\" + r1a + "\\" + city + "\\";
-                                            tdt_url = rdservertdt + language + "/" + cnurla + "/" + r1urla + "/" + cityurl + "/";
-                                            getTDT(tdt_dir, tdt_url, city, city);
+                                            tdt_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countryname + "\\" + regionname + "\\" + cityname + "\\";
+                                            tdt_url = rdservertdt + language + "/" + countryurl + "/" + regionurl + "/" + cityurl + "/";
+                                            getTDT(tdt_dir, tdt_url, cityname, cityname);
 
-                                            city_prev = city;
+                                            prevcityname = cityname;
                                             firstdownload = true;
                                         }
 
                                         string tdt_dir1, tdt_url1;
-                                        tdt_dir1 = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + cna + "\\" + r1a + "\\" + city + "\\";
-                                        tdt_url1 = rdservertdt + language + "/" + cnurla + "/" + r1urla + "/" + cityurl + "/";
-                                        getTDT(tdt_dir1, tdt_url1, sna, city);
+                                        tdt_dir1 = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countryname + "\\" + regionname + "\\" + cityname + "\\";
+                                        tdt_url1 = rdservertdt + language + "/" + countryurl + "/" + regionurl + "/" + cityurl + "/";
+                                        getTDT(tdt_dir1, tdt_url1, sightname, cityname);
                                         
                                         labelDownloadBoxSight.Text = "...";
                                         labelDownloadBoxSight.Update();
@@ -339,11 +339,11 @@ namespace solbeNo
                             }
                             // Stops once the last checked city has been passed, which relies on
                             // tdfall keeping all rows of a city together.
-                            if (findstartcity && !city.Equals(markedcity))
+                            if (findstartcity && !cityname.Equals(markedcity))
                             {
                                 done = true;
                             }
-                            if (city.Equals(markedcity))
+                            if (cityname.Equals(markedcity))
                             {
                                 findstartcity = true;
                             }

@@ -260,35 +260,35 @@ namespace solbeNo
 					// Only rows containing both a <c> and a </c> tag are guide entries. Every
 					// other row in tdfall is skipped.
 					if (tdfall[i].IndexOf("<c>")!=-1 && tdfall[i].IndexOf("</c>")!=-1) {
-						string rd = getStringInBetween("<ci>","</ci>",tdfall[i],false,false);
+						string stringcity = getStringInBetween("<ci>","</ci>",tdfall[i],false,false);
 						// prevcityname is updated for every new city, whether or not it was added.
 						// Each city's guide file is checked only once, for the first row of a run.
-						if (!rd.Equals(prevcityname)) {
-							string co = getStringInBetween("<c>","</c>",tdfall[i],false,false);
-							string cy1 = getStringInBetween("<r>","</r>",tdfall[i],false,false);
+						if (!stringcity.Equals(prevcityname)) {
+							string stringcountry = getStringInBetween("<c>","</c>",tdfall[i],false,false);
+							string stringregion = getStringInBetween("<r>","</r>",tdfall[i],false,false);
 							// A city counts as not downloaded when the .htm named after the city
 							// itself is missing from its own folder. One missing city is enough to
 							// list its country.
-							if (!File.Exists(this.storagecard + "\\solbeNo\\Data\\tdt\\" + this.language + "\\" + co + "\\" + cy1 + "\\" + rd + "\\" + toTDTFilename(rd) + ".htm")) {
+							if (!File.Exists(this.storagecard + "\\solbeNo\\Data\\tdt\\" + this.language + "\\" + stringcountry + "\\" + stringregion + "\\" + stringcity + "\\" + toTDTFilename(stringcity) + ".htm")) {
 								// A country is listed once per run of matching rows. If its rows
 								// were split by another country, it would appear twice.
-								if (!co.Equals(prevcountryname)) {
+								if (!stringcountry.Equals(prevcountryname)) {
 									downloadlistcountriesnum = downloadlistcountriesnum + 1;
-									ListViewItem llvi = new ListViewItem();
-									llvi.Text = co;
+									ListViewItem locationitem = new ListViewItem();
+									locationitem.Text = stringcountry;
 									// Rows alternate between the two city colours by their
 									// position in the list. For example, entries 0 and 2 get
 									// colour 1 and entry 1 gets colour 2.
 									if (downloadlistcountriesnum % 2 == 0){
-							        	llvi.BackColor = Color.FromArgb((byte)this.cityr1,(byte)this.cityg1,(byte)this.cityb1);
+							        	locationitem.BackColor = Color.FromArgb((byte)this.cityr1,(byte)this.cityg1,(byte)this.cityb1);
 									} else { 
-							        	llvi.BackColor = Color.FromArgb((byte)this.cityr2,(byte)this.cityg2,(byte)this.cityb2);
+							        	locationitem.BackColor = Color.FromArgb((byte)this.cityr2,(byte)this.cityg2,(byte)this.cityb2);
 									}
-									listViewLibraryDownloadDelete.Items.Add(llvi);
-									prevcountryname = co;
+									listViewLibraryDownloadDelete.Items.Add(locationitem);
+									prevcountryname = stringcountry;
 								}
 							}
-							prevcityname = rd;
+							prevcityname = stringcity;
 						}
 					}
 				}
@@ -316,29 +316,29 @@ namespace solbeNo
 				listViewLibraryDownloadDelete.Items.Clear();
 				for (int i=0; i<=this.tdfallmax; i++) {
 					if (tdfall[i].IndexOf("<c>")!=-1 && tdfall[i].IndexOf("</c>")!=-1) {
-						string co = getStringInBetween("<c>","</c>",tdfall[i],false,false);
-						string cy1 = getStringInBetween("<r>","</r>",tdfall[i],false,false);
-						string rd = getStringInBetween("<ci>","</ci>",tdfall[i],false,false);
+						string stringcountry = getStringInBetween("<c>","</c>",tdfall[i],false,false);
+						string stringregion = getStringInBetween("<r>","</r>",tdfall[i],false,false);
+						string stringcity = getStringInBetween("<ci>","</ci>",tdfall[i],false,false);
 						// The country is matched exactly against the tag text, so countryname must
 						// be given exactly as it is stored in the guide data.
-						if (co.Equals(countryname)) {
+						if (stringcountry.Equals(countryname)) {
 							// Here prevcityname moves forward only when a city is added. A
 							// downloaded city therefore does not stop a later row for the same
 							// city from being checked again.
-							if (!rd.Equals(prevcityname) && !File.Exists(this.storagecard + "\\solbeNo\\Data\\tdt\\" + this.language + "\\" + countryname + "\\" + cy1 + "\\" + rd + "\\" + toTDTFilename(rd) + ".htm")) {
+							if (!stringcity.Equals(prevcityname) && !File.Exists(this.storagecard + "\\solbeNo\\Data\\tdt\\" + this.language + "\\" + countryname + "\\" + stringregion + "\\" + stringcity + "\\" + toTDTFilename(stringcity) + ".htm")) {
 					          downloadlistcitiesnum = downloadlistcitiesnum + 1;
-							  ListViewItem llvi = new ListViewItem();
-							  llvi.Text = rd;
+							  ListViewItem locationitem = new ListViewItem();
+							  locationitem.Text = stringcity;
 							  // The region goes into the second column so that later steps can
 							  // rebuild the country\region\city path for the chosen row.
-							  llvi.SubItems.Add(cy1);
+							  locationitem.SubItems.Add(stringregion);
 							  if (downloadlistcitiesnum % 2 == 0){
-					         	llvi.BackColor = Color.FromArgb((byte)this.cityr1,(byte)this.cityg1,(byte)this.cityb1);
+					         	locationitem.BackColor = Color.FromArgb((byte)this.cityr1,(byte)this.cityg1,(byte)this.cityb1);
 							  } else { 
-					         	llvi.BackColor = Color.FromArgb((byte)this.cityr2,(byte)this.cityg2,(byte)this.cityb2);
+					         	locationitem.BackColor = Color.FromArgb((byte)this.cityr2,(byte)this.cityg2,(byte)this.cityb2);
 							  }
-							  listViewLibraryDownloadDelete.Items.Add(llvi);
-							  prevcityname = rd;
+							  listViewLibraryDownloadDelete.Items.Add(locationitem);
+							  prevcityname = stringcity;
 							}
 						}
 					}
