@@ -16,11 +16,11 @@ namespace solbeNo
     {
         private void copySystemFiles()
         {
-            String csTargetPath;
+            String installpath;
 
             // The installed source files sit beside the executable, so their root is the folder of
             // the running assembly.
-            csTargetPath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
+            installpath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
 
             // copy the sound files
             try
@@ -29,10 +29,10 @@ namespace solbeNo
                 {
                     System.IO.Directory.CreateDirectory(storagecard + @"\solbeNo\Data\snd\");
                 }
-                copyFile(csTargetPath + @"\snd\ding.mp3", storagecard + @"\solbeNo\Data\snd\ding.mp3");
-                copyFile(csTargetPath + @"\snd\dingdong.mp3", storagecard + @"\solbeNo\Data\snd\dingdong.mp3");
-                copyFile(csTargetPath + @"\snd\tacktack.mp3", storagecard + @"\solbeNo\Data\snd\tacktack.mp3");
-                copyFile(csTargetPath + @"\snd\tock.mp3", storagecard + @"\solbeNo\Data\snd\tock.mp3");
+                copyFile(installpath + @"\snd\ding.mp3", storagecard + @"\solbeNo\Data\snd\ding.mp3");
+                copyFile(installpath + @"\snd\dingdong.mp3", storagecard + @"\solbeNo\Data\snd\dingdong.mp3");
+                copyFile(installpath + @"\snd\tacktack.mp3", storagecard + @"\solbeNo\Data\snd\tacktack.mp3");
+                copyFile(installpath + @"\snd\tock.mp3", storagecard + @"\solbeNo\Data\snd\tock.mp3");
             }
             catch (Exception ex)
             {
@@ -48,10 +48,10 @@ namespace solbeNo
                     {
                         System.IO.Directory.CreateDirectory(storagecard + csttextpathfile);
                     }
-                    copyFile(csTargetPath + @"\text\eula_de.htm", storagecard + @"\solbeNo\Data\text\eula_de.htm");
+                    copyFile(installpath + @"\text\eula_de.htm", storagecard + @"\solbeNo\Data\text\eula_de.htm");
                     // The licence page has a single language-neutral name and is copied for both
                     // languages.
-                    copyFile(csTargetPath + @"\text\licence.htm", storagecard + @"\solbeNo\Data\text\licence.htm");
+                    copyFile(installpath + @"\text\licence.htm", storagecard + @"\solbeNo\Data\text\licence.htm");
                 }
                 catch (Exception ex)
                 {
@@ -63,20 +63,20 @@ namespace solbeNo
                     {
                         System.IO.Directory.CreateDirectory(storagecard + csthelppathfile);
                     }
-                    copyFile(csTargetPath + @"\help\help_de.htm", storagecard + @"\solbeNo\Data\help\help_de.htm");
-                    copyFile(csTargetPath + @"\help\solbeno_guideoperationbandbackgroundlight.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandbackgroundlight.jpg");
-                    copyFile(csTargetPath + @"\help\solbeno_guideoperationbanddelete.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbanddelete.jpg");
-                    copyFile(csTargetPath + @"\help\solbeno_guideoperationbanddeleterun.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbanddeleterun.jpg");
-                    copyFile(csTargetPath + @"\help\solbeno_guideoperationbanddownload.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbanddownload.jpg");
-                    copyFile(csTargetPath + @"\help\solbeno_guideoperationbanddownloadrun.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbanddownloadrun.jpg");
-                    copyFile(csTargetPath + @"\help\solbeno_guideoperationbandhelp.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandhelp.jpg");
-                    copyFile(csTargetPath + @"\help\solbeno_guideoperationbandgpsconnection.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandgpsconnection.jpg");
-                    copyFile(csTargetPath + @"\help\solbeno_guideoperationbandinternetconnection.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandinternetconnection.jpg");
-                    copyFile(csTargetPath + @"\help\solbeno_guideoperationbandback.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandback.jpg");
-                    copyFile(csTargetPath + @"\help\solbeno_guideoperationbandexit.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandexit.jpg");
-                    copyFile(csTargetPath + @"\help\solbeno_guideoperationbandindex.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandindex.jpg");
-                    copyFile(csTargetPath + @"\help\solbeno_guideoperationbandlibrary.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandlibrary.jpg");
-                    copyFile(csTargetPath + @"\help\solbeno_guideoperationbandoptions.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandoptions.jpg");
+                    copyFile(installpath + @"\help\help_de.htm", storagecard + @"\solbeNo\Data\help\help_de.htm");
+                    copyFile(installpath + @"\help\solbeno_guideoperationbandbackgroundlight.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandbackgroundlight.jpg");
+                    copyFile(installpath + @"\help\solbeno_guideoperationbanddelete.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbanddelete.jpg");
+                    copyFile(installpath + @"\help\solbeno_guideoperationbanddeleterun.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbanddeleterun.jpg");
+                    copyFile(installpath + @"\help\solbeno_guideoperationbanddownload.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbanddownload.jpg");
+                    copyFile(installpath + @"\help\solbeno_guideoperationbanddownloadrun.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbanddownloadrun.jpg");
+                    copyFile(installpath + @"\help\solbeno_guideoperationbandhelp.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandhelp.jpg");
+                    copyFile(installpath + @"\help\solbeno_guideoperationbandgpsconnection.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandgpsconnection.jpg");
+                    copyFile(installpath + @"\help\solbeno_guideoperationbandinternetconnection.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandinternetconnection.jpg");
+                    copyFile(installpath + @"\help\solbeno_guideoperationbandback.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandback.jpg");
+                    copyFile(installpath + @"\help\solbeno_guideoperationbandexit.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandexit.jpg");
+                    copyFile(installpath + @"\help\solbeno_guideoperationbandindex.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandindex.jpg");
+                    copyFile(installpath + @"\help\solbeno_guideoperationbandlibrary.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandlibrary.jpg");
+                    copyFile(installpath + @"\help\solbeno_guideoperationbandoptions.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandoptions.jpg");
                 }
                 catch (Exception ex)
                 {
@@ -90,25 +90,25 @@ namespace solbeNo
                         // not. Both name the same folder.
                         System.IO.Directory.CreateDirectory(storagecard + @"\solbeNo\Data\tdf");
                     }
-                    copyTDFFile(csTargetPath + @"\tdf\gzg_de.tdf", storagecard + @"\solbeNo\Data\tdf\gzg_de.tdf");
+                    copyTDFFile(installpath + @"\tdf\gzg_de.tdf", storagecard + @"\solbeNo\Data\tdf\gzg_de.tdf");
                     if (!System.IO.Directory.Exists(storagecard + @"\solbeNo\Data\tdt\Deutsch\"))
                     {
                         System.IO.Directory.CreateDirectory(storagecard + @"\solbeNo\Data\tdt\Deutsch\");
                     }
                     // The per-language error page loses its language suffix, so every tdt language
                     // folder holds a file of the same name.
-                    copyFile(csTargetPath + @"\htm\error_de.htm", storagecard + @"\solbeNo\Data\tdt\Deutsch\error.htm");
+                    copyFile(installpath + @"\htm\error_de.htm", storagecard + @"\solbeNo\Data\tdt\Deutsch\error.htm");
                     if (!System.IO.Directory.Exists(storagecard + @"\solbeNo\Data\voices\Deutsch\"))
                     {
                         System.IO.Directory.CreateDirectory(storagecard + @"\solbeNo\Data\voices\Deutsch\");
                     }
                     // The voice prompts also drop their suffix and are told apart by folder, so
                     // playback can build one file name and vary only the language directory.
-                    copyFile(csTargetPath + @"\voices\speech_front_de.mp3", storagecard + @"\solbeNo\Data\voices\Deutsch\speech_front.mp3");
-                    copyFile(csTargetPath + @"\voices\speech_right_de.mp3", storagecard + @"\solbeNo\Data\voices\Deutsch\speech_right.mp3");
-                    copyFile(csTargetPath + @"\voices\speech_right_front_de.mp3", storagecard + @"\solbeNo\Data\voices\Deutsch\speech_right_front.mp3");
-                    copyFile(csTargetPath + @"\voices\speech_left_de.mp3", storagecard + @"\solbeNo\Data\voices\Deutsch\speech_left.mp3");
-                    copyFile(csTargetPath + @"\voices\speech_left_front_de.mp3", storagecard + @"\solbeNo\Data\voices\Deutsch\speech_left_front.mp3");
+                    copyFile(installpath + @"\voices\speech_front_de.mp3", storagecard + @"\solbeNo\Data\voices\Deutsch\speech_front.mp3");
+                    copyFile(installpath + @"\voices\speech_right_de.mp3", storagecard + @"\solbeNo\Data\voices\Deutsch\speech_right.mp3");
+                    copyFile(installpath + @"\voices\speech_right_front_de.mp3", storagecard + @"\solbeNo\Data\voices\Deutsch\speech_right_front.mp3");
+                    copyFile(installpath + @"\voices\speech_left_de.mp3", storagecard + @"\solbeNo\Data\voices\Deutsch\speech_left.mp3");
+                    copyFile(installpath + @"\voices\speech_left_front_de.mp3", storagecard + @"\solbeNo\Data\voices\Deutsch\speech_left_front.mp3");
                 }
                 catch (Exception ex)
                 {
@@ -125,8 +125,8 @@ namespace solbeNo
                     }
                     // This mirrors the German branch with "_en" sources. Keep the two branches'
                     // lists of help images in step.
-                    copyFile(csTargetPath + @"\text\eula_en.htm", storagecard + @"\solbeNo\Data\text\eula_en.htm");
-                    copyFile(csTargetPath + @"\text\licence.htm", storagecard + @"\solbeNo\Data\text\licence.htm");
+                    copyFile(installpath + @"\text\eula_en.htm", storagecard + @"\solbeNo\Data\text\eula_en.htm");
+                    copyFile(installpath + @"\text\licence.htm", storagecard + @"\solbeNo\Data\text\licence.htm");
                 }
                 catch (Exception ex)
                 {
@@ -138,20 +138,20 @@ namespace solbeNo
                     {
                         System.IO.Directory.CreateDirectory(storagecard + csthelppathfile);
                     }
-                    copyFile(csTargetPath + @"\help\help_en.htm", storagecard + @"\solbeNo\Data\help\help_en.htm");
-                    copyFile(csTargetPath + @"\help\solbeno_guideoperationbandbackgroundlight.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandbackgroundlight.jpg");
-                    copyFile(csTargetPath + @"\help\solbeno_guideoperationbanddelete.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbanddelete.jpg");
-                    copyFile(csTargetPath + @"\help\solbeno_guideoperationbanddeleterun.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbanddeleterun.jpg");
-                    copyFile(csTargetPath + @"\help\solbeno_guideoperationbanddownload.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbanddownload.jpg");
-                    copyFile(csTargetPath + @"\help\solbeno_guideoperationbanddownloadrun.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbanddownloadrun.jpg");
-                    copyFile(csTargetPath + @"\help\solbeno_guideoperationbandhelp.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandhelp.jpg");
-                    copyFile(csTargetPath + @"\help\solbeno_guideoperationbandgpsconnection.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandgpsconnection.jpg");
-                    copyFile(csTargetPath + @"\help\solbeno_guideoperationbandinternetconnection.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandinternetconnection.jpg");
-                    copyFile(csTargetPath + @"\help\solbeno_guideoperationbandback.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandback.jpg");
-                    copyFile(csTargetPath + @"\help\solbeno_guideoperationbandexit.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandexit.jpg");
-                    copyFile(csTargetPath + @"\help\solbeno_guideoperationbandindex.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandindex.jpg");
-                    copyFile(csTargetPath + @"\help\solbeno_guideoperationbandlibrary.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandlibrary.jpg");
-                    copyFile(csTargetPath + @"\help\solbeno_guideoperationbandoptions.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandoptions.jpg");
+                    copyFile(installpath + @"\help\help_en.htm", storagecard + @"\solbeNo\Data\help\help_en.htm");
+                    copyFile(installpath + @"\help\solbeno_guideoperationbandbackgroundlight.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandbackgroundlight.jpg");
+                    copyFile(installpath + @"\help\solbeno_guideoperationbanddelete.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbanddelete.jpg");
+                    copyFile(installpath + @"\help\solbeno_guideoperationbanddeleterun.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbanddeleterun.jpg");
+                    copyFile(installpath + @"\help\solbeno_guideoperationbanddownload.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbanddownload.jpg");
+                    copyFile(installpath + @"\help\solbeno_guideoperationbanddownloadrun.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbanddownloadrun.jpg");
+                    copyFile(installpath + @"\help\solbeno_guideoperationbandhelp.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandhelp.jpg");
+                    copyFile(installpath + @"\help\solbeno_guideoperationbandgpsconnection.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandgpsconnection.jpg");
+                    copyFile(installpath + @"\help\solbeno_guideoperationbandinternetconnection.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandinternetconnection.jpg");
+                    copyFile(installpath + @"\help\solbeno_guideoperationbandback.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandback.jpg");
+                    copyFile(installpath + @"\help\solbeno_guideoperationbandexit.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandexit.jpg");
+                    copyFile(installpath + @"\help\solbeno_guideoperationbandindex.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandindex.jpg");
+                    copyFile(installpath + @"\help\solbeno_guideoperationbandlibrary.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandlibrary.jpg");
+                    copyFile(installpath + @"\help\solbeno_guideoperationbandoptions.jpg", storagecard + @"\solbeNo\Data\help\solbeno_guideoperationbandoptions.jpg");
                 }
                 catch (Exception ex)
                 {
@@ -165,24 +165,24 @@ namespace solbeNo
                         // not. Both name the same folder.
                         System.IO.Directory.CreateDirectory(storagecard + @"\solbeNo\Data\tdf");
                     }
-                    copyTDFFile(csTargetPath + @"\tdf\gzg_en.tdf", storagecard + @"\solbeNo\Data\tdf\gzg_en.tdf");
+                    copyTDFFile(installpath + @"\tdf\gzg_en.tdf", storagecard + @"\solbeNo\Data\tdf\gzg_en.tdf");
                     if (!System.IO.Directory.Exists(storagecard + @"\solbeNo\Data\tdt\English\"))
                     {
                         System.IO.Directory.CreateDirectory(storagecard + @"\solbeNo\Data\tdt\English\");
                     }
                     // The English error page is stored as error.htm under its own language folder.
-                    copyFile(csTargetPath + @"\htm\error_en.htm", storagecard + @"\solbeNo\Data\tdt\English\error.htm");
+                    copyFile(installpath + @"\htm\error_en.htm", storagecard + @"\solbeNo\Data\tdt\English\error.htm");
                     if (!System.IO.Directory.Exists(storagecard + @"\solbeNo\Data\voices\English\"))
                     {
                         System.IO.Directory.CreateDirectory(storagecard + @"\solbeNo\Data\voices\English\");
                     }
                     // The English prompts are stored under the same names as the German ones, so
                     // only the folder differs.
-                    copyFile(csTargetPath + @"\voices\speech_front_en.mp3", storagecard + @"\solbeNo\Data\voices\English\speech_front.mp3");
-                    copyFile(csTargetPath + @"\voices\speech_right_en.mp3", storagecard + @"\solbeNo\Data\voices\English\speech_right.mp3");
-                    copyFile(csTargetPath + @"\voices\speech_right_front_en.mp3", storagecard + @"\solbeNo\Data\voices\English\speech_right_front.mp3");
-                    copyFile(csTargetPath + @"\voices\speech_left_en.mp3", storagecard + @"\solbeNo\Data\voices\English\speech_left.mp3");
-                    copyFile(csTargetPath + @"\voices\speech_left_front_en.mp3", storagecard + @"\solbeNo\Data\voices\English\speech_left_front.mp3");
+                    copyFile(installpath + @"\voices\speech_front_en.mp3", storagecard + @"\solbeNo\Data\voices\English\speech_front.mp3");
+                    copyFile(installpath + @"\voices\speech_right_en.mp3", storagecard + @"\solbeNo\Data\voices\English\speech_right.mp3");
+                    copyFile(installpath + @"\voices\speech_right_front_en.mp3", storagecard + @"\solbeNo\Data\voices\English\speech_right_front.mp3");
+                    copyFile(installpath + @"\voices\speech_left_en.mp3", storagecard + @"\solbeNo\Data\voices\English\speech_left.mp3");
+                    copyFile(installpath + @"\voices\speech_left_front_en.mp3", storagecard + @"\solbeNo\Data\voices\English\speech_left_front.mp3");
                 }
                 catch (Exception ex)
                 {

@@ -19,10 +19,10 @@ namespace solbeNo {
         /// </summary>
         private string getLibrarySightCoordinates(string libcountry, string libcity, string libsight) {
 			string coordinates = "";
-            string versecountry;
-            string versecity;
-            string verset;
-            string versecoordinates;
+            string linecountry;
+            string linecity;
+            string linesight;
+            string linecoordinates;
             string stline;
 
             bool found = false;
@@ -33,12 +33,12 @@ namespace solbeNo {
                     // match before the loop ends.
                     while (((stline = file.ReadLine()) != null) && (!found)) {
                         if ((stline.IndexOf("<c>") != -1) && (stline.IndexOf("</c>") != -1)) {
-                            versecountry = getStringInBetween("<c>", "</c>", stline, false, false);
-                            versecity = getStringInBetween("<ci>", "</ci>", stline, false, false);
-                            verset = getStringInBetween("<s>", "</s>", stline, false, false);
-                            if ((libcountry.Equals(versecountry)) && (libcity.Equals(versecity)) && (libsight.Equals(verset))) {
-                                versecoordinates = getStringInBetween("<sc>", "</sc>", stline, false, false);
-                                coordinates = LineDecrypt(versecoordinates);
+                            linecountry = getStringInBetween("<c>", "</c>", stline, false, false);
+                            linecity = getStringInBetween("<ci>", "</ci>", stline, false, false);
+                            linesight = getStringInBetween("<s>", "</s>", stline, false, false);
+                            if ((libcountry.Equals(linecountry)) && (libcity.Equals(linecity)) && (libsight.Equals(linesight))) {
+                                linecoordinates = getStringInBetween("<sc>", "</sc>", stline, false, false);
+                                coordinates = LineDecrypt(linecoordinates);
                                 found = true;
                             }
                         }
@@ -202,16 +202,16 @@ namespace solbeNo {
 		private void loadTDFData(string checkcountry, string checkcity) {
 			bool stop = false;
 			string stline;
-            string versecountry;
-            string versecity;
+            string linecountry;
+            string linecity;
 			if (tdfallloaded) {
                 tdfmax = -1;
                 for (int count = citybeginindex; ((count <= tdfallmax) && (stop == false)); count++) {
 					SystemIdleTimerReset();
                     stline = tdfall[count];
-					versecountry = getStringInBetween("<c>", "</c>", stline, false, false);
-					versecity = getStringInBetween("<ci>", "</ci>", stline, false, false);
-					if (checkcountry.Equals(versecountry) && checkcity.Equals(versecity)) {
+					linecountry = getStringInBetween("<c>", "</c>", stline, false, false);
+					linecity = getStringInBetween("<ci>", "</ci>", stline, false, false);
+					if (checkcountry.Equals(linecountry) && checkcity.Equals(linecity)) {
 						tdfmax++;
 						tdfcoordinates[tdfmax] = LineDecrypt(getStringInBetween("<sc>", "</sc>", stline, false, false));
 						tdftitle[tdfmax] = getStringInBetween("<s>", "</s>", stline, false, false);
@@ -338,25 +338,25 @@ namespace solbeNo {
         // Load countries
 		private void showLibraryCountryData() {
 			string countrystr = "";
-			string versecountry;
+			string linecountry;
 			string stline;
             int countrycount = -1;
             listViewLibraryContentList.Items.Clear();
 			for (int count = 0; count <= cityarraymax; count++) {
 				stline = cityarray[count];
 				if ((stline.IndexOf("<c>") != -1) && (stline.IndexOf("</c>") != -1)) {
-					versecountry = getStringInBetween("<c>", "</c>", stline, false, false);
-					if (!(countrystr.Equals(versecountry))) {
+					linecountry = getStringInBetween("<c>", "</c>", stline, false, false);
+					if (!(countrystr.Equals(linecountry))) {
                         countrycount++;
                         ListViewItem locationitem = new ListViewItem();
-                        locationitem.Text = versecountry;
+                        locationitem.Text = linecountry;
                         if ((countrycount % 2) == 0) {
                             locationitem.BackColor = Color.FromArgb((Byte)countryr1, (Byte)countryg1, (Byte)countryb1);
                         } else {
                             locationitem.BackColor = Color.FromArgb((Byte)countryr2, (Byte)countryg2, (Byte)countryb2);
                         }
                         listViewLibraryContentList.Items.Add(locationitem);
-						countrystr = versecountry;
+						countrystr = linecountry;
 					}
 				}
 			}
@@ -368,27 +368,27 @@ namespace solbeNo {
         // Load cities
 		private void showLibraryCityData(string countryname) {
 			string citystr = "";
-			string versecountry;
-			string versecity;
+			string linecountry;
+			string linecity;
 			string stline;
             int citycount = -1;
             listViewLibraryContentList.Items.Clear();
             for (int count = 0; count <= cityarraymax; count++) {
                 stline = cityarray[count];
 				if ((stline.IndexOf("<c>") != -1) && (stline.IndexOf("</c>") != -1)) {
-					versecountry = getStringInBetween("<c>", "</c>", stline, false, false);
-					versecity = getStringInBetween("<ci>", "</ci>", stline, false, false);
-					if ((versecountry.Equals(countryname)) && (!versecity.Equals(citystr))) {
+					linecountry = getStringInBetween("<c>", "</c>", stline, false, false);
+					linecity = getStringInBetween("<ci>", "</ci>", stline, false, false);
+					if ((linecountry.Equals(countryname)) && (!linecity.Equals(citystr))) {
                         citycount++;
                         ListViewItem locationitem = new ListViewItem();
-                        locationitem.Text = versecity;
+                        locationitem.Text = linecity;
                         if ((citycount % 2) == 0) {
                             locationitem.BackColor = Color.FromArgb((Byte)cityr1, (Byte)cityg1, (Byte)cityb1);
                         } else {
                             locationitem.BackColor = Color.FromArgb((Byte)cityr2, (Byte)cityg2, (Byte)cityb2);
                         }
                         listViewLibraryContentList.Items.Add(locationitem);
-                        citystr = versecity;
+                        citystr = linecity;
 					}
 				}
 			}
@@ -438,41 +438,41 @@ namespace solbeNo {
 				}
                 setColumnHeader(sightsortmax + 1);
 			}
-            string versecountry;
-            string verseregion;
-            string versecity;
+            string linecountry;
+            string lineregion;
+            string linecity;
             string sighttitle;
-            string sightcoordinates;
+            string sighturl;
             ListViewItem locationitem;
             listViewLibraryContentList.Items.Clear();
 			for (int count = 0; count <= sightsortmax; count++) {
 				if (count == 0) {
-					versecountry = getStringInBetween("<t>", "</t>", sightarray[count], false, false);
-					sightcoordinates = getStringInBetween("<u>", "</u>", sightarray[count], false, false);
+					linecountry = getStringInBetween("<t>", "</t>", sightarray[count], false, false);
+					sighturl = getStringInBetween("<u>", "</u>", sightarray[count], false, false);
 					locationitem = new ListViewItem();
-                    locationitem.Text = versecountry;
-                    locationitem.SubItems.Add(versecountry);
-					locationitem.SubItems.Add(sightcoordinates);
+                    locationitem.Text = linecountry;
+                    locationitem.SubItems.Add(linecountry);
+					locationitem.SubItems.Add(sighturl);
 					locationitem.BackColor = Color.FromArgb((Byte)countryr0, (Byte)countryg0, (Byte)countryb0);
                     listViewLibraryContentList.Items.Add(locationitem);
 				}
 				if (count == 1) {
-					verseregion = getStringInBetween("<t>", "</t>", sightarray[count], false, false);
-					sightcoordinates = getStringInBetween("<u>", "</u>", sightarray[count], false, false);
+					lineregion = getStringInBetween("<t>", "</t>", sightarray[count], false, false);
+					sighturl = getStringInBetween("<u>", "</u>", sightarray[count], false, false);
 					locationitem = new ListViewItem();
-                    locationitem.Text = verseregion;
-                    locationitem.SubItems.Add(verseregion);
-                    locationitem.SubItems.Add(sightcoordinates);
+                    locationitem.Text = lineregion;
+                    locationitem.SubItems.Add(lineregion);
+                    locationitem.SubItems.Add(sighturl);
 					locationitem.BackColor = Color.FromArgb((Byte)regionr0, (Byte)regiong0, (Byte)regionb0);
                     listViewLibraryContentList.Items.Add(locationitem);
                 }
                 if (count == 2) {
-                    versecity = getStringInBetween("<t>", "</t>", sightarray[count], false, false);
-					sightcoordinates = getStringInBetween("<u>", "</u>", sightarray[count], false, false);
+                    linecity = getStringInBetween("<t>", "</t>", sightarray[count], false, false);
+					sighturl = getStringInBetween("<u>", "</u>", sightarray[count], false, false);
 					locationitem = new ListViewItem();
-                    locationitem.Text = versecity;
-                    locationitem.SubItems.Add(versecity);
-                    locationitem.SubItems.Add(sightcoordinates);
+                    locationitem.Text = linecity;
+                    locationitem.SubItems.Add(linecity);
+                    locationitem.SubItems.Add(sighturl);
 					locationitem.BackColor = Color.FromArgb((Byte)cityr0, (Byte)cityg0, (Byte)cityb0);
                     listViewLibraryContentList.Items.Add(locationitem);
                 }
@@ -480,11 +480,11 @@ namespace solbeNo {
                     // Removes the "(city)" suffix from the shown title. The second column keeps
                     // the full title.
                     sighttitle = getStringInBetween("<t>", "</t>", sightarray[count], false, false).Replace("(" + librarycity + ")", "");
-                    sightcoordinates = getStringInBetween("<u>", "</u>", sightarray[count], false, false);
+                    sighturl = getStringInBetween("<u>", "</u>", sightarray[count], false, false);
 					locationitem = new ListViewItem();
                     locationitem.Text = sighttitle;
                     locationitem.SubItems.Add(getStringInBetween("<t>", "</t>", sightarray[count], false, false));
-					locationitem.SubItems.Add(sightcoordinates);
+					locationitem.SubItems.Add(sighturl);
 					if ((count % 2) == 0) {
 						locationitem.BackColor = Color.FromArgb((Byte)sightr2, (Byte)sightg2, (Byte)sightb2);
 					} else {

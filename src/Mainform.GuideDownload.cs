@@ -103,9 +103,9 @@ namespace solbeNo
 		/// <returns>authors name or ""</returns>
 		private string getImageAuthorHTM(string imageauthorfilepathname)
 		{
-			StreamReader shfile = null;
+			StreamReader htmfile = null;
 			String authorname = "";
-			String authorsytsring = "";
+			String authormarker = "";
 			bool done = false;
     
 			// Only "Deutsch" and "English" set a marker. For any other language the marker stays
@@ -113,24 +113,24 @@ namespace solbeNo
 			// the file is taken.
 			if (language.Equals("Deutsch"))
 			{
-				authorsytsring = "<p class=\"linkurl\"><strong>Bildnachweis:</strong>";
+				authormarker = "<p class=\"linkurl\"><strong>Bildnachweis:</strong>";
 			}
 			if (language.Equals("English"))
 			{
-				authorsytsring = "<p class=\"linkurl\"><strong>Photograph:</strong>";
+				authormarker = "<p class=\"linkurl\"><strong>Photograph:</strong>";
 			}
 
 			if (File.Exists(imageauthorfilepathname)) 
 			{
 				try 
 				{
-					using( shfile = new StreamReader( imageauthorfilepathname, System.Text.Encoding.UTF8) )
+					using( htmfile = new StreamReader( imageauthorfilepathname, System.Text.Encoding.UTF8) )
 					{
 						String fileline = "";
-						//open shfile
-						while( (fileline = (String) shfile.ReadLine()) != null && ! done)
+						//open htmfile
+						while( (fileline = (String) htmfile.ReadLine()) != null && ! done)
 						{
-							if (fileline.IndexOf(authorsytsring) != -1) 
+							if (fileline.IndexOf(authormarker) != -1) 
 							{
 								// The name is the text between the first "</br>" and the following
 								// "</p>" on the same line as the marker; a name split over lines
@@ -139,7 +139,7 @@ namespace solbeNo
 								done = true;
 							}
 						} // while fileline loop
-						shfile.Close();
+						htmfile.Close();
 					}
 				}
 				catch( Exception e )
@@ -149,8 +149,8 @@ namespace solbeNo
 				finally
 				{
 					// A second Close after the using block has already disposed the reader.
-					if( shfile != null )
-						shfile.Close( );
+					if( htmfile != null )
+						htmfile.Close( );
 				}
 			}// if file exists
 

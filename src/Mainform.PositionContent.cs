@@ -65,8 +65,8 @@ namespace solbeNo
                         {
                             if (allDownloaded(language,country,region,city)==false)
                             {
-                                DialogResult result1 = MessageBox.Show(lgnoguideoffline, lgquestion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-                                if (result1==DialogResult.Yes)
+                                DialogResult result = MessageBox.Show(lgnoguideoffline, lgquestion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+                                if (result==DialogResult.Yes)
                                 {
                                     makeGuide(language,country,region,city);
                                 }
@@ -124,20 +124,20 @@ namespace solbeNo
                 // Keeps the four nearest sights in slots 0 to 3, sorted by distance, with slot 0
                 // the nearest. dist[0] starts at 1000000000 so the first sight always lands in
                 // slot 0. Entries are indexed from 1 to tdfmax.
-                for (int i1=1;i1<=tdfmax;i1++)
+                for (int i=1;i<=tdfmax;i++)
                 {
                     latitude=0; longitude=0;
-                    if (tdfcoordinates[i1].IndexOf("N")!=-1) 
+                    if (tdfcoordinates[i].IndexOf("N")!=-1) 
                     {
-                        latitude=Convert.ToDouble(tdfcoordinates[i1].Substring(0,tdfcoordinates[i1].IndexOf("N")).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator));
-                        longitude=Convert.ToDouble(tdfcoordinates[i1].Substring(tdfcoordinates[i1].IndexOf("N")+1,tdfcoordinates[i1].Length-tdfcoordinates[i1].IndexOf("N")-2).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator));
+                        latitude=Convert.ToDouble(tdfcoordinates[i].Substring(0,tdfcoordinates[i].IndexOf("N")).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator));
+                        longitude=Convert.ToDouble(tdfcoordinates[i].Substring(tdfcoordinates[i].IndexOf("N")+1,tdfcoordinates[i].Length-tdfcoordinates[i].IndexOf("N")-2).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator));
                     }
-                    if (tdfcoordinates[i1].IndexOf("S")!=-1) 
+                    if (tdfcoordinates[i].IndexOf("S")!=-1) 
                     {
-                        latitude=-Convert.ToDouble(tdfcoordinates[i1].Substring(0,tdfcoordinates[i1].IndexOf("S")).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator));
-                        longitude=Convert.ToDouble(tdfcoordinates[i1].Substring(tdfcoordinates[i1].IndexOf("S")+1,tdfcoordinates[i1].Length-tdfcoordinates[i1].IndexOf("S")-2).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator));
+                        latitude=-Convert.ToDouble(tdfcoordinates[i].Substring(0,tdfcoordinates[i].IndexOf("S")).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator));
+                        longitude=Convert.ToDouble(tdfcoordinates[i].Substring(tdfcoordinates[i].IndexOf("S")+1,tdfcoordinates[i].Length-tdfcoordinates[i].IndexOf("S")-2).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator));
                     }
-                    if (tdfcoordinates[i1].EndsWith("W")) longitude=-longitude;
+                    if (tdfcoordinates[i].EndsWith("W")) longitude=-longitude;
                     distance=getDistance(currentlatitude,currentlongitude,latitude,longitude);
                     // A new nearest sight pushes slots 0 to 2 down by one. The old slot 3 is
                     // dropped, and the shifts run from the back so nothing is overwritten before
@@ -164,9 +164,9 @@ namespace solbeNo
 
                         //eintragen
                         dist[0]=distance;
-                        coord[0]=tdfcoordinates[i1];
-                        tit[0]=tdftitle[i1];
-                        tdt[0]=tdftdtfile[i1];
+                        coord[0]=tdfcoordinates[i];
+                        tit[0]=tdftitle[i];
+                        tdt[0]=tdftdtfile[i];
                     }
                     // The checks use strict comparisons, so a distance exactly equal to a stored
                     // one is not inserted.
@@ -186,9 +186,9 @@ namespace solbeNo
 
                         //eintragen
                         dist[1]=distance;
-                        coord[1]=tdfcoordinates[i1];
-                        tit[1]=tdftitle[i1];
-                        tdt[1]=tdftdtfile[i1];
+                        coord[1]=tdfcoordinates[i];
+                        tit[1]=tdftitle[i];
+                        tdt[1]=tdftdtfile[i];
                     }
                     if (distance>dist[1] && distance<dist[2])
                     {
@@ -200,16 +200,16 @@ namespace solbeNo
 
                         //eintragen
                         dist[2]=distance;
-                        coord[2]=tdfcoordinates[i1];
-                        tit[2]=tdftitle[i1];
-                        tdt[2]=tdftdtfile[i1];
+                        coord[2]=tdfcoordinates[i];
+                        tit[2]=tdftitle[i];
+                        tdt[2]=tdftdtfile[i];
                     }
                     if (distance>dist[2] && distance<dist[3])
                     {
                         dist[3]=distance;
-                        coord[3]=tdfcoordinates[i1];
-                        tit[3]=tdftitle[i1];
-                        tdt[3]=tdftdtfile[i1];
+                        coord[3]=tdfcoordinates[i];
+                        tit[3]=tdftitle[i];
+                        tdt[3]=tdftdtfile[i];
                     }
                 }
 
@@ -421,24 +421,24 @@ namespace solbeNo
                     {
                         // The second argument to Uri is dontEscape, so the "#contentlist" fragment
                         // is passed on as written.
-                        Uri uri1 = new Uri(indexfile+"#contentlist",true);
-                        this.webBrowserSightContent.Navigate(uri1);
+                        Uri uri = new Uri(indexfile+"#contentlist",true);
+                        this.webBrowserSightContent.Navigate(uri);
                     }
-                    catch (Exception ex6)
+                    catch (Exception ex)
                     {
-                        Console.WriteLine(ex6.ToString());
+                        Console.WriteLine(ex.ToString());
                     }
                 }
                 if (webbrowser==1)
                 {
                     try
                     {
-                        Uri uri1 = new Uri(indexfile+"#contentlist",true);
-                        this.webBrowserLibrary.Navigate(uri1);
+                        Uri uri = new Uri(indexfile+"#contentlist",true);
+                        this.webBrowserLibrary.Navigate(uri);
                     }
-                    catch (Exception ex7)
+                    catch (Exception ex)
                     {
-                        Console.WriteLine(ex7.ToString());
+                        Console.WriteLine(ex.ToString());
                     }
                 }
             }
@@ -502,8 +502,8 @@ namespace solbeNo
                     {
                         try
                         {
-                            Uri uri1 = new Uri(textpathfilename);
-                            this.webBrowserSightContent.Navigate(uri1);
+                            Uri uri = new Uri(textpathfilename);
+                            this.webBrowserSightContent.Navigate(uri);
                             // currentindexpathfilename always records the page actually shown,
                             // including the error page, so the index view opens the right file.
                             currentindexpathfilename = textpathfilename;
@@ -519,17 +519,17 @@ namespace solbeNo
                                 indexOK=false;
                             }
                         }
-                        catch (Exception ex2)
+                        catch (Exception ex)
                         {
-                            Console.WriteLine(ex2.ToString());
+                            Console.WriteLine(ex.ToString());
                         }
                     }
                     if (webbrowser==1)
                     {
                         try
                         {
-                            Uri uri1 = new Uri(textpathfilename);
-                            this.webBrowserLibrary.Navigate(uri1);
+                            Uri uri = new Uri(textpathfilename);
+                            this.webBrowserLibrary.Navigate(uri);
                             currentindexpathfilename = textpathfilename;
 
                             if (indexThere(textpathfilename)==true)
@@ -541,9 +541,9 @@ namespace solbeNo
                                 indexOK=false;
                             }
                         }
-                        catch (Exception ex20)
+                        catch (Exception ex)
                         {
-                            Console.WriteLine(ex20.ToString());
+                            Console.WriteLine(ex.ToString());
                         }
                     }
                 }
@@ -552,21 +552,21 @@ namespace solbeNo
                     try
                     {
                         string errpathfilename = storagecard+"\\solbeNo\\Data\\tdt\\"+language+"\\"+"error.htm";
-                        System.Uri uri1 = new Uri(errpathfilename);
+                        System.Uri uri = new Uri(errpathfilename);
                         if (webbrowser==0)
                         {
-                            this.webBrowserSightContent.Navigate(uri1);
+                            this.webBrowserSightContent.Navigate(uri);
                         }
                         if (webbrowser==1)
                         {
-                            this.webBrowserLibrary.Navigate(uri1);
+                            this.webBrowserLibrary.Navigate(uri);
                         }
                         currentindexpathfilename = errpathfilename;
                         indexOK=false;
                     }
-                    catch (Exception ex20)
+                    catch (Exception ex)
                     {
-                        Console.WriteLine(ex20.ToString());
+                        Console.WriteLine(ex.ToString());
                     }
                 }
             }
@@ -806,9 +806,9 @@ namespace solbeNo
             private void getCountryAndRegionAndCity(double latcoord,double longcoord)
             {
                 StreamReader file = null;
-                string lin1="", veryoldcity="", oldci="", crcoord="", crcity="";
+                string line="", veryoldcity="", oldci="", crcoord="", crcity="";
                 int cistartindex=0;
-                double dist1=1000000000, crcoorddist=0;
+                double citydistance=1000000000, crcoorddist=0;
                 // citybeginindex is reset so it stays 0 when no line qualifies.
                 citybeginindex=0;
                 
@@ -822,17 +822,17 @@ namespace solbeNo
                         {
                             using (file = new StreamReader(tdfpathfilename,System.Text.Encoding.UTF8))
                             {
-                                while((lin1 = file.ReadLine()) != null) 
+                                while((line = file.ReadLine()) != null) 
                                 {
                                     // Reset on every line so the device does not go idle during a
                                     // long read.
                                     SystemIdleTimerReset();
                                     tdfallmax=tdfallmax+1;
-                                    tdfall[tdfallmax]=lin1;
+                                    tdfall[tdfallmax]=line;
 
-                                    if (lin1.IndexOf("<c>")!=-1) 
+                                    if (line.IndexOf("<c>")!=-1) 
                                     {
-                                        crcoord=LineDecrypt(getStringInBetween("<sc>","</sc>",lin1,false,false));
+                                        crcoord=LineDecrypt(getStringInBetween("<sc>","</sc>",line,false,false));
 
                                         // A coordinate with neither N nor S keeps distance 0, so
                                         // such a line wins as nearest.
@@ -846,7 +846,7 @@ namespace solbeNo
                                             crcoorddist=getDistance(latcoord,longcoord,-Convert.ToDouble(crcoord.Substring(0,crcoord.IndexOf("S")).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator)),Convert.ToDouble(crcoord.Substring(crcoord.IndexOf("S")+1,crcoord.Length-crcoord.IndexOf("S")-2).Replace(".",NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator))*(crcoord.EndsWith("W")?-1:1));
                                         }
 
-                                        crcity=getStringInBetween("<ci>","</ci>",lin1,false,false);
+                                        crcity=getStringInBetween("<ci>","</ci>",line,false,false);
 
                                         // cityarray gets one entry per run of consecutive lines
                                         // with the same city. Each entry holds the "<c>...</c>"
@@ -854,7 +854,7 @@ namespace solbeNo
                                         if(!crcity.Equals(veryoldcity))
                                         {
                                             cityarraymax=cityarraymax+1;
-                                            cityarray[cityarraymax]=getStringInBetween("<c>","</c>",lin1,true,true)+"<ci>"+crcity+"</ci>";
+                                            cityarray[cityarraymax]=getStringInBetween("<c>","</c>",line,true,true)+"<ci>"+crcity+"</ci>";
                                             veryoldcity=crcity;
                                             cistartindex=tdfallmax;
                                         }
@@ -862,12 +862,12 @@ namespace solbeNo
                                         // Only a strictly smaller distance replaces the current
                                         // pick, so among equal distances the first line in the
                                         // file is kept.
-                                        if (crcoorddist<dist1) 
+                                        if (crcoorddist<citydistance) 
                                         {
-                                            country=getStringInBetween("<c>","</c>",lin1,false,false);
-                                            region=getStringInBetween("<r>","</r>",lin1,false,false);
+                                            country=getStringInBetween("<c>","</c>",line,false,false);
+                                            region=getStringInBetween("<r>","</r>",line,false,false);
                                             city=crcity;
-                                            dist1=crcoorddist;
+                                            citydistance=crcoorddist;
                                             citybeginindex=cistartindex;
                                         }
                                     }
@@ -921,12 +921,12 @@ namespace solbeNo
                                 cistartindex=ii;
                             }
 
-                            if (crcoorddist<dist1) 
+                            if (crcoorddist<citydistance) 
                             {
                                 country=getStringInBetween("<c>","</c>",tdfall[ii],false,false);
                                 region=getStringInBetween("<r>","</r>",tdfall[ii],false,false);
                                 city=oldci;
-                                dist1=crcoorddist;
+                                citydistance=crcoorddist;
                                 citybeginindex=cistartindex;
                             }
                         }
@@ -941,7 +941,7 @@ namespace solbeNo
             private void getCountryAndRegionAndCityForLibrary()
             {
                 StreamReader file = null;
-                string lin1="", veryoldcity="", oldci="";
+                string line="", veryoldcity="", oldci="";
                 tdfallmax=-1; cityarraymax=-1;
 
                 if (System.IO.File.Exists(tdfpathfilename))
@@ -950,19 +950,19 @@ namespace solbeNo
                     {
                         using (file = new StreamReader(tdfpathfilename,System.Text.Encoding.UTF8))
                         {
-                            while((lin1 = file.ReadLine()) != null) 
+                            while((line = file.ReadLine()) != null) 
                             {
                                 SystemIdleTimerReset();
                                 tdfallmax=tdfallmax+1;
-                                tdfall[tdfallmax]=lin1;
+                                tdfall[tdfallmax]=line;
 
-                                if (lin1.IndexOf("<c>")!=-1) 
+                                if (line.IndexOf("<c>")!=-1) 
                                 {
-                                    oldci=getStringInBetween("<ci>","</ci>",lin1,false,false);
+                                    oldci=getStringInBetween("<ci>","</ci>",line,false,false);
                                     if(!oldci.Equals(veryoldcity))
                                     {
                                         cityarraymax=cityarraymax+1;
-                                        cityarray[cityarraymax]=getStringInBetween("<c>","</c>",lin1,true,true)+"<ci>"+oldci+"</ci>";
+                                        cityarray[cityarraymax]=getStringInBetween("<c>","</c>",line,true,true)+"<ci>"+oldci+"</ci>";
                                         veryoldcity=oldci;
                                     }
                                 }

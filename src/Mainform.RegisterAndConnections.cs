@@ -61,8 +61,8 @@ namespace solbeNo
 							{
 								// The general confirmation defaults to No (Button2), so accepting
 								// the default deletes nothing.
-								DialogResult dr1 = MessageBox.Show(lgdeletecountryitem, lgquestion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-								if(dr1== DialogResult.Yes)
+								DialogResult deleteresult = MessageBox.Show(lgdeletecountryitem, lgquestion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+								if(deleteresult== DialogResult.Yes)
 								{
 									alldelete=true;
 									try
@@ -72,8 +72,8 @@ namespace solbeNo
 										// is also confirmed.
 										if(listViewLibraryDownloadDelete.Items[i].Text.Equals(country))
 										{
-											DialogResult dr7 = MessageBox.Show(lgdeletecountrywarning, lgquestion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-											if(dr7== DialogResult.Yes)
+											DialogResult warningresult = MessageBox.Show(lgdeletecountrywarning, lgquestion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+											if(warningresult== DialogResult.Yes)
 											{
 												// Recursive delete of
 												// storagecard\solbeNo\Data\tdt\<language>\<item>\
@@ -102,8 +102,8 @@ namespace solbeNo
 								{
 									if(listViewLibraryDownloadDelete.Items[i].Text.Equals(country))
 									{
-										DialogResult dr8 = MessageBox.Show(lgdeletecountrywarning, lgquestion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-										if(dr8== DialogResult.Yes)
+										DialogResult warningresult = MessageBox.Show(lgdeletecountrywarning, lgquestion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+										if(warningresult== DialogResult.Yes)
 										{
 											Directory.Delete(storagecard + ("\\solbeNo\\Data\\tdt\\") + language + ("\\") + listViewLibraryDownloadDelete.Items[i].Text + ("\\"), true);
 										}
@@ -147,16 +147,16 @@ namespace solbeNo
 							if(!alldelete)
 							{
 								// Same confirmation flow as the country view, applied to cities.
-								DialogResult dr1 = MessageBox.Show(lgdeletecityitem, lgquestion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-								if(dr1== DialogResult.Yes)
+								DialogResult deleteresult = MessageBox.Show(lgdeletecityitem, lgquestion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+								if(deleteresult== DialogResult.Yes)
 								{
 									alldelete=true;
 									try
 									{
 										if(listViewLibraryDownloadDelete.Items[i].Text.Equals(city))
 										{
-											DialogResult dr9 = MessageBox.Show(lgdeletecitywarning, lgquestion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-											if(dr9== DialogResult.Yes)
+											DialogResult warningresult = MessageBox.Show(lgdeletecitywarning, lgquestion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+											if(warningresult== DialogResult.Yes)
 											{
 												// SubItems[1] holds the folder between the country
 												// and the city, giving
@@ -181,8 +181,8 @@ namespace solbeNo
 								{
 									if(listViewLibraryDownloadDelete.Items[i].Text.Equals(city))
 									{
-										DialogResult dr9 = MessageBox.Show(lgdeletecitywarning, lgquestion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-										if(dr9== DialogResult.Yes)
+										DialogResult warningresult = MessageBox.Show(lgdeletecitywarning, lgquestion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+										if(warningresult== DialogResult.Yes)
 										{
 											Directory.Delete(storagecard + ("\\solbeNo\\Data\\tdt\\") + language + ("\\") + downloaddeletecountry + ("\\") + listViewLibraryDownloadDelete.Items[i].SubItems[1].Text + ("\\") + listViewLibraryDownloadDelete.Items[i].Text + ("\\"), true);
 										}
@@ -493,22 +493,22 @@ namespace solbeNo
 
 				// Stays empty for languages other than Deutsch and English. File.Exists then
 				// returns false, and the browser stays blank.
-				String filecontent = "";
+				String helpfilepathname = "";
 				if(language.Equals("Deutsch"))
 				{
-					filecontent = storagecard + ("\\solbeNo\\Data\\help\\help_de.htm");
+					helpfilepathname = storagecard + ("\\solbeNo\\Data\\help\\help_de.htm");
 				}
 				if(language.Equals("English"))
 				{
-					filecontent = storagecard + ("\\solbeNo\\Data\\help\\help_en.htm");
+					helpfilepathname = storagecard + ("\\solbeNo\\Data\\help\\help_en.htm");
 				}
-				if(File.Exists(filecontent))
+				if(File.Exists(helpfilepathname))
 				{
 					try
 					{
 						// Navigation needs a Uri built from the absolute file path. A malformed
 						// path throws and is only logged.
-						Uri uri = new Uri(filecontent);
+						Uri uri = new Uri(helpfilepathname);
 						webBrowserOptionsInfoHelp.Navigate(uri);
 					}
 					catch(Exception exc)

@@ -70,7 +70,7 @@ namespace solbeNo
             string btok = "solbeNo.data.images.splash.btn_ok_f45.png";
             string btyes = "solbeNo.data.images.splash.btn_yes_f45.png";
             string btyesfe = "solbeNo.data.images.splash.btn_yes_f45e.png";
-            string btnoe = "solbeNo.data.images.splash.btn_no_f45.png";
+            string btno = "solbeNo.data.images.splash.btn_no_f45.png";
             string btnofe = "solbeNo.data.images.splash.btn_no_f45.png";
             string btnob = "solbeNo.data.images.splash.btn_no_b45.png";
             string btyesb = "solbeNo.data.images.splash.btn_no_b45.png";
@@ -149,7 +149,7 @@ namespace solbeNo
                 isplashokb = "solbeNo.data.images.splash.btn_ok_b45.png";
                 btyes = "solbeNo.data.images.splash.btn_yes_f45.png";
                 btyesfe = "solbeNo.data.images.splash.btn_yes_f45e.png";
-                btnoe = "solbeNo.data.images.splash.btn_no_f45.png";
+                btno = "solbeNo.data.images.splash.btn_no_f45.png";
                 btnofe = "solbeNo.data.images.splash.btn_no_f45e.png";
                 btnob = "solbeNo.data.images.splash.btn_no_b45.png";
                 btnobe = "solbeNo.data.images.splash.btn_no_b45e.png";
@@ -223,7 +223,7 @@ namespace solbeNo
                 isplashokb = "solbeNo.data.images.splash.btn_ok_b90.png";
                 btyes = "solbeNo.data.images.splash.btn_yes_f90.png";
                 btyesfe = "solbeNo.data.images.splash.btn_yes_f90e.png";
-                btnoe = "solbeNo.data.images.splash.btn_no_f90.png";
+                btno = "solbeNo.data.images.splash.btn_no_f90.png";
                 btnofe = "solbeNo.data.images.splash.btn_no_f90e.png";
                 btnob = "solbeNo.data.images.splash.btn_no_b90.png";
                 btnobe = "solbeNo.data.images.splash.btn_no_b90e.png";
@@ -300,7 +300,7 @@ namespace solbeNo
                 isplashokb = "solbeNo.data.images.splash.btn_ok_b45.png";
                 btyes = "solbeNo.data.images.splash.btn_yes_f45.png";
                 btyesfe = "solbeNo.data.images.splash.btn_yes_f45e.png";
-                btnoe = "solbeNo.data.images.splash.btn_no_f45.png";
+                btno = "solbeNo.data.images.splash.btn_no_f45.png";
                 btnofe = "solbeNo.data.images.splash.btn_no_f45e.png";
                 btnob = "solbeNo.data.images.splash.btn_no_b45.png";
                 btnobe = "solbeNo.data.images.splash.btn_no_b45e.png";
@@ -377,7 +377,7 @@ namespace solbeNo
                 isplashokb = "solbeNo.data.images.splash.btn_ok_b90.png";
                 btyes = "solbeNo.data.images.splash.btn_yes_f90.png";
                 btyesfe = "solbeNo.data.images.splash.btn_yes_f90e.png";
-                btnoe = "solbeNo.data.images.splash.btn_no_f90.png";
+                btno = "solbeNo.data.images.splash.btn_no_f90.png";
                 btnofe = "solbeNo.data.images.splash.btn_no_f90e.png";
                 btnob = "solbeNo.data.images.splash.btn_no_b90.png";
                 btnobe = "solbeNo.data.images.splash.btn_no_b90e.png";
@@ -468,29 +468,29 @@ namespace solbeNo
             Bitmap bmpsplashok = new Bitmap(imgsplashok);
             pictureBoxSplashLanguageChoiceOK.Image = bmpsplashok;
 
-            Stream bmpfyes = assembly.GetManifestResourceStream(btyes);
-            bmpsplashyes = new Bitmap(bmpfyes);
+            Stream imgsplashyes = assembly.GetManifestResourceStream(btyes);
+            bmpsplashyes = new Bitmap(imgsplashyes);
             
-            Stream bmpfno = assembly.GetManifestResourceStream(btnoe);
-            bmpsplashno = new Bitmap(bmpfno);
+            Stream imgsplashno = assembly.GetManifestResourceStream(btno);
+            bmpsplashno = new Bitmap(imgsplashno);
 
-            Stream btyesf = assembly.GetManifestResourceStream(btyesfe);
-            bmpsplashyese = new Bitmap(btyesf);
+            Stream imgsplashyese = assembly.GetManifestResourceStream(btyesfe);
+            bmpsplashyese = new Bitmap(imgsplashyese);
 
-            Stream btnof = assembly.GetManifestResourceStream(btnofe);
-            bmpsplashnoe = new Bitmap(btnof);
+            Stream imgsplashnoe = assembly.GetManifestResourceStream(btnofe);
+            bmpsplashnoe = new Bitmap(imgsplashnoe);
 
-            Stream btyesb1 = assembly.GetManifestResourceStream(btyesb);
-            bmpsplashyesb = new Bitmap(btyesb1);
+            Stream imgsplashyesb = assembly.GetManifestResourceStream(btyesb);
+            bmpsplashyesb = new Bitmap(imgsplashyesb);
 
-            Stream btnob1 = assembly.GetManifestResourceStream(btnob);
-            bmpsplashnob = new Bitmap(btnob1);
+            Stream imgsplashnob = assembly.GetManifestResourceStream(btnob);
+            bmpsplashnob = new Bitmap(imgsplashnob);
 
-            Stream btyesbe1 = assembly.GetManifestResourceStream(btyesbe);
-            bmpsplashyesbe = new Bitmap(btyesbe1);
+            Stream imgsplashyesbe = assembly.GetManifestResourceStream(btyesbe);
+            bmpsplashyesbe = new Bitmap(imgsplashyesbe);
 
-            Stream btnobe1 = assembly.GetManifestResourceStream(btnobe);
-            bmpsplashnobe = new Bitmap(btnobe1);
+            Stream imgsplashnobe = assembly.GetManifestResourceStream(btnobe);
+            bmpsplashnobe = new Bitmap(imgsplashnobe);
             }
             catch(Exception ex)
             {

@@ -42,14 +42,14 @@ namespace solbeNo {
 		/// logged, and whatever the buffer then holds is returned, possibly an empty string.
 		/// </summary>
 		private static string GetSystemParameter(uint uiParam) {
-			StringBuilder _OEMInfo = new StringBuilder(128);
+			StringBuilder oemInfo = new StringBuilder(128);
 
 			try {
-				if (0 == SystemParametersInfo(uiParam, (uint)_OEMInfo.Capacity, _OEMInfo, 0)) { throw new ApplicationException("Failed to get system parameter"); }
+				if (0 == SystemParametersInfo(uiParam, (uint)oemInfo.Capacity, oemInfo, 0)) { throw new ApplicationException("Failed to get system parameter"); }
 			}
 			catch (Exception _exp) { Console.WriteLine(_exp.ToString()); }
 
-			return _OEMInfo.ToString();
+			return oemInfo.ToString();
 		}
 		public static string GetOEMInfo() {
 			return GetSystemParameter(SPI_GETOEMINFO);
