@@ -916,7 +916,6 @@ namespace solbeNo
         {
             // Rhumb-line heading: the longitude difference is set against the difference in
             // Mercator-projected latitude, ln(tan(lat/2 + pi/4)).
-            double direction = 0;
             double lat1 = DegreeToRadian(dirlat1);
             double lat2 = DegreeToRadian(dirlat2);
             double dLon = DegreeToRadian(dirlon2 - dirlon1);
@@ -935,8 +934,7 @@ namespace solbeNo
             // Atan2 takes the east component first and the north component second, so the angle is
             // measured from north in radians, between -pi and pi, before toBearing turns it into
             // the returned value.
-            direction = toBearing(Math.Atan2(dLon, v));
-            return direction;
+            return toBearing(Math.Atan2(dLon, v));
         }
 
         /// <summary>

@@ -165,7 +165,6 @@ namespace solbeNo {
 
         // Replace special chars and compose filename
 		private string toTDTFilename(string word) {
-			string str1 = "";
 			word = word.Replace("Ä", "Ae");
 			word = word.Replace("ä", "ae");
 			word = word.Replace("Ü", "Ue");
@@ -176,13 +175,11 @@ namespace solbeNo {
 			word = word.Replace("(", "");
 			word = word.Replace(")", "");
 			word = word.Replace(" ", "-");
-			str1 = word.ToLower();
-			return str1;
+			return word.ToLower();
 		}
 
         // Calculate distance between 2 coordinates
 		private double getDistance(double deglat1, double deglon1, double deglat2, double deglon2) {
-			double distance1 = 0;
 			double x1 = DegreeToRadian(deglon1);
 			double y1 = DegreeToRadian(deglat1);
 			double x2 = DegreeToRadian(deglon2);
@@ -194,8 +191,7 @@ namespace solbeNo {
 			// lose precision.
 			double m = 2 * Math.Atan2(Math.Sqrt(b), Math.Sqrt(1 - b));
 			double earthradius = 6367442.5;
-			distance1 = Math.Round(earthradius * m);
-			return distance1;
+			return Math.Round(earthradius * m);
 		}
 
         // Load coordinates

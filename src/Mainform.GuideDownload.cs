@@ -128,7 +128,7 @@ namespace solbeNo
 					{
 						String fileline = "";
 						//open htmfile
-						while( (fileline = (String) htmfile.ReadLine()) != null && ! done)
+						while( (fileline = htmfile.ReadLine()) != null && ! done)
 						{
 							if (fileline.IndexOf(authormarker) != -1) 
 							{
@@ -169,7 +169,6 @@ namespace solbeNo
 			// Replacements run in order, so later rules see the output of earlier ones. "." is
 			// mapped after the letters, so the "_C3_A4" inserted for "ä" contains no dot and is
 			// left alone. Spaces become "_" last, e.g. "Köln Dom." becomes "K_C3_B6ln_Dom_A11_11".
-			String result = "";
 			itemurl = itemurl.Replace("Ä","_C3_84");
 			itemurl = itemurl.Replace("ä","_C3_A4");
 			itemurl = itemurl.Replace("Ö","_C3_96");
@@ -247,8 +246,7 @@ namespace solbeNo
 			itemurl = itemurl.Replace("(","_A12_12");
 			itemurl = itemurl.Replace(")","_A13_13");
 
-			result = itemurl.Replace(" ","_");
-			return(result);
+			return itemurl.Replace(" ","_");
 		}
 
 
@@ -310,7 +308,7 @@ namespace solbeNo
 								{
 									String readline;
 									//open htmfile and read in the lines
-									while((readline = (String) htmfileoldr.ReadLine()) != null)
+									while((readline = htmfileoldr.ReadLine()) != null)
 									{
 										//stamp the licence into the file just downloaded
 										//find it in the description meta tag

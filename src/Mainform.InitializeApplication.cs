@@ -345,9 +345,7 @@ namespace solbeNo {
 		 * Check if inside emulator and return it 
 		 */
 		private bool inEmulator() {
-			bool returnvalue = false;
-			returnvalue = GetOEMInfo()=="Microsoft DeviceEmulator";
-			return returnvalue;
+			return GetOEMInfo()=="Microsoft DeviceEmulator";
 		}			
 		#endregion
 		#region owner info

@@ -29,7 +29,7 @@ namespace solbeNo
                 Assembly myAssembly = Assembly.GetExecutingAssembly();
                 Stream imageStream = myAssembly.GetManifestResourceStream(iindexb);
                 Bitmap bitmap = new Bitmap(imageStream);
-                pictureBoxSightIndex.Image = (Image)bitmap;
+                pictureBoxSightIndex.Image = bitmap;
                 pictureBoxSightIndex.Update();
                 Thread.Sleep(buttonduration);
                 pictureBoxSightIndex.Image = backUp;
@@ -108,7 +108,7 @@ namespace solbeNo
                 Assembly myAssembly = Assembly.GetExecutingAssembly();
                 Stream imageStream = myAssembly.GetManifestResourceStream(iindexb);
                 Bitmap bitmap = new Bitmap(imageStream);
-                pictureBoxLibraryIndex.Image = (Image)bitmap;
+                pictureBoxLibraryIndex.Image = bitmap;
                 pictureBoxLibraryIndex.Update();
                 Thread.Sleep(buttonduration);
                 pictureBoxLibraryIndex.Image = backUp;
@@ -140,7 +140,7 @@ namespace solbeNo
                     Assembly myAssembly = Assembly.GetExecutingAssembly();
                     Stream imageStream = myAssembly.GetManifestResourceStream(ibackb);
                     Bitmap bitmap = new Bitmap(imageStream);
-                    pictureBoxBackLibrary.Image = (Image)bitmap;
+                    pictureBoxBackLibrary.Image = bitmap;
                     pictureBoxBackLibrary.Update();
                     Thread.Sleep(buttonduration);
                     pictureBoxBackLibrary.Image = backUp;
@@ -222,7 +222,7 @@ namespace solbeNo
                 Assembly myAssembly = Assembly.GetExecutingAssembly();
                 Stream imageStream = myAssembly.GetManifestResourceStream(ibackb);
                 Bitmap bitmap = new Bitmap(imageStream);
-                pictureBoxBackLibrarySight.Image = (Image)bitmap;
+                pictureBoxBackLibrarySight.Image = bitmap;
                 pictureBoxBackLibrarySight.Update();
                 Thread.Sleep(buttonduration);
                 pictureBoxBackLibrarySight.Image = backUp;
@@ -280,7 +280,7 @@ namespace solbeNo
                 Assembly myAssembly = Assembly.GetExecutingAssembly();
                 Stream imageStream = myAssembly.GetManifestResourceStream(ibackb);
                 Bitmap bitmap = new Bitmap(imageStream);
-                pictureBoxBackLibraryCity.Image = (Image)bitmap;
+                pictureBoxBackLibraryCity.Image = bitmap;
                 pictureBoxBackLibraryCity.Update();
                 Thread.Sleep(buttonduration);
                 pictureBoxBackLibraryCity.Image = backUp;
@@ -317,7 +317,7 @@ namespace solbeNo
                     Assembly myAssembly = Assembly.GetExecutingAssembly();
                     Stream imageStream = myAssembly.GetManifestResourceStream(ibackb);
                     Bitmap bitmap = new Bitmap(imageStream);
-                    pictureBoxBackLibrarySights.Image = (Image)bitmap;
+                    pictureBoxBackLibrarySights.Image = bitmap;
                     pictureBoxBackLibrarySights.Update();
                     Thread.Sleep(buttonduration);
                     pictureBoxBackLibrarySights.Image = backUp;
@@ -358,7 +358,7 @@ namespace solbeNo
                 Assembly myAssembly = Assembly.GetExecutingAssembly();
                 Stream imageStream = myAssembly.GetManifestResourceStream(ibackb);
                 Bitmap bitmap = new Bitmap(imageStream);
-                pictureBoxBackOptions.Image = (Image)bitmap;
+                pictureBoxBackOptions.Image = bitmap;
                 pictureBoxBackOptions.Update();
                 Thread.Sleep(buttonduration);
                 pictureBoxBackOptions.Image = backUp;
@@ -456,7 +456,7 @@ namespace solbeNo
                 Assembly myAssembly = Assembly.GetExecutingAssembly();
                 Stream imageStream = myAssembly.GetManifestResourceStream(ioptionsb);
                 Bitmap bitmap = new Bitmap(imageStream);
-                pictureBoxLibraryOptions.Image = (Image)bitmap;
+                pictureBoxLibraryOptions.Image = bitmap;
                 pictureBoxLibraryOptions.Update();
                 Thread.Sleep(buttonduration);
                 pictureBoxLibraryOptions.Image = backUp;
@@ -521,7 +521,7 @@ namespace solbeNo
                 Assembly myAssembly = Assembly.GetExecutingAssembly();
                 Stream imageStream = myAssembly.GetManifestResourceStream(idisplayb);
                 Bitmap bitmap = new Bitmap(imageStream);
-                pictureBoxOptionsDisplay.Image = (Image)bitmap;
+                pictureBoxOptionsDisplay.Image = bitmap;
                 pictureBoxOptionsDisplay.Update();
                 Thread.Sleep(buttonduration);
                 pictureBoxOptionsDisplay.Image = backUp;
@@ -573,7 +573,7 @@ namespace solbeNo
                 Assembly myAssembly = Assembly.GetExecutingAssembly();
                 Stream imageStream = myAssembly.GetManifestResourceStream(ibackb);
                 Bitmap bitmap = new Bitmap(imageStream);
-                pictureBoxBackOptionsDisplay.Image = (Image)bitmap;
+                pictureBoxBackOptionsDisplay.Image = bitmap;
                 pictureBoxBackOptionsDisplay.Update();
                 Thread.Sleep(buttonduration);
                 pictureBoxBackOptionsDisplay.Image = backUp;
@@ -619,7 +619,7 @@ namespace solbeNo
                 Assembly myAssembly = Assembly.GetExecutingAssembly();
                 Stream imageStream = myAssembly.GetManifestResourceStream(iaudiob);
                 Bitmap bitmap = new Bitmap(imageStream);
-                pictureBoxOptionsAudio.Image = (Image)bitmap;
+                pictureBoxOptionsAudio.Image = bitmap;
                 pictureBoxOptionsAudio.Update();
                 Thread.Sleep(buttonduration);
                 pictureBoxOptionsAudio.Image = backUp;

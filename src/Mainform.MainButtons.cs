@@ -134,7 +134,7 @@ namespace solbeNo
 					getsightlocation = false;
 					getlibrarysightlocation = false;
 					//restore the master volume
-					int rettemp = waveOutSetVolume(IntPtr.Zero, mastervolume);		
+					waveOutSetVolume(IntPtr.Zero, mastervolume);		
 					// The port is closed only when it is open, so exiting without a GPS fix or
 					// device does not call Close on an unopened port.
 					if(gps.Opened){

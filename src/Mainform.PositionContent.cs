@@ -32,7 +32,7 @@ namespace solbeNo
                     // on every update.
                     if (gpsstatusgreenloaded==false)
                     {
-                        pictureBoxGPSStatus.Image = (Image)bmpgpsstatusg;
+                        pictureBoxGPSStatus.Image = bmpgpsstatusg;
                         pictureBoxGPSStatus.Update();
                         gpsstatusgreenloaded=true;
                     }

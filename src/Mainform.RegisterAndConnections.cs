@@ -35,7 +35,7 @@ namespace solbeNo
 				Assembly myAssembly = Assembly.GetExecutingAssembly();
 				Stream imageStream = myAssembly.GetManifestResourceStream(ideleteitemb);
 				Bitmap bitmap = new Bitmap(imageStream);
-				pictureBoxLibraryDeleteItem.Image = (Image)bitmap;
+				pictureBoxLibraryDeleteItem.Image = bitmap;
 				pictureBoxLibraryDeleteItem.Update();
 				// Blocks the UI thread on purpose so the pressed image stays visible before the
 				// old one is restored.
@@ -425,7 +425,7 @@ namespace solbeNo
 			if(radioButtonOptionsDataInternetConnectionMobileFlat.Checked && showdownloaddisplay)
 			{
 				MessageBox.Show(lgmobileflatdownload, lghint, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
-				pictureBoxInternetStatus.Image = (Image)bmpinternetstatusg;
+				pictureBoxInternetStatus.Image = bmpinternetstatusg;
 			}
 		}
 
@@ -437,7 +437,7 @@ namespace solbeNo
 			if(radioButtonOptionsDataInternetConnectionOff.Checked && showdownloaddisplay)
 			{
 				MessageBox.Show(lgoff, lghint, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
-				pictureBoxInternetStatus.Image = (Image)bmpinternetstatusr;
+				pictureBoxInternetStatus.Image = bmpinternetstatusr;
 			}
 		}
 
@@ -467,7 +467,7 @@ namespace solbeNo
 				Assembly myAssembly = Assembly.GetExecutingAssembly();
 				Stream imageStream = myAssembly.GetManifestResourceStream(ihelpb);
 				Bitmap bitmap = new Bitmap(imageStream);
-				pictureBoxOptionsInfoHelp.Image = (Image)bitmap;
+				pictureBoxOptionsInfoHelp.Image = bitmap;
 				pictureBoxOptionsInfoHelp.Update();
 				Thread.Sleep(buttonduration);
 				pictureBoxOptionsInfoHelp.Image = backUp;
@@ -542,12 +542,12 @@ namespace solbeNo
 						Assembly myAssembly = Assembly.GetExecutingAssembly();
 						Stream imageStream = myAssembly.GetManifestResourceStream(inointernetconnectionb);
 						Bitmap bitmap = new Bitmap(imageStream);
-						pictureBoxInternetConnection.Image = (Image)bitmap;
+						pictureBoxInternetConnection.Image = bitmap;
 						pictureBoxInternetConnection.Update();
 						Thread.Sleep(buttonduration);
 						// Once the tap animation ends, the button shows the image for the state it
 						// can switch to next.
-						pictureBoxInternetConnection.Image = (Image)bmpinternetconnection;
+						pictureBoxInternetConnection.Image = bmpinternetconnection;
 						pictureBoxInternetConnection.Update();
 						bitmap.Dispose();
 						imageStream.Close();
@@ -569,10 +569,10 @@ namespace solbeNo
 						Assembly myAssembly = Assembly.GetExecutingAssembly();
 						Stream imageStream = myAssembly.GetManifestResourceStream(iinternetconnectionb);
 						Bitmap bitmap = new Bitmap(imageStream);
-						pictureBoxInternetConnection.Image = (Image)bitmap;
+						pictureBoxInternetConnection.Image = bitmap;
 						pictureBoxInternetConnection.Update();
 						Thread.Sleep(buttonduration);
-						pictureBoxInternetConnection.Image = (Image)bmpnointernetconnection;
+						pictureBoxInternetConnection.Image = bmpnointernetconnection;
 						pictureBoxInternetConnection.Update();
 						bitmap.Dispose();
 						imageStream.Close();
@@ -613,10 +613,10 @@ namespace solbeNo
 						Assembly myAssembly = Assembly.GetExecutingAssembly();
 						Stream imageStream = myAssembly.GetManifestResourceStream(inogpsconnectionb);
 						Bitmap bitmap = new Bitmap(imageStream);
-						pictureBoxGPSConnection.Image = (Image)bitmap;
+						pictureBoxGPSConnection.Image = bitmap;
 						pictureBoxGPSConnection.Update();
 						Thread.Sleep(buttonduration);
-						pictureBoxGPSConnection.Image = (Image)bmpgpsconnection;
+						pictureBoxGPSConnection.Image = bmpgpsconnection;
 						pictureBoxGPSConnection.Update();
 						bitmap.Dispose();
 						imageStream.Close();
@@ -627,7 +627,7 @@ namespace solbeNo
 						if(gps.Opened) gps.Close();
 
 						#region Traffic light
-						pictureBoxGPSStatus.Image = (Image)bmpgpsstatusr;
+						pictureBoxGPSStatus.Image = bmpgpsstatusr;
 						pictureBoxGPSStatus.Update();
 						// Tracks which status image is loaded, so other code can tell the traffic
 						// light state without comparing images.
@@ -643,10 +643,10 @@ namespace solbeNo
 						Assembly myAssembly = Assembly.GetExecutingAssembly();
 						Stream imageStream = myAssembly.GetManifestResourceStream(igpsconnectionb);
 						Bitmap bitmap = new Bitmap(imageStream);
-						pictureBoxGPSConnection.Image = (Image)bitmap;
+						pictureBoxGPSConnection.Image = bitmap;
 						pictureBoxGPSConnection.Update();
 						Thread.Sleep(buttonduration);
-						pictureBoxGPSConnection.Image = (Image)bmpnogpsconnection;
+						pictureBoxGPSConnection.Image = bmpnogpsconnection;
 						pictureBoxGPSConnection.Update();
 						bitmap.Dispose();
 						imageStream.Close();
@@ -660,7 +660,7 @@ namespace solbeNo
 						}
 
 						#region Traffic light
-						pictureBoxGPSStatus.Image = (Image)bmpgpsstatusg;
+						pictureBoxGPSStatus.Image = bmpgpsstatusg;
 						pictureBoxGPSStatus.Update();
 						gpsstatusgreenloaded = true;
 						#endregion
@@ -690,7 +690,7 @@ namespace solbeNo
 				Assembly myAssembly = Assembly.GetExecutingAssembly();
 				Stream imageStream = myAssembly.GetManifestResourceStream(ibackb);
 				Bitmap bitmap = new Bitmap(imageStream);
-				pictureBoxBackOptionsInfoHelp.Image = (Image)bitmap;
+				pictureBoxBackOptionsInfoHelp.Image = bitmap;
 				pictureBoxBackOptionsInfoHelp.Update();
 				Thread.Sleep(buttonduration);
 				pictureBoxBackOptionsInfoHelp.Image = backUp;

@@ -2232,10 +2232,10 @@ partial class Mainform
                 this.pictureBoxOptionsInfoHelp.Image = bitmap_help2;
                 System.IO.Stream dummytext = myAssembly.GetManifestResourceStream(itext);
                 Bitmap newImage_text = new Bitmap(dummytext);
-                textImage = (Image)newImage_text;
+                textImage = newImage_text;
                 System.IO.Stream dummynoimage = myAssembly.GetManifestResourceStream(inoimage);
                 Bitmap newImage_noimage = new Bitmap(dummynoimage);
-                noimageImage = (Image)newImage_noimage;
+                noimageImage = newImage_noimage;
                 System.IO.Stream displaysetting = myAssembly.GetManifestResourceStream(idisplay);
                 Bitmap bitmap_displaysetting = new Bitmap(displaysetting);
                 this.pictureBoxOptionsDisplay.Image = bitmap_displaysetting;

@@ -30,8 +30,7 @@ namespace solbeNo
                 // kept.
                 foreach(DirectoryInfo dSub in di.GetDirectories())
                 {
-                   if ( (int)(dSub.Attributes & (FileAttributes.Directory | FileAttributes.Temporary)) ==
-       (int) (FileAttributes.Directory | FileAttributes.Temporary))
+                   if ((dSub.Attributes & attrStorageCard) == attrStorageCard)
         {
            // The result has a leading backslash and no trailing one, for example "\Storage Card",
            // so file paths appended to it must start with a backslash.

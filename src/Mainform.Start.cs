@@ -55,10 +55,8 @@ namespace solbeNo {
 			return GetSystemParameter(SPI_GETOEMINFO);
 		}
 		private void showDeviceCheckResult() {
-			int screenwidth = 240;
-			int screenheight = 320;
-			screenwidth = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width;
-			screenheight = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height;
+			int screenwidth = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width;
+			int screenheight = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height;
 
 			panelDeviceCheck.Size = new Size(screenwidth, screenheight);
 			// The label takes 7/8 of the height. The button sits in the remaining strip, 1/32 of
@@ -71,13 +69,13 @@ namespace solbeNo {
 
 			// The message starts fresh on every call. Each failed check adds its own paragraph in
 			// a fixed order.
-			devicecheckresult = "Sorry. Your device does not support solbeNo mobile. The following errors occured:\r\n";
+			devicecheckresult = dvcmain + "\r\n";
 			if (!devicechecklockok) devicecheckresult = devicecheckresult + "\r\n\r\nFatal error. Some system files may be damaged. Please contact our support at support@travelguide.example";
-			if (!devicecheckscreenok) devicecheckresult = devicecheckresult + "\r\n\r\nUnsupported screen resolution. Your device does not support one of the following resolutions: 240 x 320, 240 x 400, 480 x 640, 480 x 800.";
-			if (!devicecheckstoragecardok) devicecheckresult = devicecheckresult + "\r\n\r\nNo extended internal memory or memorycard. Please insert a memorycard.";
-			if (!devicecheckstoragecardmemoryok) devicecheckresult = devicecheckresult + "\r\n\r\nNot enough space on extended internal memory or memorycard. Please free at least 10 MB of memory.";
-			if (!devicecheckdatapathok) devicecheckresult = devicecheckresult + "\r\n\r\nError by creating data. Please insert memory card or free at least 10 MB of memory on extended internal memory.";
-			if (!devicecheckdeviceok) devicecheckresult = devicecheckresult + "\r\n\r\nsolbeNo mobile does not work in emulator. Please use it on real device.";
+			if (!devicecheckscreenok) devicecheckresult = devicecheckresult + "\r\n\r\n" + dvcscreen;
+			if (!devicecheckstoragecardok) devicecheckresult = devicecheckresult + "\r\n\r\n" + dvcmemorycard;
+			if (!devicecheckstoragecardmemoryok) devicecheckresult = devicecheckresult + "\r\n\r\n" + dvcmemory;
+			if (!devicecheckdatapathok) devicecheckresult = devicecheckresult + "\r\n\r\n" + dvcdatapath;
+			if (!devicecheckdeviceok) devicecheckresult = devicecheckresult + "\r\n\r\n" + dvcdevice;
 			labelDeviceCheck.Text = devicecheckresult;
 			panelDeviceCheck.Visible = true;
 			labelDeviceCheck.Visible = true;
@@ -88,12 +86,8 @@ namespace solbeNo {
 		/// from its previous value, and any one matching width and height pair accepts the screen.
 		/// </summary>
 		private void checkScreen() {
-			int screenwidth = 240;
-			int screenheight = 320;
-			// The 240 and 320 values above are overwritten at once. The primary screen bounds
-			// always decide.
-			screenwidth = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width;
-			screenheight = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height;
+			int screenwidth = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width;
+			int screenheight = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height;
 
 			if (screenwidth == 240 && screenheight == 320) devicecheckscreenok = true;
 			if (screenwidth == 480 && screenheight == 640) devicecheckscreenok = true;
@@ -408,13 +402,11 @@ namespace solbeNo {
 				const int bufferSize = 10 * 1024;
 				byte[] buffer = new byte[bufferSize];
 				int bytesRead = 0;
-				int filesize = 0;
 
 				// Read returns 0 only at the end of the response, so a partial read still writes
 				// exactly bytesRead bytes. With 10 KB chunks, a 25,000-byte file takes three
 				// reads: 10240, 10240 and 4520.
 				while ((bytesRead = responseStream.Read(buffer, 0, bufferSize)) > 0) {
-					filesize = filesize + bytesRead;
 					fileStream.Write(buffer, 0, bytesRead);
 				}
 				downloadOKInt = true;

@@ -32,14 +32,14 @@ namespace solbeNo
    					    Stream stream = assembly.GetManifestResourceStream(ibacklightoffb);
   					    Bitmap bmpbacklightoffb = new Bitmap(stream);
 						
-						pictureBoxLibraryBacklight.Image = (Image)bmpbacklightoffb;
+						pictureBoxLibraryBacklight.Image = bmpbacklightoffb;
 						pictureBoxLibraryBacklight.Update();
 						Thread.Sleep(buttonduration);
-						pictureBoxLibraryBacklight.Image = (Image)bmpbacklighton;
+						pictureBoxLibraryBacklight.Image = bmpbacklighton;
 						pictureBoxLibraryBacklight.Update();
 						bmpbacklightoffb.Dispose();
 						stream.Close();
-						pictureBoxBacklight.Image = (Image)bmpbacklighton;
+						pictureBoxBacklight.Image = bmpbacklighton;
 						// Clearing backlighteveron and restarting the idle timer lets
 						// timerBacklightOff_Tick dim the screen again after idle time.
 						backlighteveron = false;
@@ -51,14 +51,14 @@ namespace solbeNo
    					    Stream stream = assembly.GetManifestResourceStream(ibacklightonb);
   					    Bitmap bmpbacklightonb = new Bitmap(stream);
 						
-						pictureBoxLibraryBacklight.Image = (Image)bmpbacklightonb;
+						pictureBoxLibraryBacklight.Image = bmpbacklightonb;
 						pictureBoxLibraryBacklight.Update();
 						Thread.Sleep(buttonduration);
-						pictureBoxLibraryBacklight.Image = (Image)bmpbacklightoff;
+						pictureBoxLibraryBacklight.Image = bmpbacklightoff;
 						pictureBoxLibraryBacklight.Update();
 						bmpbacklightonb.Dispose();
 						stream.Close();
-						pictureBoxBacklight.Image = (Image)bmpbacklightoff;
+						pictureBoxBacklight.Image = bmpbacklightoff;
 						BacklightOn();
 						backlighteveron = true;
 						// The idle timer is stopped so the backlight stays on until the user
@@ -90,14 +90,14 @@ namespace solbeNo
   					    Stream stream = assembly.GetManifestResourceStream(ibacklightoffb);
   					    Bitmap bmpbacklightoffb = new Bitmap(stream);
   					    
-						pictureBoxBacklight.Image = (Image)bmpbacklightoffb;
+						pictureBoxBacklight.Image = bmpbacklightoffb;
 						pictureBoxBacklight.Update();
 						Thread.Sleep(buttonduration);
-						pictureBoxBacklight.Image = (Image)bmpbacklighton;
+						pictureBoxBacklight.Image = bmpbacklighton;
 						pictureBoxBacklight.Update();
 						bmpbacklightoffb.Dispose();
 						stream.Close();
-						pictureBoxLibraryBacklight.Image = (Image)bmpbacklighton;
+						pictureBoxLibraryBacklight.Image = bmpbacklighton;
 						backlighteveron = false;
 						ResetBacklighttimer();
 					}
@@ -108,14 +108,14 @@ namespace solbeNo
   					    Stream stream = assembly.GetManifestResourceStream(ibacklightonb);
   					    Bitmap bmpbacklightonb = new Bitmap(stream);
   					    
-						pictureBoxBacklight.Image = (Image)bmpbacklightonb;
+						pictureBoxBacklight.Image = bmpbacklightonb;
 						pictureBoxBacklight.Update();
 						Thread.Sleep(buttonduration);
-						pictureBoxBacklight.Image = (Image)bmpbacklightoff;
+						pictureBoxBacklight.Image = bmpbacklightoff;
 						pictureBoxBacklight.Update();
 						bmpbacklightonb.Dispose();
 						stream.Close();
-						pictureBoxLibraryBacklight.Image = (Image)bmpbacklightoff;
+						pictureBoxLibraryBacklight.Image = bmpbacklightoff;
 						BacklightOn();
 						backlighteveron = true;
 						timerBacklightOff.Enabled = false;
@@ -147,7 +147,7 @@ namespace solbeNo
 				Stream stream = assembly.GetManifestResourceStream(isplashokb);
 				Bitmap bmpsplashokb = new Bitmap(stream);
 				
-				pictureBoxSplashLanguageChoiceOK.Image = (Image)bmpsplashokb;
+				pictureBoxSplashLanguageChoiceOK.Image = bmpsplashokb;
 				pictureBoxSplashLanguageChoiceOK.Update();
 				Thread.Sleep(buttonduration);
 				pictureBoxSplashLanguageChoiceOK.Image = bmpsplashok;
@@ -167,16 +167,16 @@ namespace solbeNo
 				{
 					labelSplashFirstStartMessage.Text = "Ich bin mit den Nutzungsbestimmungen des obigen EULA (Enduser Licence Agreement) einverstanden.";
 					lgeulafile = "solbeNo.data.text.eula_de.txt";
-					pictureBoxSplashFirstStartYes.Image = (Image)bmpsplashyes;
-					pictureBoxSplashFirstStartNo.Image = (Image)bmpsplashno;
+					pictureBoxSplashFirstStartYes.Image = bmpsplashyes;
+					pictureBoxSplashFirstStartNo.Image = bmpsplashno;
 				}
 				
 				if(language.Equals("English"))
 				{
 					labelSplashFirstStartMessage.Text = "I agree with the appointments of the EULA (Enduser Licence Agreement) above.";
 					lgeulafile = "solbeNo.data.text.eula_en.txt";
-					pictureBoxSplashFirstStartYes.Image = (Image)bmpsplashyese;
-					pictureBoxSplashFirstStartNo.Image = (Image)bmpsplashnoe;
+					pictureBoxSplashFirstStartYes.Image = bmpsplashyese;
+					pictureBoxSplashFirstStartNo.Image = bmpsplashnoe;
 				}
 				
 				labelSplashFirstStartMessage.Visible = true;
@@ -248,7 +248,7 @@ namespace solbeNo
 				Stream stream = assembly.GetManifestResourceStream(igfdlb);
 				Bitmap bmpoptionsinfogfdlb = new Bitmap(stream);
 				
-				pictureBoxOptionsInfoGFDL.Image = (Image)bmpoptionsinfogfdlb;
+				pictureBoxOptionsInfoGFDL.Image = bmpoptionsinfogfdlb;
 				pictureBoxOptionsInfoGFDL.Update();
 				Thread.Sleep(buttonduration);
 				pictureBoxOptionsInfoGFDL.Image = bmpoptionsinfogfdl;
@@ -306,7 +306,7 @@ namespace solbeNo
 				Stream stream = assembly.GetManifestResourceStream(ieulab);
 				Bitmap bmpoptionsinfoeulab = new Bitmap(stream);
 				
-				pictureBoxOptionsInfoEULA.Image = (Image)bmpoptionsinfoeulab;
+				pictureBoxOptionsInfoEULA.Image = bmpoptionsinfoeulab;
 				pictureBoxOptionsInfoEULA.Update();
 				Thread.Sleep(buttonduration);
 				pictureBoxOptionsInfoEULA.Image = bmpoptionsinfoeula;
@@ -518,7 +518,7 @@ namespace solbeNo
 					pictureBoxExit.Visible = false;
 					pictureBoxBackSight.Visible = true;
 
-					labelTitle.Text = shortText((string)city, titlelength);
+					labelTitle.Text = shortText(city, titlelength);
 
 					string sightTDT = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + country + "\\" + region + "\\" + city + "\\" + toTDTFilename(city) +".htm";
 					showContentText(sightTDT, 0);
@@ -576,7 +576,7 @@ namespace solbeNo
 					pictureBoxExit.Visible = false;
 					pictureBoxBackSight.Visible = true;
 
-					labelTitle.Text = shortText((string)region, titlelength);
+					labelTitle.Text = shortText(region, titlelength);
 
 					string sightTDT = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + country + @"\" + region + "\\" + toTDTFilename(region) + ".htm";
 					showContentText(sightTDT, 0);
