@@ -9,7 +9,7 @@ using static solbeNo.Tests.Harness;
 namespace solbeNo.Tests
 {
 	/// <summary>
-	/// The rules the jobs rest on, through the form's own methods
+	/// The rules the program's tasks rest on, through the form's own methods
 	/// </summary>
 	public class RuleTests
 	{

@@ -9,12 +9,12 @@ using static solbeNo.Tests.Harness;
 namespace solbeNo.Tests
 {
 	/// <summary>
-	/// One test a job of the program, through its own form
+	/// The program's tasks, one test each, through its own form
 	/// </summary>
-	public class JobTests
+	public class FormTests
 	{
 		[Fact]
-		public void Job01_DeviceCheckPassesHereAndTheErrorPanelListsAFailedCheck()
+		public void DeviceCheckPassesHereAndTheErrorPanelListsAFailedCheck()
 		{
 			NewDevice();
 			Mainform form = Start();
@@ -36,7 +36,7 @@ namespace solbeNo.Tests
 		}
 
 		[Fact]
-		public void Job02_FirstStartShowsTheEulaOfTheLanguageAndYesFillsTheCard()
+		public void FirstStartShowsTheEulaOfTheLanguageAndYesFillsTheCard()
 		{
 			NewDevice();
 			Mainform form = Start();
@@ -63,7 +63,7 @@ namespace solbeNo.Tests
 		}
 
 		[Fact]
-		public void Job03_StartUpSyncFetchesTheDataFileAndTheGuideIndex()
+		public void StartUpSyncFetchesTheDataFileAndTheGuideIndex()
 		{
 			Mainform form = FirstStart();
 			string dat = OnCard("solbeNo/Program/solbeno_en.dat");
@@ -109,7 +109,7 @@ namespace solbeNo.Tests
 		}
 
 		[Fact]
-		public void Job04_AFixShowsTheNearestSightAndTheNextThree()
+		public void AFixShowsTheNearestSightAndTheNextThree()
 		{
 			Mainform form = FirstStart(track: "near");
 			WaitFor(() => Get<LinkLabel>(form, "linkLabelMainTitle").Text == "Viktualienmarkt");
@@ -176,7 +176,7 @@ namespace solbeNo.Tests
 		}
 
 		[Fact]
-		public void Job05_ArrivalShowsThePageAndPlaysTheSoundAndTheVibration()
+		public void ArrivalShowsThePageAndPlaysTheSoundAndTheVibration()
 		{
 			Mainform form = FirstStart(track: "arrival");
 			Get<CheckBox>(form, "checkBoxOptionsAudioSoundVibrationVibration").Checked = true;
@@ -192,7 +192,7 @@ namespace solbeNo.Tests
 		}
 
 		[Fact]
-		public void Job06_ASightLinkOpensItsPageWithItsLiveDistanceAndBackReturns()
+		public void ASightLinkOpensItsPageWithItsLiveDistanceAndBackReturns()
 		{
 			Mainform form = FirstStart(track: "near");
 			WaitFor(() => Get<LinkLabel>(form, "linkLabelSight1").Text.StartsWith("Marienplatz"));
@@ -208,7 +208,7 @@ namespace solbeNo.Tests
 		}
 
 		[Fact]
-		public void Job07_TheIndexOpensAndTheThumbnailTogglesThePictureWithItsAuthor()
+		public void TheIndexOpensAndTheThumbnailTogglesThePictureWithItsAuthor()
 		{
 			Mainform form = FirstStart(track: "arrival");
 			WaitFor(() => Get<Label>(form, "labelTitle").Text == "Marienplatz");
@@ -224,7 +224,7 @@ namespace solbeNo.Tests
 		}
 
 		[Fact]
-		public void Job08_TheLibraryLeadsFromCountriesToCitiesToASightsPage()
+		public void TheLibraryLeadsFromCountriesToCitiesToASightsPage()
 		{
 			Mainform form = FirstStart(track: "near");
 			WaitFor(() => Get<LinkLabel>(form, "linkLabelMainTitle").Text == "Viktualienmarkt");
@@ -276,7 +276,7 @@ namespace solbeNo.Tests
 		}
 
 		[Fact]
-		public void Job09_LibraryDownloadFetchesTheCheckedGuidesAfterTheQuestion()
+		public void LibraryDownloadFetchesTheCheckedGuidesAfterTheQuestion()
 		{
 			Mainform form = FirstStart();
 			Click(form, "pictureBoxLibrary_Click");
@@ -295,7 +295,7 @@ namespace solbeNo.Tests
 		}
 
 		[Fact]
-		public void Job10_LibraryDeleteRemovesTheCheckedGuideAfterTheQuestion()
+		public void LibraryDeleteRemovesTheCheckedGuideAfterTheQuestion()
 		{
 			Mainform form = FirstStart(track: "near");
 			WaitFor(() => Get<LinkLabel>(form, "linkLabelMainTitle").Text == "Viktualienmarkt");
@@ -314,7 +314,7 @@ namespace solbeNo.Tests
 		}
 
 		[Fact]
-		public void Job11_OptionsShowTheGpsAndLeavingThemSavesTheOptions()
+		public void OptionsShowTheGpsAndLeavingThemSavesTheOptions()
 		{
 			Mainform form = FirstStart(track: "near");
 			Click(form, "pictureBoxOptions_Click");
@@ -337,7 +337,7 @@ namespace solbeNo.Tests
 		}
 
 		[Fact]
-		public void Job12_WrongCodesAreRefusedAndTheThirdTryLocksTheProgram()
+		public void WrongCodesAreRefusedAndTheThirdTryLocksTheProgram()
 		{
 			Mainform form = FirstStart();
 			Click(form, "pictureBoxOptions_Click");
@@ -362,7 +362,7 @@ namespace solbeNo.Tests
 		}
 
 		[Fact]
-		public void Job13_TheToolbarSwitchesBacklightInternetAndGpsAndExitRestoresTheVolume()
+		public void TheToolbarSwitchesBacklightInternetAndGpsAndExitRestoresTheVolume()
 		{
 			Mainform form = FirstStart(track: "near");
 			WaitFor(() => Get<GPS.Gps>(form, "gps").Opened);
@@ -394,7 +394,7 @@ namespace solbeNo.Tests
 		}
 
 		[Fact]
-		public void Job14_TheIdleMinuteSwitchesTheBacklightOffAndATapOnlySwitchesItOn()
+		public void TheIdleMinuteSwitchesTheBacklightOffAndATapOnlySwitchesItOn()
 		{
 			Mainform form = FirstStart();
 			string native = NativeStandardError(() => Click(form, "timerBacklightOff_Tick"));
