@@ -59,41 +59,41 @@ namespace solbeNo {
 		private string LineCrypt(string stline) {
 			string stlinecrypt = "";
 			string stlineresult = "";
-			string stinteger1 = "";
-			string stinteger2 = "";
+			string firsthalf = "";
+			string secondhalf = "";
 			string decryptstr1 = "";
 			string decryptstr2 = "";
 			string decryptadd = "";
 			int stlinelen = stline.Length;
 			if ((stlinelen % 2) == 0) {
-				stinteger1 = stline.Substring(0, stlinelen / 2);
-				stinteger2 = stline.Substring(stlinelen / 2, stlinelen / 2);
+				firsthalf = stline.Substring(0, stlinelen / 2);
+				secondhalf = stline.Substring(stlinelen / 2, stlinelen / 2);
 			} else {
 				stlinelen--;
-				stinteger1 = stline.Substring(0, stlinelen / 2);
-				stinteger2 = stline.Substring(stlinelen / 2, stlinelen / 2);
+				firsthalf = stline.Substring(0, stlinelen / 2);
+				secondhalf = stline.Substring(stlinelen / 2, stlinelen / 2);
 				decryptadd += stline[stlinelen];
 			}
-			for (int count1 = 0; count1 <= stinteger1.Length - 1; count1++) {
+			for (int count1 = 0; count1 <= firsthalf.Length - 1; count1++) {
 				if (count1 == 0 || (count1 % 2 == 0)) {
-					decryptstr1 += stinteger2[count1];
-					decryptstr2 += stinteger1[count1];
+					decryptstr1 += secondhalf[count1];
+					decryptstr2 += firsthalf[count1];
 				} else {
-					decryptstr1 += stinteger1[count1];
-					decryptstr2 += stinteger2[count1];
+					decryptstr1 += firsthalf[count1];
+					decryptstr2 += secondhalf[count1];
 				}
 			}
-			stinteger1 = decryptstr1;
-			stinteger2 = decryptstr2;
+			firsthalf = decryptstr1;
+			secondhalf = decryptstr2;
 			decryptstr1 = "";
 			decryptstr2 = "";
-			for (int count1 = stinteger1.Length - 1; count1 >= 0; count1--) {
-				decryptstr1 += stinteger1[count1];
-				decryptstr2 += stinteger2[count1];
+			for (int count1 = firsthalf.Length - 1; count1 >= 0; count1--) {
+				decryptstr1 += firsthalf[count1];
+				decryptstr2 += secondhalf[count1];
 			}
-			stinteger1 = decryptstr1;
-			stinteger2 = decryptstr2;
-			stlinecrypt = stinteger1 + stinteger2 + decryptadd;
+			firsthalf = decryptstr1;
+			secondhalf = decryptstr2;
+			stlinecrypt = firsthalf + secondhalf + decryptadd;
 			for (int count1 = 0; count1 <= stlinecrypt.Length - 1; count1++) {
 				stlineresult += (char)(stlinecrypt[count1] + 1);
 			}
@@ -109,42 +109,42 @@ namespace solbeNo {
 		private string LineDecrypt(string stline) {
 			string stlinecrypt = "";
 			string stlineresult = "";
-			string stinteger1 = "";
-			string stinteger2 = "";
+			string firsthalf = "";
+			string secondhalf = "";
 			string decryptstr1 = "";
 			string decryptstr2 = "";
 			string decryptadd = "";
 			int stlinelen = stline.Length;
 			if ((stlinelen % 2) == 0) {
-				stinteger1 = stline.Substring(0, stlinelen / 2);
-				stinteger2 = stline.Substring(stlinelen / 2, stlinelen / 2);
+				firsthalf = stline.Substring(0, stlinelen / 2);
+				secondhalf = stline.Substring(stlinelen / 2, stlinelen / 2);
 			} else {
 				stlinelen--;
-				stinteger1 = stline.Substring(0, stlinelen / 2);
-				stinteger2 = stline.Substring(stlinelen / 2, stlinelen / 2);
+				firsthalf = stline.Substring(0, stlinelen / 2);
+				secondhalf = stline.Substring(stlinelen / 2, stlinelen / 2);
 				decryptadd += stline[stlinelen];
 			}
-			for (int count1 = stinteger1.Length - 1; count1 >= 0; count1--) {
-				decryptstr1 += stinteger1[count1];
-				decryptstr2 += stinteger2[count1];
+			for (int count1 = firsthalf.Length - 1; count1 >= 0; count1--) {
+				decryptstr1 += firsthalf[count1];
+				decryptstr2 += secondhalf[count1];
 			}
-			stinteger1 = decryptstr1;
-			stinteger2 = decryptstr2;
+			firsthalf = decryptstr1;
+			secondhalf = decryptstr2;
 			decryptstr1 = "";
 			decryptstr2 = "";
-			for (int count1 = 0; count1 <= stinteger1.Length - 1; count1++) {
+			for (int count1 = 0; count1 <= firsthalf.Length - 1; count1++) {
 				// The count1 == 0 check is redundant, because 0 % 2 is already 0.
 				if (count1 == 0 || (count1 % 2 == 0)) {
-					decryptstr1 += stinteger2[count1];
-					decryptstr2 += stinteger1[count1];
+					decryptstr1 += secondhalf[count1];
+					decryptstr2 += firsthalf[count1];
 				} else {
-					decryptstr1 += stinteger1[count1];
-					decryptstr2 += stinteger2[count1];
+					decryptstr1 += firsthalf[count1];
+					decryptstr2 += secondhalf[count1];
 				}
 			}
-			stinteger1 = decryptstr1;
-			stinteger2 = decryptstr2;
-			stlinecrypt = stinteger1 + stinteger2 + decryptadd;
+			firsthalf = decryptstr1;
+			secondhalf = decryptstr2;
+			stlinecrypt = firsthalf + secondhalf + decryptadd;
 			for (int count1 = 0; count1 <= stlinecrypt.Length - 1; count1++) {
 				stlineresult += (char)(stlinecrypt[count1] - 1);
 			}

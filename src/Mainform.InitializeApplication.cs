@@ -251,9 +251,9 @@ namespace solbeNo {
 						// get new tdf name
 						if(language.Equals("Deutsch")) { url = "gzg_de.tdf"; }
 						if(language.Equals("English")) { url = "gzg_en.tdf"; }
-						string tdfpathfilename2 = tdfpathfilename.Replace(".tdf", ".bak");
+						string tdfbakpathfilename = tdfpathfilename.Replace(".tdf", ".bak");
 						try {
-							if(File.Exists(tdfpathfilename)) { File.Move(tdfpathfilename, tdfpathfilename2); }
+							if(File.Exists(tdfpathfilename)) { File.Move(tdfpathfilename, tdfbakpathfilename); }
 							// download tdf
 							this.labelDownloadBoxLoadSights.Text = this.lgloadtdf;
 							this.labelDownloadBoxSight.Text = "...";
@@ -262,11 +262,11 @@ namespace solbeNo {
 							// download failed, restore guides
 							if(!downloadFile(rdserver + url, tdfpathfilename)) {
 								File.Delete(tdfpathfilename);
-								File.Move(tdfpathfilename2, tdfpathfilename);
+								File.Move(tdfbakpathfilename, tdfpathfilename);
 							}
 							// delete old tdf file
 							else {
-								File.Delete(tdfpathfilename2);
+								File.Delete(tdfbakpathfilename);
 							}
 						}
 						catch(Exception e) { Console.WriteLine(e.ToString()); }

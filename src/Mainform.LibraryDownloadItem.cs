@@ -275,12 +275,12 @@ namespace solbeNo
                                                 firstdownload = true;
                                             }
 
-                                            string tdt_dir1, tdt_url1;
+                                            string sight_dir, sight_url;
                                             // The sight always goes into its city folder, whether
                                             // or not the upper levels were fetched for this row.
-                                            tdt_dir1 = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countryname + "\\" + regionname + "\\" + cityname + "\\";
-                                            tdt_url1 = rdservertdt + language + "/" + countryurl + "/" + regionurl + "/" + cityurl + "/";
-                                            getTDT(tdt_dir1, tdt_url1, sightname, cityname);
+                                            sight_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countryname + "\\" + regionname + "\\" + cityname + "\\";
+                                            sight_url = rdservertdt + language + "/" + countryurl + "/" + regionurl + "/" + cityurl + "/";
+                                            getTDT(sight_dir, sight_url, sightname, cityname);
                                             labelDownloadBoxSight.Text = "...";
                                             labelDownloadBoxSight.Update();
                                         }
@@ -327,10 +327,10 @@ namespace solbeNo
                                             firstdownload = true;
                                         }
 
-                                        string tdt_dir1, tdt_url1;
-                                        tdt_dir1 = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countryname + "\\" + regionname + "\\" + cityname + "\\";
-                                        tdt_url1 = rdservertdt + language + "/" + countryurl + "/" + regionurl + "/" + cityurl + "/";
-                                        getTDT(tdt_dir1, tdt_url1, sightname, cityname);
+                                        string sight_dir, sight_url;
+                                        sight_dir = storagecard + "\\solbeNo\\Data\\tdt\\" + language + "\\" + countryname + "\\" + regionname + "\\" + cityname + "\\";
+                                        sight_url = rdservertdt + language + "/" + countryurl + "/" + regionurl + "/" + cityurl + "/";
+                                        getTDT(sight_dir, sight_url, sightname, cityname);
                                         
                                         labelDownloadBoxSight.Text = "...";
                                         labelDownloadBoxSight.Update();
