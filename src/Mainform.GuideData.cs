@@ -347,9 +347,9 @@ namespace solbeNo {
                         ListViewItem locationitem = new ListViewItem();
                         locationitem.Text = linecountry;
                         if ((countrycount % 2) == 0) {
-                            locationitem.BackColor = Color.FromArgb((Byte)countryr1, (Byte)countryg1, (Byte)countryb1);
+                            locationitem.BackColor = Color.FromArgb(countryr1, countryg1, countryb1);
                         } else {
-                            locationitem.BackColor = Color.FromArgb((Byte)countryr2, (Byte)countryg2, (Byte)countryb2);
+                            locationitem.BackColor = Color.FromArgb(countryr2, countryg2, countryb2);
                         }
                         listViewLibraryContentList.Items.Add(locationitem);
 						countrystr = linecountry;
@@ -379,9 +379,9 @@ namespace solbeNo {
                         ListViewItem locationitem = new ListViewItem();
                         locationitem.Text = linecity;
                         if ((citycount % 2) == 0) {
-                            locationitem.BackColor = Color.FromArgb((Byte)cityr1, (Byte)cityg1, (Byte)cityb1);
+                            locationitem.BackColor = Color.FromArgb(cityr1, cityg1, cityb1);
                         } else {
-                            locationitem.BackColor = Color.FromArgb((Byte)cityr2, (Byte)cityg2, (Byte)cityb2);
+                            locationitem.BackColor = Color.FromArgb(cityr2, cityg2, cityb2);
                         }
                         listViewLibraryContentList.Items.Add(locationitem);
                         citystr = linecity;
@@ -449,7 +449,7 @@ namespace solbeNo {
                     locationitem.Text = linecountry;
                     locationitem.SubItems.Add(linecountry);
 					locationitem.SubItems.Add(sighturl);
-					locationitem.BackColor = Color.FromArgb((Byte)countryr0, (Byte)countryg0, (Byte)countryb0);
+					locationitem.BackColor = Color.FromArgb(countryr0, countryg0, countryb0);
                     listViewLibraryContentList.Items.Add(locationitem);
 				}
 				if (count == 1) {
@@ -459,7 +459,7 @@ namespace solbeNo {
                     locationitem.Text = lineregion;
                     locationitem.SubItems.Add(lineregion);
                     locationitem.SubItems.Add(sighturl);
-					locationitem.BackColor = Color.FromArgb((Byte)regionr0, (Byte)regiong0, (Byte)regionb0);
+					locationitem.BackColor = Color.FromArgb(regionr0, regiong0, regionb0);
                     listViewLibraryContentList.Items.Add(locationitem);
                 }
                 if (count == 2) {
@@ -469,7 +469,7 @@ namespace solbeNo {
                     locationitem.Text = linecity;
                     locationitem.SubItems.Add(linecity);
                     locationitem.SubItems.Add(sighturl);
-					locationitem.BackColor = Color.FromArgb((Byte)cityr0, (Byte)cityg0, (Byte)cityb0);
+					locationitem.BackColor = Color.FromArgb(cityr0, cityg0, cityb0);
                     listViewLibraryContentList.Items.Add(locationitem);
                 }
                 if (count > 2) {
@@ -482,9 +482,9 @@ namespace solbeNo {
                     locationitem.SubItems.Add(getStringInBetween("<t>", "</t>", sightarray[count], false, false));
 					locationitem.SubItems.Add(sighturl);
 					if ((count % 2) == 0) {
-						locationitem.BackColor = Color.FromArgb((Byte)sightr2, (Byte)sightg2, (Byte)sightb2);
+						locationitem.BackColor = Color.FromArgb(sightr2, sightg2, sightb2);
 					} else {
-						locationitem.BackColor = Color.FromArgb((Byte)sightr1, (Byte)sightg1, (Byte)sightb1);
+						locationitem.BackColor = Color.FromArgb(sightr1, sightg1, sightb1);
                     }
                     listViewLibraryContentList.Items.Add(locationitem);
 				}

@@ -280,9 +280,9 @@ namespace solbeNo
 									// position in the list. For example, entries 0 and 2 get
 									// colour 1 and entry 1 gets colour 2.
 									if (downloadlistcountriesnum % 2 == 0){
-							        	locationitem.BackColor = Color.FromArgb((byte)this.cityr1,(byte)this.cityg1,(byte)this.cityb1);
+							        	locationitem.BackColor = Color.FromArgb(this.cityr1,this.cityg1,this.cityb1);
 									} else { 
-							        	locationitem.BackColor = Color.FromArgb((byte)this.cityr2,(byte)this.cityg2,(byte)this.cityb2);
+							        	locationitem.BackColor = Color.FromArgb(this.cityr2,this.cityg2,this.cityb2);
 									}
 									listViewLibraryDownloadDelete.Items.Add(locationitem);
 									prevcountryname = stringcountry;
@@ -333,9 +333,9 @@ namespace solbeNo
 							  // rebuild the country\region\city path for the chosen row.
 							  locationitem.SubItems.Add(stringregion);
 							  if (downloadlistcitiesnum % 2 == 0){
-					         	locationitem.BackColor = Color.FromArgb((byte)this.cityr1,(byte)this.cityg1,(byte)this.cityb1);
+					         	locationitem.BackColor = Color.FromArgb(this.cityr1,this.cityg1,this.cityb1);
 							  } else { 
-					         	locationitem.BackColor = Color.FromArgb((byte)this.cityr2,(byte)this.cityg2,(byte)this.cityb2);
+					         	locationitem.BackColor = Color.FromArgb(this.cityr2,this.cityg2,this.cityb2);
 							  }
 							  listViewLibraryDownloadDelete.Items.Add(locationitem);
 							  prevcityname = stringcity;
